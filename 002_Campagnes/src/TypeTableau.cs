@@ -1,0 +1,4 @@
+namespace Campagnes
+{
+    public enum TypeTableau { Valeur, Statistiques, Alarmes }
+}

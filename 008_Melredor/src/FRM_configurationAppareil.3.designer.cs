@@ -1,0 +1,6 @@
+namespace Melredor
+{
+    partial class FRM_configurationAppareil
+    {
+    }
+}

@@ -1,0 +1,383 @@
+namespace Melredor.Ressources.Images.Norneren
+{
+
+
+    /// <summary>
+    ///   Une classe de ressource fortement typée destinée, entre autres, à la consultation des chaînes localisées.
+    /// </summary>
+    // Cette classe a été générée automatiquement par la classe StronglyTypedResourceBuilder
+    // à l'aide d'un outil, tel que ResGen ou Visual Studio.
+    // Pour ajouter ou supprimer un membre, modifiez votre fichier .ResX, puis réexécutez ResGen
+    // avec l'option /str ou régénérez votre projet VS.
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Images_autres
+    {
+        /// <summary>
+        /// This manager is separate from the one in Images_appareils, and each class reads its own
+        /// embedded resource file.
+        /// </summary>
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        /// <summary>
+        /// Null until Culture is set, which makes lookups follow the calling thread's
+        /// CurrentUICulture.
+        /// </summary>
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        /// <summary>
+        /// Never called, since every member is static. The attribute stops code analysis from
+        /// reporting it.
+        /// </summary>
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Images_autres()
+        {
+        }
+
+        /// <summary>
+        ///   Retourne l'instance ResourceManager mise en cache utilisée par cette classe.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                // Creation is lazy and unsynchronized. Concurrent first calls may build more than
+                // one manager, and the last one stored is kept.
+                if ((global::Melredor.Ressources.Images.Norneren.Images_autres.resourceMan == null))
+                {
+                    // This base name ties the class to the embedded Images_autres resources. If it
+                    // stops matching, lookups throw MissingManifestResourceException instead of
+                    // returning null.
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Melredor.Ressources.Images.Norneren.Images_autres", typeof(Images_autres).Assembly);
+                    global::Melredor.Ressources.Images.Norneren.Images_autres.resourceMan = temp;
+                }
+                // Once a manager has been stored, this always returns that same instance.
+                return global::Melredor.Ressources.Images.Norneren.Images_autres.resourceMan;
+            }
+        }
+
+        /// <summary>
+        ///   Remplace la propriété CurrentUICulture du thread actuel pour toutes
+        ///   les recherches de ressources à l'aide de cette classe de ressource fortement typée.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get
+            {
+                return global::Melredor.Ressources.Images.Norneren.Images_autres.resourceCulture;
+            }
+            set
+            {
+                // The value is static, so the change applies to all threads and to every image of
+                // this class, but not to Images_appareils.
+                global::Melredor.Ressources.Images.Norneren.Images_autres.resourceCulture = value;
+            }
+        }
+
+        /// <summary>
+        /// Each image property holds no field of its own, so every read repeats the lookup through
+        /// the manager.
+        /// </summary>
+        internal static System.Drawing.Bitmap a_propos_fond
+        {
+            get
+            {
+                // The key must match the .resx entry exactly, case included. A missing key yields
+                // null, and the property returns null.
+                object obj = ResourceManager.GetObject("a_propos_fond", resourceCulture);
+                // An entry that is not a Bitmap makes this cast throw InvalidCastException.
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap aide
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("aide", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// Battery images exist only for 0, 10, 25, 50, 75, 90 and 100. No key covers any level in
+        /// between.
+        /// </summary>
+        internal static System.Drawing.Bitmap bat_0
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("bat_0", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// Keys are listed in string order, so bat_100 sits between bat_10 and bat_25 rather than
+        /// last.
+        /// </summary>
+        internal static System.Drawing.Bitmap bat_10
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("bat_10", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap bat_100
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("bat_100", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap bat_25
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("bat_25", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap bat_50
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("bat_50", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap bat_75
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("bat_75", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap bat_90
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("bat_90", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// There are three certificate-state images: certif_ok, certif_non_ok and certif_attention.
+        /// </summary>
+        internal static System.Drawing.Bitmap certif_attention
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("certif_attention", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap certif_non_ok
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("certif_non_ok", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap certif_ok
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("certif_ok", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// check and uncheck are two separate keys, and string order places uncheck near the end.
+        /// </summary>
+        internal static System.Drawing.Bitmap check
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("check", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap client
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("client", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap evenements
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("evenements", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        /// Only three file types have an icon here: dlc, dlg and kfc.
+        /// </summary>
+        internal static System.Drawing.Bitmap file_icon_dlc
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("file_icon_dlc", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap file_icon_dlg
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("file_icon_dlg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap file_icon_kfc
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("file_icon_kfc", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap fonction
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("fonction", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap gestion_certifs_produits
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("gestion_certifs_produits", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap gestion_fiches
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("gestion_fiches", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap licence
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("licence", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap logo_impression
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("logo_impression", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap nouveau_nom
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("nouveau_nom", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap operateur
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("operateur", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap ouvrir
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("ouvrir", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap preferences
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("preferences", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap remplacer
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("remplacer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap renommer
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("renommer", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap uncheck
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("uncheck", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        internal static System.Drawing.Bitmap voies_calculees
+        {
+            get
+            {
+                object obj = ResourceManager.GetObject("voies_calculees", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+    }
+}
