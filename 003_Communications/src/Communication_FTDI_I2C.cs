@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using FTD2XX_NET;
-using LibUsbDotNet;
 namespace Communications
 {
     /// <summary>

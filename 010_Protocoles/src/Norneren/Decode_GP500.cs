@@ -1,5 +1,5 @@
 using System;
-using Module;
+using static Protocoles.Norneren.Module;
 
 namespace Protocoles.Norneren
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Module;
+using static Protocoles.Norneren.Module;
 namespace Protocoles.Norneren
 {
     public static class Decode_Portable2014

@@ -42,7 +42,16 @@ namespace Protocoles.Norneren
             Ecriture_Table_Etalonnage = 0x77,
             Ecriture_Point_Etalonnage = 0x78,
             Ecriture_Mode_Et_Fuite = 0x79,
-            Lecture_Valeur_Consigne = 0x7A
+            Lecture_Valeur_Consigne = 0x7A,
+            Lecture_Nb_Sequence = Lecture_Nombre_Sequences,
+            Ecriture_Sequence = Gestion_Sequence,
+            Ecriture_Palier = Gestion_Palier,
+            Lecture_InfosEtalonnage = Lecture_Table_Etalonnage,
+            Ecriture_InfosEtalonnage = Ecriture_Table_Etalonnage,
+            Lecture_PointEtalonnage = Lecture_Point_Etalonnage,
+            Ecriture_PointEtalonnage = Ecriture_Point_Etalonnage,
+            Ecriture_Mode = Ecriture_Mode_Et_Fuite,
+            Lecture_ValeurConsigne = Lecture_Valeur_Consigne
         }
     
         /// <summary>

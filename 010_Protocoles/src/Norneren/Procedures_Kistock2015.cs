@@ -1,8 +1,8 @@
-using Norneren.Kistock.Module;
-using Module;
+using Kistock2015 = Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module;
 using System;
 using System.Linq;
-using Module_Kistock2015 = Norneren.Kistock.Module.Kistock2015;
+using Module_Kistock2015 = Protocoles.Norneren.Module_Kistock2015;
 
 namespace Protocoles.Norneren
 {

@@ -3,7 +3,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using Communications;
-using Module;
+using static Protocoles.Norneren.Module;
 
 namespace Protocoles.Norneren
 {

@@ -1,6 +1,6 @@
-using Module;
+using static Protocoles.Norneren.Module;
 using System;
-using Module_Kistock2015 = Norneren.Kistock.Module.Kistock2015;
+using Module_Kistock2015 = Protocoles.Norneren.Module_Kistock2015;
 
 namespace Protocoles.Norneren
 {

@@ -1,5 +1,5 @@
 using System;
-using Module;
+using static Protocoles.Portable_2007.Module;
 
 namespace Protocoles.Portable_2007
 {

@@ -1,6 +1,6 @@
 using System;
 using Communications;
-using Module;
+using static Protocoles.Portable_2007.Module;
 
 namespace Protocoles.Portable_2007
 {

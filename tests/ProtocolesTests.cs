@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Communications;
+using Protocoles.Norneren;
+using Xunit;
+using N = Protocoles.Norneren.Module;
+
+public class ProtocolesTests
+{
+    /// <summary>Appareil simulé sur le lien : garde chaque trame envoyée et répond avec la réponse suivante.</summary>
+    class Lien : Communication
+    {
+        public List<byte[]> Envoyees = new List<byte[]>();
+        public Queue<byte[]> Reponses = new Queue<byte[]>();
+        public override bool EstOuverte => true;
+        public override bool PurgeBuffers() => true;
+        public override bool EnvoyerTrame(byte[] trame) { Envoyees.Add(trame); return true; }
+        public override byte[] LireReponse() => Reponses.Count > 0 ? Reponses.Dequeue() : new byte[0];
+    }
+
+    /// <summary>Longueur sur [0..1], somme 16 bits des octets en fin de trame (Norneren et Portable 2007).</summary>
+    static byte[] Cadre(params byte[][] parties)
+    {
+        byte[] t = parties.SelectMany(p => p).Concat(new byte[2]).ToArray();
+        t[0] = (byte)(t.Length >> 8); t[1] = (byte)t.Length;
+        int somme = t.Take(t.Length - 2).Sum(b => b);
+        t[t.Length - 2] = (byte)(somme >> 8); t[t.Length - 1] = (byte)somme;
+        return t;
+    }
+    static byte[] Reponse(byte commande, params byte[] donnees) => Cadre(new byte[] { 0, 0, 0x00, commande, 0 }, donnees);
+    static byte[] Be(float f) => BitConverter.GetBytes(f).Reverse().ToArray();
+    static byte[] Be(int i) => BitConverter.GetBytes(i).Reverse().ToArray();
+    static byte[] Texte(string s, int n) => Encoding.ASCII.GetBytes(s).Concat(new byte[n - s.Length]).ToArray();
+
+    static (Lien, Protocole_Kistock2015) Norneren(params byte[][] reponses)
+    {
+        Lien lien = new Lien();
+        foreach (byte[] r in reponses) lien.Reponses.Enqueue(r);
+        ICommunication com = lien;
+        return (lien, new Protocole_Kistock2015(ref com));
+    }
+
+    [Fact]
+    public void Identification_RequeteC0_ReponseDecodee()
+    {
+        byte[] serie = { (byte)'K', (byte)'T', 12, 0, 34, 0x39, 0x30, 0x00 };
+        var (lien, p) = Norneren(Cadre(new byte[] { 0, 0, 0x00, 0xC0, 0 }, Be(0x6100C540), serie, Be(1.07f), new byte[] { 0, 42, 3 }, Texte("ABC", 3)));
+
+        Assert.Equal(N.ResultatsComm.Ok, p.LectureIdentification(0, N.Destinations.Kistock, out N.InfosIdentification id));
+        Assert.Equal(new byte[] { 0, 7, 0x90, 0xC0, 0, 0x01, 0x57 }, lien.Envoyees[0]);
+        Assert.Equal(0x6100C540, id.codeProduit);
+        Assert.Equal("KT 12.34.12345", id.numeroSerie);
+        Assert.Equal(1.07f, id.versionSoft);
+        Assert.Equal(42, id.build);
+        Assert.Equal("ABC", id.infosSoft);
+    }
+
+    [Fact]
+    public void Registre_LectureEtEcritureReel()
+    {
+        var (lien, p) = Norneren(Reponse(0xB4, 2, 8, 0, 0x04, 4, 0x41, 0xAC, 0, 0), Reponse(0xB5, 0));
+
+        Assert.Equal(N.ResultatsComm.CommOk, p.LectureRegistre(0, N.Destinations.Kistock, 520, out object valeur, out N.Formats format));
+        Assert.Equal(new byte[] { 0xB4, 0, 2, 8 }, lien.Envoyees[0].Skip(3).Take(4));
+        Assert.Equal(N.Formats.Reel_32_bits, format);
+        Assert.Equal(21.5f, (float)valeur);
+
+        // Formats.Reel est le nom utilisé par Produits : la valeur doit partir sur 4 octets.
+        Assert.Equal(N.ResultatsComm.Ok, p.EcritureRegistre(0, N.Destinations.Kistock, 520, N.Formats.Reel, 1.5f));
+        Assert.Equal(new byte[] { 0, 15, 0x90, 0xB5, 0, 2, 8, 4, 4, 0x3F, 0xC0, 0, 0 }, lien.Envoyees[1].Take(13));
+    }
+
+    [Fact]
+    public void EnteteCampagneClasse50_Decodee()
+    {
+        byte[] voie = new byte[] { 1, 0x10, 1 }.Concat(Be(-5f)).Concat(Be(30f)).Concat(new byte[] { 0, 60, 0, 120 }).Concat(Texte("T1", 16)).ToArray();
+        byte[] entete = new byte[] { 1, 2, 1, 1 }
+            .Concat(Be(86400)).Concat(Be(172800)).Concat(Be(86400)).Concat(Be(100)).Concat(Be(60)).Concat(Be(10))
+            .Concat(new byte[] { 1, 0 }).Concat(Be(5)).Concat(Be(0))
+            .Concat(Texte("Essai", 32)).Concat(new byte[64])
+            .Concat(new byte[] { 1 }).Concat(Be(80f)).Concat(Be(3.6f)).Concat(new byte[] { 1 }).Concat(voie).ToArray();
+        var (lien, p) = Norneren(Reponse(0x73, entete));
+
+        Assert.Equal(N.ResultatsComm.Ok, p.LectureEnteteCampagneKistockClasse50(0, N.Destinations.Kistock, true, out Module_Kistock2015.EnteteCampagneKistock e));
+        Assert.Equal(0x73, lien.Envoyees[0][3]);
+        Assert.Equal(new DateTime(1970, 1, 2), e.dateDepart);
+        Assert.Equal(new DateTime(1970, 1, 3), e.dateFin);
+        Assert.Equal(100, e.nbPointAEnregistrer);
+        Assert.Equal(5, e.nbPointEnregistrer);
+        Assert.Equal("Essai", e.nomCampagne);
+        Assert.Equal(3.6f, e.tensionPile);
+        Assert.Single(e.voies);
+        Assert.Equal(30f, e.voies[0].seuilHautAlarme);
+        Assert.Equal(120, e.voies[0].tempoSeuilHaut);
+        Assert.Equal("T1", e.voies[0].nomVoie);
+    }
+
+    [Fact]
+    public void Norneren_ErreursEtRepetition()
+    {
+        byte[] mauvaisCksum = Reponse(0xB5, 0);
+        mauvaisCksum[mauvaisCksum.Length - 1]++;
+        var (lien, p) = Norneren(mauvaisCksum, Reponse(0xFF, 0x05), Reponse(0xFF, 0x09), Reponse(0xB5, 0));
+
+        Assert.Equal(N.ResultatsComm.Erreur_CKSUM, p.EcritureRegistre(0, N.Destinations.Kistock, 1, N.Formats.Entier_8_bits, 1));
+        Assert.Equal(N.ResultatsComm.Erreur_Index, p.EcritureRegistre(0, N.Destinations.Kistock, 1, N.Formats.Entier_8_bits, 1));
+        // 0x09 (En_Cours_D_Execution) : la même trame est renvoyée jusqu'à la réponse finale.
+        Assert.Equal(N.ResultatsComm.Ok, p.EcritureRegistre(0, N.Destinations.Kistock, 1, N.Formats.Entier_8_bits, 1));
+        Assert.Equal(4, lien.Envoyees.Count);
+        Assert.Equal(lien.Envoyees[2], lien.Envoyees[3]);
+    }
+
+    [Fact]
+    public void Modbus_LectureEcritureRtuAvecCrc()
+    {
+        Lien lien = new Lien();
+        ICommunication com = lien;
+        var p = new Protocoles.Modbus.Protocole(ref com);
+        lien.Reponses.Enqueue(new byte[] { 1, 3, 2, 0, 0x2A, 0x39, 0x9B });
+        lien.Reponses.Enqueue(new byte[] { 1, 0x10, 0, 1, 0, 2, 0x10, 0x08 });
+        lien.Reponses.Enqueue(new byte[] { 1, 3, 2, 0, 0x2A, 0x39, 0x9C });
+        lien.Reponses.Enqueue(new byte[] { 1, 0x83, 0x02, 0xC0, 0xF1 });
+
+        Assert.Equal(Protocoles.Modbus.Module.ResultatsComm.Ok, p.LectureRegistres(1, 0, 10, false, out byte[] valeurs));
+        Assert.Equal(new byte[] { 1, 3, 0, 0, 0, 10, 0xC5, 0xCD }, lien.Envoyees[0]);
+        Assert.Equal(new byte[] { 0, 0x2A }, valeurs);
+
+        Assert.Equal(Protocoles.Modbus.Module.ResultatsComm.Ok, p.EcritureRegistres(1, 1, false, new byte[] { 0, 10, 1, 2 }));
+        Assert.Equal(new byte[] { 1, 0x10, 0, 1, 0, 2, 4, 0, 10, 1, 2, 0x92, 0x30 }, lien.Envoyees[1]);
+
+        Assert.Equal(Protocoles.Modbus.Module.ResultatsComm.Erreur_CRC16, p.LectureRegistres(1, 0, 1, false, out valeurs));
+        Assert.Equal(Protocoles.Modbus.Module.ResultatsComm.Erreur_Adresse, p.LectureRegistres(1, 0, 1, false, out valeurs));
+    }
+
+    [Fact]
+    public void Portable2007_Identification()
+    {
+        Lien lien = new Lien();
+        ICommunication com = lien;
+        var p = new Protocoles.Portable_2007.Protocole(ref com);
+        lien.Reponses.Enqueue(Cadre(new byte[] { 0, 0, 0xC0, 0x12, 0x34 }, Be(12345678), Be(2.5f), Texte("V1.0", 10), new byte[] { 0 }));
+
+        Assert.Equal(Protocoles.Portable_2007.Module.ResultatsComm.Ok,
+            p.LectureIdentification(Protocoles.Portable_2007.Module.Destinations.Appareil, out var id));
+        Assert.Equal(new byte[] { 0, 6, 0xC0, 4, 0, 0xCA }, lien.Envoyees[0]);
+        Assert.Equal(0x1234, id.codeProduit);
+        Assert.Equal("12.34.5678", id.numeroSerie);
+        Assert.Equal(2.5f, id.versionSoft);
+        Assert.Equal("V1.0", id.infosSoft);
+    }
+}
