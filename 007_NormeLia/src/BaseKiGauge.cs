@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using SOFT_DESIGNUI;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using CustomWForms;
 using KiGauges.Design;
 namespace NormeLia
 {

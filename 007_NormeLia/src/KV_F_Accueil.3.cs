@@ -6,7 +6,6 @@ using System.Resources;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using System.Reflection;
-using UI_FontCombo.FontFamilyComboBox;
 
 namespace NormeLia {
 	public partial class KV_F_Accueil : Form {
@@ -22,16 +21,16 @@ namespace NormeLia {
 		/// the runtime type of the gauge passed in.
 		/// </summary>
 		private Gauges.Circular_KiGauge jaugeCirculaireEnCours = null;
-		private Gauges.Digital_KiGauge jaugeSimpleEnCours = null;
-		private Gauges.Linear_KiGauge jaugeLineaireEnCours = null;
-		private Gauges.SlidingScale_KiGauge jaugeCarousselEnCours = null;
+		private Gauges.Digital_DalsaTia jaugeSimpleEnCours = null;
+		private Gauges.Linear_DalsaTia jaugeLineaireEnCours = null;
+		private Gauges.SlidingScale_DalsaTia jaugeCarousselEnCours = null;
 		private Alarms.LED_GarriMex alarmeRondeEnCours = null;
 		private Alarms.Panel_GarriMex alarmeRectangulaireEnCours = null;
 		private Alarms.LED_GarriMex alarmeRondeEnCours2 = null;
 		private Alarms.Panel_GarriMex alarmeRectangulaireEnCours2 = null;
 
 		private GaugePeldaria ObjGauge = null;
-		private GaugeTheme ObjTheme = null;
+		private GaugePeldaria ObjTheme = null;
 		private bool isDansPictureBox = false;
 		private KV_F_SelectionPolice selPol = new KV_F_SelectionPolice();
 		private string dossierTheme = Application.StartupPath + "\\Theme\\";
@@ -65,15 +64,15 @@ namespace NormeLia {
 			// If the gauge matches none of the four types, no type-specific field is set and
 			// _jaugeType keeps GaugePeldaria's default, but the common copy below still runs. A
 			// null gauge fails every test here and then throws NullReferenceException at 83.
-			if (UneGauge is Gauges.Digital_KiGauge) {
-				jaugeSimpleEnCours = (Gauges.Digital_KiGauge)UneGauge;
+			if (UneGauge is Gauges.Digital_DalsaTia) {
+				jaugeSimpleEnCours = (Gauges.Digital_DalsaTia)UneGauge;
 				// Every gauge kind sets typeGauge to 0. The kind is told apart only by _jaugeType:
 				// 0 digital, 1 linear, 2 circular, 3 sliding.
 				typeGauge = 0;
 				ObjGauge._jaugeType = 0;
 				tailleOrigine = jaugeSimpleEnCours.Size;
-			} else if (UneGauge is Gauges.Linear_KiGauge) {
-				jaugeLineaireEnCours = (Gauges.Linear_KiGauge)UneGauge;
+			} else if (UneGauge is Gauges.Linear_DalsaTia) {
+				jaugeLineaireEnCours = (Gauges.Linear_DalsaTia)UneGauge;
 				typeGauge = 0;
 				ObjGauge._jaugeType = 1;
 				ObjGauge._orientationJauge = (int)jaugeLineaireEnCours.Orientation;
@@ -97,8 +96,8 @@ namespace NormeLia {
 				// NumericUpDown.Value throws ArgumentOutOfRangeException outside the control's
 				// Minimum..Maximum. The same holds for every NUD assignment below.
 				NUD_Angle.Value = (decimal)jaugeCirculaireEnCours.AngleDepart;
-			} else if (UneGauge is Gauges.SlidingScale_KiGauge) {
-				jaugeCarousselEnCours = (Gauges.SlidingScale_KiGauge)UneGauge;
+			} else if (UneGauge is Gauges.SlidingScale_DalsaTia) {
+				jaugeCarousselEnCours = (Gauges.SlidingScale_DalsaTia)UneGauge;
 				typeGauge = 0;
 				ObjGauge._jaugeType = 3;
 				ObjGauge._orientationJauge = (int)jaugeCarousselEnCours.Orientation;
@@ -259,7 +258,7 @@ namespace NormeLia {
 		/// field and leaves tailleOrigine, propOrigine and laGaugeRecue unset. IsLocked, the
 		/// border, axis, needle and font settings other than the title are not copied.
 		/// </summary>
-		private KV_F_Accueil(Gauges.Digital_KiGauge SimpleAfficheur) {
+		private KV_F_Accueil(Gauges.Digital_DalsaTia SimpleAfficheur) {
 			InitializeComponent();
 			jaugeSimpleEnCours = SimpleAfficheur;
 			typeGauge = 0;
@@ -313,7 +312,7 @@ namespace NormeLia {
 		/// Same core copy as for the digital gauge, with _jaugeType 1. Orientation is not copied
 		/// here.
 		/// </summary>
-		private KV_F_Accueil(Gauges.Linear_KiGauge jaugeLineaire) {
+		private KV_F_Accueil(Gauges.Linear_DalsaTia jaugeLineaire) {
 			InitializeComponent();
 			jaugeLineaireEnCours = jaugeLineaire;
 			typeGauge = 0;
@@ -425,7 +424,7 @@ namespace NormeLia {
 		/// <summary>
 		/// Same core copy with _jaugeType 3. Orientation is not copied here.
 		/// </summary>
-		private KV_F_Accueil(Gauges.SlidingScale_KiGauge jaugeCarroussel) {
+		private KV_F_Accueil(Gauges.SlidingScale_DalsaTia jaugeCarroussel) {
 			InitializeComponent();
 			jaugeCarousselEnCours = jaugeCarroussel;
 			typeGauge = 0;

@@ -16,7 +16,7 @@ namespace NormeLia
 			// combo and never the label type combo.
 			this.typeGauge = 1;
 			
-			this.ObjGauge = new EvmeTec();
+			this.ObjGauge = new GaugePeldaria();
 			if (UneAlarme is NormeLia.Alarms.Panel_GarriMex)
 			{
 				this.alarmeRectangulaireEnCours = (NormeLia.Alarms.Panel_GarriMex)UneAlarme;
@@ -108,7 +108,7 @@ namespace NormeLia
 		#region Constructeurs selon type d'alarme
 		/// <summary>
 		/// Fills only the title, indicator colour and image fields; the lock flag, borders, title
-		/// font, sizes and theme name stay as EvmeTec sets them, and Load and Traduction read the
+		/// font, sizes and theme name stay as GaugePeldaria sets them, and Load and Traduction read the
 		/// font and theme name.
 		/// </summary>
 		private KV_F_Accueil(NormeLia.Alarms.Panel_GarriMex alarmeRectangulaire)
@@ -117,7 +117,7 @@ namespace NormeLia
 			this.alarmeRectangulaireEnCours = alarmeRectangulaire;
 			this.typeGauge = 1;
 			
-			this.ObjGauge = new EvmeTec();
+			this.ObjGauge = new GaugePeldaria();
 			this.ObjGauge._jaugeType = (short)(5);
 			this.ObjGauge._texteTitre = alarmeRectangulaire.TexteTitre;
 			this.ObjGauge._couleurFondTitre = alarmeRectangulaire.CouleurFondTitre.ToArgb();
@@ -143,7 +143,7 @@ namespace NormeLia
 			this.alarmeRondeEnCours = alarmeRonde;
 			this.typeGauge = 1;
 			
-			this.ObjGauge = new EvmeTec();
+			this.ObjGauge = new GaugePeldaria();
 			this.ObjGauge._jaugeType = (short)(4);
 			this.ObjGauge._texteTitre = alarmeRonde.TexteTitre;
 			this.ObjGauge._couleurFondTitre = alarmeRonde.CouleurFondTitre.ToArgb();

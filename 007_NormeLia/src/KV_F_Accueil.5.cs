@@ -2,14 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using KiGauges.Settings;
-using NormeLia.Gauges.Paintings;
 using NormeLia.Alarms;
 using NormeLia.Gauges;
-using KiGauges.Softdesign;
 using Microsoft.Win32;
-using Module_KiGauges;
-using KiGauges.PictureBuilders;
+using static NormeLia.Module_KiGauges;
 
 namespace NormeLia
 {
@@ -30,7 +26,7 @@ namespace NormeLia
             SC_ApercuAlarme.Panel2.Controls.Clear();
             switch (ObjGauge._jaugeType)
             {
-                case (int)TypesDeJauge.LED:
+                case (int)JaugeType.AlarmeCirculaire:
                     {
                         alarmeRondeEnCours = new LED_GarriMex();
                         alarmeRondeEnCours.TracerBordure = ObjGauge._tracerBordure;
@@ -85,7 +81,7 @@ namespace NormeLia
                         SC_ApercuAlarme.Panel2.Controls.Add(alarmeRondeEnCours2);
                         break;
                     }
-                case (int)TypesDeJauge.Rectangulaire:
+                case (int)JaugeType.AlarmeRectangulaire:
                     {
 
                         alarmeRectangulaireEnCours = new Panel_GarriMex();
@@ -207,7 +203,7 @@ namespace NormeLia
 
                     // An unrecognised index falls back to a round contour on a 180° sweep, and the
                     // style combo stays enabled.
-                    ObjGauge._decoupeCirculaire = (int)StylesContourDeJauge.Rond;
+                    ObjGauge._decoupeCirculaire = (int)TypeContours.plein;
                     CMB_StyleContours.Enabled = true;
                     return 180;
 
@@ -222,16 +218,16 @@ namespace NormeLia
         {
             switch (ObjGauge._jaugeType)
             {
-                case (int)TypesDeJauge.ArcDeCercle:
-                case (int)TypesDeJauge.Circulaire:
-                case (int)TypesDeJauge.Leds:
-                case (int)TypesDeJauge.Quadrangulaire:
+                case (int)JaugeType.Simple:
+                case (int)JaugeType.Circulaire:
+                case (int)JaugeType.Lineaire:
+                case (int)JaugeType.Carroussel:
 
-                    // The dial-type combo is indexed directly by the TypesDeJauge value, so its
+                    // The dial-type combo is indexed directly by the JaugeType value, so its
                     // item order must follow that enumeration.
                     CMB_TypeEtiquette.SelectedIndex = ObjGauge._jaugeType;
 
-                    if (ObjGauge._jaugeType == (int)TypesDeJauge.Circulaire)
+                    if (ObjGauge._jaugeType == (int)JaugeType.Circulaire)
                     {
                         // Only circular dials have an orientation. The stored total angle is
                         // turned back into a combo index, and unknown angles select index 1
@@ -305,11 +301,11 @@ namespace NormeLia
                     CMB_StyleContours.SelectedIndex = ObjGauge._decoupeCirculaire;
                     break;
 
-                case (int)TypesDeJauge.LED:
-                case (int)TypesDeJauge.Rectangulaire:
+                case (int)JaugeType.AlarmeCirculaire:
+                case (int)JaugeType.AlarmeRectangulaire:
 
                     // The alarm combo index is the type value minus 4, so its first entry must
-                    // correspond to the TypesDeJauge value 4.
+                    // correspond to the JaugeType value 4.
                     CMB_TypeAlarme.SelectedIndex = ObjGauge._jaugeType - 4;
                     TXT_TitreAuto_Alarme.Text = ObjGauge._texteTitre;
                     TXT_TitrePerso_Alarme.Text = ObjGauge._texteTitre;
@@ -358,7 +354,7 @@ namespace NormeLia
             // else branch falls back to Classique.xml in that folder.
             if (nomTheme != dossierTheme)
             {
-                ObjTheme = GaugeTheme.DeSerializeGauge(nomTheme);
+                ObjTheme = GaugePeldaria.DeSerializeGauge(nomTheme);
 
                 //Mise a jour de la gauge avec les parametres du thème
                 ObjGauge._couleurUnite = ObjTheme._couleurUnite;
@@ -419,7 +415,7 @@ namespace NormeLia
                 // branch.
                 nomTheme = dossierTheme + "Classique.xml";
 
-                ObjTheme = GaugeTheme.DeSerializeGauge(nomTheme);
+                ObjTheme = GaugePeldaria.DeSerializeGauge(nomTheme);
 
                 //Mise a jour de la gauge avec les parametres du thème
                 ObjGauge._couleurUnite = ObjTheme._couleurUnite;
@@ -472,7 +468,7 @@ namespace NormeLia
             }
 
             // Only the preview for the kind of gauge being edited is rebuilt.
-            if (typeGauge == TypesJauge.Etiquette)
+            if (typeGauge == 0)
             {
                 UpdateApercuEtiquette();
             }

@@ -1,5 +1,3 @@
-using SOFT_DESIGNVB;
-using SOFT_DESIGNVB.Images;
 
 namespace NormeLia
 {

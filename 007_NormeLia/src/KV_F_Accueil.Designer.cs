@@ -17,7 +17,7 @@ namespace NormeLia
 			switch(ObjGauge._jaugeType)
 				{
 					case 0:
-							Digital_KiGauge _jaugeSimpleEnCours = new Digital_KiGauge();
+							Digital_DalsaTia _jaugeSimpleEnCours = new Digital_DalsaTia();
 							//mise à jours des paramètres
 							
 							//parametres de style de bordure de la jauge
@@ -119,7 +119,7 @@ namespace NormeLia
 							break;
 							
 					case 1:
-							Linear_KiGauge _jaugeLineaireEnCours = new Linear_KiGauge();
+							Linear_DalsaTia _jaugeLineaireEnCours = new Linear_DalsaTia();
 							//mise à jours des paramètres
 							
 							//parametres de style de bordure de la jauge
@@ -354,7 +354,7 @@ namespace NormeLia
 							break;
 					
 					case 3:
-							SlidingScale_KiGauge _jaugeCarousselEnCours = new SlidingScale_KiGauge();
+							SlidingScale_DalsaTia _jaugeCarousselEnCours = new SlidingScale_DalsaTia();
 							//parametres de l'orientation de la jauge
 							_jaugeCarousselEnCours.Orientation = (Module_KiGauges.Orientations)ObjGauge._orientationJauge;
 							

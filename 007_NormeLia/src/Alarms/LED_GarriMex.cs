@@ -8,7 +8,6 @@ using System.Resources;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using System.ComponentModel.Design;
-using SPNormeLia;
 
 
 namespace NormeLia.Alarms
@@ -68,7 +67,7 @@ namespace NormeLia.Alarms
 			{
                   InitializeGarriMex();
                   CreerRegions();
-                  this.PositionNervure = Module_NormeLia.Nervure.centre;
+                  this.PositionNervure = Module_KiGauges.Nervure.centre;
 			}
             #endregion Constructeur
             #region Méthodes
@@ -277,18 +276,18 @@ namespace NormeLia.Alarms
                   Color couleurFond = this.CouleurVoyantInactif;
                   switch (EtatAlarme)
                   {
-                        case Module_NormeLia.EtatVoyantAlarme.inactif:
+                        case Module_KiGauges.EtatVoyantAlarme.inactif:
                               couleurFond = this.CouleurVoyantInactif;
                               break;
-                        case Module_NormeLia.EtatVoyantAlarme.normal:
+                        case Module_KiGauges.EtatVoyantAlarme.normal:
                               couleurFond = this.CouleurVoyantOK;
                               break;
-                        case Module_NormeLia.EtatVoyantAlarme.alarmeFlash:
+                        case Module_KiGauges.EtatVoyantAlarme.alarmeFlash:
                               couleurFond = this.CouleurVoyantAlarme;
                               break;
                         // alarmeBlink uses the inactive colour here and the inactive icon below,
                         // the same as inactif.
-                        case Module_NormeLia.EtatVoyantAlarme.alarmeBlink:
+                        case Module_KiGauges.EtatVoyantAlarme.alarmeBlink:
                               couleurFond = this.CouleurVoyantInactif;
                               break;
                         default:
@@ -316,16 +315,16 @@ namespace NormeLia.Alarms
                   #region Image
                   switch (EtatAlarme)
                   {
-                        case Module_NormeLia.EtatVoyantAlarme.inactif:
+                        case Module_KiGauges.EtatVoyantAlarme.inactif:
                               DrawSymbol(jGr, this.ImageInactive, this.rectPlacementImage);
                               break;
-                        case Module_NormeLia.EtatVoyantAlarme.normal:
+                        case Module_KiGauges.EtatVoyantAlarme.normal:
                               DrawSymbol(jGr, this.ImageNormale, this.rectPlacementImage);
                               break;
-                        case Module_NormeLia.EtatVoyantAlarme.alarmeFlash:
+                        case Module_KiGauges.EtatVoyantAlarme.alarmeFlash:
                               DrawSymbol(jGr, this.ImageAlarme, this.rectPlacementImage);
                               break;
-                        case Module_NormeLia.EtatVoyantAlarme.alarmeBlink:
+                        case Module_KiGauges.EtatVoyantAlarme.alarmeBlink:
                               DrawSymbol(jGr, this.ImageInactive, this.rectPlacementImage);
                               break;
                   }
@@ -472,20 +471,20 @@ namespace NormeLia.Alarms
                         // The stored numbers are cast straight to the enums, so a file must hold
                         // values that are valid for these enums.
                         this.TypeImageAlarme =
-                              (Module_NormeLia.ImagesAlarme)temp._imageAlarme;
+                              (Module_KiGauges.ImagesAlarme)temp._imageAlarme;
                         this.TypeImageInactive =
-                              (Module_NormeLia.ImagesAlarme)temp._imageInactive;
+                              (Module_KiGauges.ImagesAlarme)temp._imageInactive;
                         this.TypeImageNormale =
-                              (Module_NormeLia.ImagesAlarme)temp._imageNormale;
+                              (Module_KiGauges.ImagesAlarme)temp._imageNormale;
 
                         this.CouleurImageAlarme =
-                              (Module_NormeLia.CouleursImagesAlarme)
+                              (Module_KiGauges.CouleursImagesAlarme)
                               temp._couleurAlarme;
                         this.CouleurImageInactive =
-                              (Module_NormeLia.CouleursImagesAlarme)
+                              (Module_KiGauges.CouleursImagesAlarme)
                               temp._couleurInactive;
                         this.CouleurImageNormale =
-                              (Module_NormeLia.CouleursImagesAlarme)
+                              (Module_KiGauges.CouleursImagesAlarme)
                               temp._couleurNormale;
 
                         // Lamp colours are stored as ARGB integers, alpha included.

@@ -903,7 +903,7 @@ namespace NormeLia.Gauges
             // missing, nothing changes.
             if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\Theme\\" + nomTheme))
             {
-                EvmeTec gn = EvmeTec.DeSerializeGauge(System.Windows.Forms.Application.StartupPath + "\\Theme\\" + nomTheme);
+                GaugePeldaria gn = GaugePeldaria.DeSerializeGauge(System.Windows.Forms.Application.StartupPath + "\\Theme\\" + nomTheme);
 
                 // Colours are stored as packed ARGB integers.
                 this.CouleurPoliceUnite = Color.FromArgb(gn._couleurUnite);

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
 using System.Drawing.Design;
-using System.Windows.Forms.Design.Behavior;
 using System.Windows.Forms.Design;
 using System.Xml.Schema;
 using System.Drawing.Text;
@@ -19,7 +18,7 @@ namespace NormeLia.Gauges
     /// Digital readout with an optional title, border, alarm lamp, value and unit. Its layout is
     /// recomputed from the control size on every paint.
     /// </summary>
-    public class Digital_DalsaTia : BaseDalsaTia
+    public class Digital_DalsaTia : BaseKiGauge
     {
         #region Efface ZONES
         /// <summary>
@@ -33,7 +32,7 @@ namespace NormeLia.Gauges
 
         /// <summary>
         /// This is the left x of the value text. DrawVoyant sets it when the lamp is shown,
-        /// otherwise DrawDalsaTia does.
+        /// otherwise DrawKiGauge does.
         /// </summary>
         private float positionValeur = 0;
         #endregion
@@ -46,8 +45,8 @@ namespace NormeLia.Gauges
             : base()
         {
             InitializeComponent();
-            _jaugeType = Module_NormeLia.TypesJauges.simpleAfficheur; //à l'init
-            InitializeDalsaTia();
+            _jaugeType = Module_KiGauges.TypesJauges.simpleAfficheur; //à l'init
+            InitializeKiGauge();
             CreerRegions();
         }
         #endregion
@@ -55,7 +54,7 @@ namespace NormeLia.Gauges
         //
         // Methods
         //
-        protected override void DrawDalsaTia(PaintEventArgs e)
+        protected override void DrawKiGauge(PaintEventArgs e)
         {
 
             System.Drawing.Graphics jGr = e.Graphics;
@@ -269,16 +268,16 @@ namespace NormeLia.Gauges
             // all use the inactive colour.
             switch (EtatLedAlarme)
             {
-                case Module_NormeLia.EtatVoyantAlarme.inactif:
+                case Module_KiGauges.EtatVoyantAlarme.inactif:
                     couleurVoyant = CouleurVoyantInactif;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.normal:
+                case Module_KiGauges.EtatVoyantAlarme.normal:
                     couleurVoyant = CouleurVoyantOK;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.alarmeFlash:
+                case Module_KiGauges.EtatVoyantAlarme.alarmeFlash:
                     couleurVoyant = CouleurVoyantAlarme;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.alarmeBlink:
+                case Module_KiGauges.EtatVoyantAlarme.alarmeBlink:
                     couleurVoyant = CouleurVoyantInactif;
                     break;
                 default:
@@ -312,8 +311,8 @@ namespace NormeLia.Gauges
         }
         private void DrawValeurEtUnite(System.Drawing.Graphics jGr)
         {
-            StringFormat sFaFar = Module_NormeLia.GetStringFormat(StringAlignment.Far, StringAlignment.Center);
-            StringFormat sFaFarFar = Module_NormeLia.GetStringFormat(StringAlignment.Far, StringAlignment.Far);
+            StringFormat sFaFar = Module_KiGauges.GetStringFormat(StringAlignment.Far, StringAlignment.Center);
+            StringFormat sFaFarFar = Module_KiGauges.GetStringFormat(StringAlignment.Far, StringAlignment.Far);
             RectangleF rectReel = new RectangleF(positionValeur, rectJauge.Y + largeurBordure + marge, rectJauge.Width - largeurBordure - marge - positionValeur, rectJauge.Height - largeurBordure * 2 - marge * 2);
 
             string texteValeur = ValeurActuelle.ToString(formatValeurs) + " " + UniteTexte;
@@ -418,7 +417,7 @@ namespace NormeLia.Gauges
                 CouleurBordureInt1 = Color.FromArgb(maJauge._couleurBordureInt1);
                 CouleurBordureInt2 = Color.FromArgb(maJauge._couleurBordureInt2);
 
-                PositionNervure = (Module_NormeLia.Nervure)maJauge._positionNervure;
+                PositionNervure = (Module_KiGauges.Nervure)maJauge._positionNervure;
                 CouleurNervure = Color.FromArgb(maJauge._couleurNervure); ;
                 CouleurContours = Color.FromArgb(maJauge._couleurContour); ;
 

@@ -7,7 +7,7 @@ namespace NormeLia.Gauges
     /// <summary>
     /// Linear DalsaTia 
     /// </summary>
-    public partial class Linear_DalsaTia : BaseDalsaTia
+    public partial class Linear_DalsaTia : BaseKiGauge
     {    
 
         #region Constructeurs, Initialisation
@@ -18,10 +18,10 @@ namespace NormeLia.Gauges
         {
             InitializeComponent();
 
-            // The gauge type is set before InitializeDalsaTia and CreerRegions run.
-            _jaugeType= Module_NormeLia.TypesJauges.jaugeBarre;
+            // The gauge type is set before InitializeKiGauge and CreerRegions run.
+            _jaugeType= Module_KiGauges.TypesJauges.jaugeBarre;
 
-            InitializeDalsaTia();
+            InitializeKiGauge();
             // This fills the layout fields before the first paint.
             CreerRegions();
         }    
@@ -31,7 +31,7 @@ namespace NormeLia.Gauges
         /// Dessine la jauge et ses composants
         /// </summary>
         /// <param name="e">pour le dessin</param>
-        protected override void DrawDalsaTia(PaintEventArgs e) 
+        protected override void DrawKiGauge(PaintEventArgs e) 
         {
             System.Drawing.Graphics jGr = e.Graphics;
             jGr.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
@@ -46,7 +46,7 @@ namespace NormeLia.Gauges
                 System.Drawing.RectangleF rectCadran;
 
                 DrawBordure(jGr);
-                if (Orientation == Module_NormeLia.Orientations.horizontale)
+                if (Orientation == Module_KiGauges.Orientations.horizontale)
                     rectCadran = new System.Drawing.RectangleF(rectJauge.X+largeurBordure+marge+largeurLexanHaut,rectJauge.Y+largeurBordure+marge,rectJauge.Width-largeurBordure*2-marge*2-largeurLexanHaut-largeurLexanBas,rectJauge.Height-largeurBordure*2-marge*2);
                 else
                     rectCadran = new System.Drawing.RectangleF(rectJauge.X+largeurBordure+marge,rectJauge.Y+largeurBordure+marge+largeurLexanHaut,rectJauge.Width-largeurBordure*2-marge*2,rectJauge.Height-largeurBordure*2-marge*2-largeurLexanHaut-largeurLexanBas);
@@ -59,7 +59,7 @@ namespace NormeLia.Gauges
                     DrawValeurEtUnite(jGr,  rectCadran);
                 // The zones and scale are drawn after the value box and the alarm light, so where
                 // they overlap the scale is painted on top.
-                if (Orientation == Module_NormeLia.Orientations.horizontale)
+                if (Orientation == Module_KiGauges.Orientations.horizontale)
                     DrawJaugeHorizontale(jGr,rectCadran);
                 else
                     DrawJaugeVerticale(jGr,rectCadran);
@@ -174,7 +174,7 @@ namespace NormeLia.Gauges
                 jGr.DrawImageUnscaledAndClipped(ImageFond,rectSrc);
                 jGr.ResetClip();
             }
-            if (Orientation == Module_NormeLia.Orientations.horizontale)
+            if (Orientation == Module_KiGauges.Orientations.horizontale)
             {
                 if (AfficherVoyantAlarme)
                     largeurLexanHaut = rectJauge.Width/10;
@@ -190,7 +190,7 @@ namespace NormeLia.Gauges
                 else
                     largeurLexanBas = rectJauge.Width/30;
             }
-            else //Orientation == Module_NormeLia.Orientations.verticale
+            else //Orientation == Module_KiGauges.Orientations.verticale
             {
                 if (AfficherVoyantAlarme)
                     largeurLexanHaut = rectJauge.Height/10;
@@ -201,7 +201,7 @@ namespace NormeLia.Gauges
                 else
                     largeurLexanBas = rectJauge.Height/30;
             }
-            if (Orientation == Module_NormeLia.Orientations.horizontale)
+            if (Orientation == Module_KiGauges.Orientations.horizontale)
                 rectCadran = new System.Drawing.RectangleF(rectJauge.X+largeurBordure+marge+largeurLexanHaut,rectJauge.Y+largeurBordure+marge,rectJauge.Width-largeurBordure*2-marge*2-largeurLexanHaut,rectJauge.Height-largeurBordure*2-marge*2-largeurLexanBas);
             else
                 rectCadran = new System.Drawing.RectangleF(rectJauge.X+largeurBordure+marge,rectJauge.Y+largeurBordure+marge+largeurLexanHaut,rectJauge.Width-largeurBordure*2-marge*2,rectJauge.Height-largeurBordure*2-largeurLexanHaut-largeurLexanBas-marge*2);
@@ -270,7 +270,7 @@ namespace NormeLia.Gauges
                     timerAlarme.Enabled = false;
             }
 
-            if (Orientation == Module_NormeLia.Orientations.horizontale) 
+            if (Orientation == Module_KiGauges.Orientations.horizontale) 
             {
                 // The light must fit both the left zone and the dial height. For example, with
                 // largeurLexanHaut at 30 and an inner height of 56, the diameter box is 30, the
@@ -296,18 +296,18 @@ namespace NormeLia.Gauges
             System.Drawing.Color couleurVoyant = CouleurVoyantInactif;
             switch (EtatLedAlarme)
             {
-                case Module_NormeLia.EtatVoyantAlarme.inactif:
+                case Module_KiGauges.EtatVoyantAlarme.inactif:
                     couleurVoyant = CouleurVoyantInactif;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.normal:
+                case Module_KiGauges.EtatVoyantAlarme.normal:
                     couleurVoyant = CouleurVoyantOK;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.alarmeFlash:
+                case Module_KiGauges.EtatVoyantAlarme.alarmeFlash:
                     couleurVoyant = CouleurVoyantAlarme;
                     break;
                 // alarmeBlink paints the inactive colour, the same as inactif. Only alarmeFlash
                 // shows CouleurVoyantAlarme.
-                case Module_NormeLia.EtatVoyantAlarme.alarmeBlink:
+                case Module_KiGauges.EtatVoyantAlarme.alarmeBlink:
                     couleurVoyant = CouleurVoyantInactif;
                     break;
                 default:
@@ -736,7 +736,7 @@ namespace NormeLia.Gauges
         {
             // The zone alpha is always forced to 200, whatever alpha the given colour had.
             couleurZone=Color.FromArgb(200, couleurZone);
-            if (Orientation == Module_NormeLia.Orientations.horizontale)
+            if (Orientation == Module_KiGauges.Orientations.horizontale)
             {
                 // Both ends are clamped to the bar. A zone that is reversed, empty or entirely
                 // outside the bar draws nothing, because start must stay before end.
@@ -782,19 +782,19 @@ namespace NormeLia.Gauges
         private void DrawValeurEtUnite(System.Drawing.Graphics jGr, System.Drawing.RectangleF rectCadran) 
         {
             System.Drawing.StringFormat formatString=
-                Module_NormeLia.GetStringFormat(System.Drawing.StringAlignment.Far,System.Drawing.StringAlignment.Center);
+                Module_KiGauges.GetStringFormat(System.Drawing.StringAlignment.Far,System.Drawing.StringAlignment.Center);
             System.Drawing.StringFormat formatUnite= 
-                Module_NormeLia.GetStringFormat(System.Drawing.StringAlignment.Far,System.Drawing.StringAlignment.Center);
+                Module_KiGauges.GetStringFormat(System.Drawing.StringAlignment.Far,System.Drawing.StringAlignment.Center);
 
             // In horizontal mode the value box covers the right end zone. Because rectJauge starts
             // at X 0, its width works out to largeurLexanBas, so 50 pixels when the zone is 50.
-            if (Orientation==Module_NormeLia.Orientations.horizontale) 
+            if (Orientation==Module_KiGauges.Orientations.horizontale) 
                 positionValeur = rectJauge.Right-largeurLexanBas-largeurBordure-marge;
             else
                 positionValeur = rectJauge.X+largeurBordure+marge;
 
             System.Drawing.RectangleF rectValeur;
-            if (Orientation== Module_NormeLia.Orientations.horizontale)
+            if (Orientation== Module_KiGauges.Orientations.horizontale)
                  rectValeur = new System.Drawing.RectangleF(
                     positionValeur,
                     rectJauge.Y+rectJauge.Height/2-rectCadran.Height/4+2,
@@ -833,7 +833,7 @@ namespace NormeLia.Gauges
             {
                 max = ValeurActuelle.ToString(formatValeurs);
                 float widthRect;
-                if (Orientation== Module_NormeLia.Orientations.horizontale)
+                if (Orientation== Module_KiGauges.Orientations.horizontale)
                     widthRect = rectValeur.Width;
                 else
                     widthRect = rectValeur.Width-tailleUnite.Width;
@@ -855,7 +855,7 @@ namespace NormeLia.Gauges
                 if (AfficherValeur) 
                 {
                     rectValeur.Width = widthRect;
-                    if (Orientation==Module_NormeLia.Orientations.verticale&&!AfficherUnite)
+                    if (Orientation==Module_KiGauges.Orientations.verticale&&!AfficherUnite)
                             formatString.Alignment = System.Drawing.StringAlignment.Center;
                     System.Drawing.SolidBrush brushTexte = new System.Drawing.SolidBrush(CouleurPoliceValeur);                        
                     jGr.DrawString(max,TailleEcriture,brushTexte,rectValeur,formatString);
@@ -865,7 +865,7 @@ namespace NormeLia.Gauges
                 if (AfficherUnite) 
                 {
                     System.Drawing.SolidBrush brushPoliceUnite = new System.Drawing.SolidBrush(CouleurPoliceUnite);
-                    if (Orientation==Module_NormeLia.Orientations.horizontale) 
+                    if (Orientation==Module_KiGauges.Orientations.horizontale) 
                     {
                         if (AfficherValeur) 
                         {
@@ -908,7 +908,7 @@ namespace NormeLia.Gauges
         System.ComponentModel.Browsable(true),
         System.ComponentModel.Category("Apparence-1-Generalites")
         ]
-        public Module_NormeLia.Orientations Orientation
+        public Module_KiGauges.Orientations Orientation
         {
             get 
             {
@@ -935,7 +935,7 @@ namespace NormeLia.Gauges
         /// any scale has been drawn.
         /// </summary>
         private float taillePoliceMarquages = 3;
-        private Module_NormeLia.Orientations _orientation = Module_NormeLia.Orientations.horizontale;
+        private Module_KiGauges.Orientations _orientation = Module_KiGauges.Orientations.horizontale;
 
         #endregion
         #region Surcharges et autres
@@ -992,7 +992,7 @@ namespace NormeLia.Gauges
             // does not exist, nothing changes.
             if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath+"\\Theme\\"+nomTheme)) 
             {
-                EvmeTec theme = EvmeTec.DeSerializeGauge(System.Windows.Forms.Application.StartupPath+"\\Theme\\"+nomTheme);
+                GaugePeldaria theme = GaugePeldaria.DeSerializeGauge(System.Windows.Forms.Application.StartupPath+"\\Theme\\"+nomTheme);
                 //Apparence
                 CouleurPoliceUnite = System.Drawing.Color.FromArgb(theme._couleurUnite);
 
@@ -1000,7 +1000,7 @@ namespace NormeLia.Gauges
                 CouleurBordureExt2 = System.Drawing.Color.FromArgb(theme._couleurBordureExt2);
                 CouleurBordureInt1 = System.Drawing.Color.FromArgb(theme._couleurBordureInt1);
                 CouleurBordureInt2 = System.Drawing.Color.FromArgb(theme._couleurBordureInt2);
-                PositionNervure = (Module_NormeLia.Nervure)theme._positionNervure;
+                PositionNervure = (Module_KiGauges.Nervure)theme._positionNervure;
                 CouleurNervure = System.Drawing.Color.FromArgb(theme._couleurNervure);
                 CouleurContours = System.Drawing.Color.FromArgb(theme._couleurContour);
                 //Graduation 

@@ -10,13 +10,13 @@ using NormeLia.Gauges;
 
 namespace NormeLia.Gauges
 {
-    public class SlidingScale_DalsaTia : BaseDalsaTia
+    public class SlidingScale_DalsaTia : BaseKiGauge
     {
         #region "Propriétés"
 
         [Description("Orientation de la jauge"), Category("Apparence-1-Generalites"),
          Browsable(true)]
-        public Module_NormeLia.Orientations Orientation
+        public Module_KiGauges.Orientations Orientation
         {
             get { return _orientation; }
             // Setters invalidate so changes repaint on the next paint cycle.
@@ -53,7 +53,7 @@ namespace NormeLia.Gauges
         private float largeurLexanHaut = 0;
         private float largeurLexanBas = 0;
         private float positionValeur = 0;
-        Module_NormeLia.Orientations _orientation = Module_NormeLia.Orientations.horizontale;
+        Module_KiGauges.Orientations _orientation = Module_KiGauges.Orientations.horizontale;
         Boolean _bornerJauge = false;
         float _pasMarquages = 10;
         private System.ComponentModel.IContainer components = null;
@@ -66,11 +66,11 @@ namespace NormeLia.Gauges
         {
             InitializeComponent();
 
-            _jaugeType = Module_NormeLia.TypesJauges.jaugeTournante;
+            _jaugeType = Module_KiGauges.TypesJauges.jaugeTournante;
 
             // Regions are computed once here so the rectangle fields exist before the first paint.
             // Sizes may still be zero at this point, which the paint code checks.
-            InitializeDalsaTia();
+            InitializeKiGauge();
             CreerRegions();
         }
 
@@ -78,7 +78,7 @@ namespace NormeLia.Gauges
 
         #region "Gestion du tracé de la jauge"
 
-        protected override void DrawDalsaTia(PaintEventArgs e)
+        protected override void DrawKiGauge(PaintEventArgs e)
         {
             // Graphics destination
             Graphics jGr = e.Graphics;
@@ -111,7 +111,7 @@ namespace NormeLia.Gauges
 
                 // Horizontal: the value text starts at the middle of the gauge. Vertical: it
                 // starts at the inner left edge.
-                if (Orientation == Module_NormeLia.Orientations.horizontale)
+                if (Orientation == Module_KiGauges.Orientations.horizontale)
                 {
                     positionValeur = rectJauge.X + rectJauge.Width / 2;
                 }
@@ -126,7 +126,7 @@ namespace NormeLia.Gauges
                     DrawValeurEtUnite(jGr);
                 }
 
-                if (Orientation == Module_NormeLia.Orientations.horizontale)
+                if (Orientation == Module_KiGauges.Orientations.horizontale)
                 {
                     DrawJaugeHorizontale(jGr);
                 }
@@ -238,7 +238,7 @@ namespace NormeLia.Gauges
                 // Horizontal: the light and the value share one top band, a quarter of the gauge
                 // height. Vertical: the light gets a tenth at the top and the value a tenth at the
                 // bottom. A band is zero when nothing is shown in it.
-                if (Orientation == Module_NormeLia.Orientations.horizontale)
+                if (Orientation == Module_KiGauges.Orientations.horizontale)
                 {
                     if (AfficherVoyantAlarme || AfficherValeur || AfficherUnite)
                     {
@@ -355,7 +355,7 @@ namespace NormeLia.Gauges
                 }
             }
 
-            if (Orientation == Module_NormeLia.Orientations.horizontale)
+            if (Orientation == Module_KiGauges.Orientations.horizontale)
             {
                 // The light radius is a third of the top band, with a shade ring a third of that
                 // radius. Example: a 15 px band gives a radius of 5 and a ring of about 1.67.
@@ -385,16 +385,16 @@ namespace NormeLia.Gauges
             couleurVoyant = CouleurVoyantInactif;
             switch (EtatLedAlarme)
             {
-                case Module_NormeLia.EtatVoyantAlarme.inactif:
+                case Module_KiGauges.EtatVoyantAlarme.inactif:
                     couleurVoyant = CouleurVoyantInactif;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.normal:
+                case Module_KiGauges.EtatVoyantAlarme.normal:
                     couleurVoyant = CouleurVoyantOK;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.alarmeFlash:
+                case Module_KiGauges.EtatVoyantAlarme.alarmeFlash:
                     couleurVoyant = CouleurVoyantAlarme;
                     break;
-                case Module_NormeLia.EtatVoyantAlarme.alarmeBlink:
+                case Module_KiGauges.EtatVoyantAlarme.alarmeBlink:
                     couleurVoyant = CouleurVoyantInactif;
                     break;
                 default:
@@ -908,7 +908,7 @@ namespace NormeLia.Gauges
             RectangleF jRectZone;
             SolidBrush jSbZone;
 
-            if (Orientation == Module_NormeLia.Orientations.horizontale)
+            if (Orientation == Module_KiGauges.Orientations.horizontale)
             {
                 // Both ends are clamped to the scale rectangle, so off-screen thresholds still
                 // give a zone up to the edge. The zone is drawn only when the start is left of the
@@ -946,13 +946,13 @@ namespace NormeLia.Gauges
 
         private void DrawValeurEtUnite(Graphics jGr)
         {
-            StringFormat jSfValeur = Module_NormeLia.GetStringFormat(StringAlignment.Far, StringAlignment.Center);
-            StringFormat jSfUnite = Module_NormeLia.GetStringFormat(StringAlignment.Far, StringAlignment.Center);
+            StringFormat jSfValeur = Module_KiGauges.GetStringFormat(StringAlignment.Far, StringAlignment.Center);
+            StringFormat jSfUnite = Module_KiGauges.GetStringFormat(StringAlignment.Far, StringAlignment.Center);
             RectangleF rectValeur;
             string aEcrire = ValeurActuelle.ToString(formatValeurs) + " " + UniteTexte;
             
 
-            if (Orientation == Module_NormeLia.Orientations.horizontale)
+            if (Orientation == Module_KiGauges.Orientations.horizontale)
             {
                 // Horizontal: from the middle to the inner right edge, within the top band.
                 // Vertical: across the bottom band.
@@ -1001,7 +1001,7 @@ namespace NormeLia.Gauges
             {
                 aEcrire = ValeurActuelle.ToString(formatValeurs);
                 float largeurValeur;
-                if (Orientation == Module_NormeLia.Orientations.horizontale)
+                if (Orientation == Module_KiGauges.Orientations.horizontale)
                 {
                     largeurValeur = rectValeur.Width - largeurTexteUnite;
                     // La largeur du rectangle doit permettre la lisibilité de la valeur
@@ -1100,7 +1100,7 @@ namespace NormeLia.Gauges
                 CouleurBordureExt2 = Color.FromArgb(nouvel_etat._couleurBordureExt2);
                 CouleurBordureInt1 = Color.FromArgb(nouvel_etat._couleurBordureInt1);
                 CouleurBordureInt2 = Color.FromArgb(nouvel_etat._couleurBordureInt2);
-                PositionNervure = (Module_NormeLia.Nervure)nouvel_etat._positionNervure;
+                PositionNervure = (Module_KiGauges.Nervure)nouvel_etat._positionNervure;
                 CouleurNervure = Color.FromArgb(nouvel_etat._couleurNervure);
                 CouleurContours = Color.FromArgb(nouvel_etat._couleurContour);
 

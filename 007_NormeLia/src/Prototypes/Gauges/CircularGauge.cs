@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
-using System.Windows.Forms.Design.Behavior;
 using System.Windows.Forms.Design;
 
 using NormeLia.Gauges;
@@ -15,7 +14,7 @@ namespace NormeLia.Prototypes.Gauges
     [ToolboxItem(true)]
     [ToolboxBitmap (typeof (CircularGauge), "Ressources.Resource1.CircularGauge")]
 
-    public partial class CircularGauge : Circular_DalsaTia
+    public partial class CircularGauge : Circular_KiGauge
     {
         public CircularGauge()
         {

@@ -1,0 +1,29 @@
+// Stand-in for the SOFT_DESIGNUI vendor library (not available): DesignModule drawing helpers.
+// Only the members the project calls; partial so other stand-ins can add theirs.
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace SOFT_DESIGNUI
+{
+    public static partial class DesignModule
+    {
+        /// <summary>Rectangle aux coins arrondis (rayon : le quart du plus petit côté, 8 au plus).</summary>
+        public static GraphicsPath GetRoundedRectangle(RectangleF rect)
+        {
+            GraphicsPath chemin = new GraphicsPath();
+            float d = Math.Min(16f, Math.Min(rect.Width, rect.Height) / 2f);
+            if (d <= 0)
+            {
+                chemin.AddRectangle(rect);
+                return chemin;
+            }
+            chemin.AddArc(rect.X, rect.Y, d, d, 180, 90);
+            chemin.AddArc(rect.Right - d, rect.Y, d, d, 270, 90);
+            chemin.AddArc(rect.Right - d, rect.Bottom - d, d, d, 0, 90);
+            chemin.AddArc(rect.X, rect.Bottom - d, d, d, 90, 90);
+            chemin.CloseFigure();
+            return chemin;
+        }
+    }
+}
