@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
-using GraphicModule;
+using static ElvaLia.GraphicModule;
 namespace ElvaLia
 {
     public class Alarme

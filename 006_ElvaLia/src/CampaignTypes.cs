@@ -7,6 +7,7 @@ namespace ElvaLia
 	{
 		Temporelle_Auto = 1,
 		Temporelle_Manuelle,
-		Ponctuelle
+		Ponctuelle,
+		KISTOCK = Temporelle_Auto
 	}
 }

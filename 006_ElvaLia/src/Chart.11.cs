@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 using SOFT_DESIGNUI.MenuToolbar;
-using GraphicModule;
+using static ElvaLia.GraphicModule;
 
 namespace ElvaLia
 {
@@ -253,6 +253,7 @@ namespace ElvaLia
 			}
 		}
 		
+#if false // doublon de ZoneAction (Chart.9.cs)
 		/// <summary>
 		/// Values are -2, -1 and 0; the negatives stay apart from zero and positive numbers.
 		/// </summary>
@@ -262,6 +263,7 @@ namespace ElvaLia
 			axeTemps,
 			aucune
 		}
+#endif
 
 		/// <summary>
 		/// Renders the chart at the picture box's client size. Drawing uses

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using SOFT_DESIGN.UI.Polices;
 using System.Data.SqlClient;
 #endregion
 

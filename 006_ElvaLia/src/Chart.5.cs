@@ -7,8 +7,6 @@ namespace ElvaLia
 	using System.Drawing.Imaging;
 	using System.Linq;
 	using System.Windows.Forms;
-	using ElvaLia.ChartLibrary;
-	using ElvaLia.Fourier;
 	using System.Security.Cryptography;
 
 	public partial class Chart
@@ -111,9 +109,9 @@ namespace ElvaLia
 							if (idh > serie.pointsAAffiche.Count) idh = serie.indiceMax;
 						} // for
 					}
-					// Anti-aliasing is used only in edition mode and under 5000 points. Larger or
+					// Anti-aliasing is used only when no mouse action is under way and under 5000 points. Larger or
 					// other views use the fast mode to keep redraws quick.
-					if ((allPointsAAfficher.Length < 5000) && ((expAction == CampaignAction.Edition)))
+					if ((allPointsAAfficher.Length < 5000) && ((expAction == ZoneAction.aucune)))
 					{
 						gr.SmoothingMode = SmoothingMode.AntiAlias;
 						gr.CompositingQuality = CompositingQuality.HighQuality;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Reflection;
-using SoftDevSolution;
-using ElvaLia.ApplicationModule;
 
 namespace ElvaLia
 {
@@ -485,9 +483,9 @@ namespace ElvaLia
             if (ptm.IsValid)
             {
                // Conversion en Kelvins systématique
-               if (serie.Unite == (int)Serie.Unites.CelsiusDeg) // °C
+               if (serie.Unite == (int)Units.UnitesGenerales.C) // °C
                   temp = (((ptm.p))) + 273.15F; // °c → Kelvins
-               else if (serie.Unite == (int)Serie.Unites.FahrenheitDeg) // °F
+               else if (serie.Unite == (int)Units.UnitesGenerales.F) // °F
                   temp = ((((ptm.p))) + 459.67F) / 1.8F; // °F → Kelvins
                else
                   temp = ptm.p;
@@ -524,9 +522,9 @@ namespace ElvaLia
             serie.pValMKT = Convert.ToSingle(b / e / (-1.0D * Math.Log((double)(sombrut / (double)(serie.NbVal))))); // j ustifié par approx de l'exp en O(x²) avec un intervalle entre mesures inférieur ou égal à 15mn
 
             // retour d'une moyenne en Celsius si nécessaire
-            if (serie.Unite == (int)Serie.Unites.CelsiusDeg) // °C
+            if (serie.Unite == (int)Units.UnitesGenerales.C) // °C
                serie.pValMKT = serie.pValMKT - 273.15F; // kelvins → °c
-            else if (serie.Unite == (int)Serie.Unites.FahrenheitDeg) // °F
+            else if (serie.Unite == (int)Units.UnitesGenerales.F) // °F
                serie.pValMKT = serie.pValMKT * 1.8F - 459.67F; // kelvins → °F
          }
 
@@ -535,9 +533,9 @@ namespace ElvaLia
             serie.pValMKT_t = Convert.ToSingle(b / e / (-1.0D * Math.Log((double)(sombrut_t / (double)(serie.NbVal_t))))); // j ustifié par approx de l'exp en O(x²) avec un intervalle entre mesures inférieur ou égal à 15mn
 
             // retour d'une moyenne en Celsius si nécessaire
-            if (serie.Unite == (int)Serie.Unites.CelsiusDeg) // °C
+            if (serie.Unite == (int)Units.UnitesGenerales.C) // °C
                serie.pValMKT_t = serie.pValMKT_t - 273.15F; // kelvins → °c
-            else if (serie.Unite == (int)Serie.Unites.FahrenheitDeg) // °F
+            else if (serie.Unite == (int)Units.UnitesGenerales.F) // °F
                serie.pValMKT_t = serie.pValMKT_t * 1.8F - 459.67F; // kelvins → °F
          }
 
@@ -546,9 +544,9 @@ namespace ElvaLia
             serie.pValMKT_p = Convert.ToSingle(b / e / (-1.0D * Math.Log((double)(sombrut_p / (double)(serie.NbVal_p))))); // j ustifié par approx de l'exp en O(x²) avec un intervalle entre mesures inférieur ou égal à 15mn
 
             // retour d'une moyenne en Celsius si nécessaire
-            if (serie.Unite == (int)Serie.Unites.CelsiusDeg) // °C
+            if (serie.Unite == (int)Units.UnitesGenerales.C) // °C
                serie.pValMKT_p = serie.pValMKT_p - 273.15F; // kelvins → °c
-            else if (serie.Unite == (int)Serie.Unites.FahrenheitDeg) // °F
+            else if (serie.Unite == (int)Units.UnitesGenerales.F) // °F
                serie.pValMKT_p = serie.pValMKT_p * 1.8F - 459.67F; // kelvins → °F
          }
       }

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using KiPartition;
-using Outils;
-using GraphicModule;
+using static ElvaLia.GraphicModule;
 namespace ElvaLia
 {
     public partial class Chart
@@ -13,7 +11,8 @@ namespace ElvaLia
         {
             aucune = 0,
             graphique = -1,
-            axeTemps = -2
+            axeTemps = -2,
+            echelleVoies = 1
         }
 
         private void TraiterMouseDownPointeur(Graphics g, MouseEventArgs e)

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Linq;
 
-using ELVALIA;
 using SOFT_DESIGNUI;
 using System.Resources;
 
@@ -33,27 +32,27 @@ namespace ElvaLia
         /// <summary>
         /// Liste des propriétés des séries
         /// </summary>
-        private List<Serie> _ChartSeries;
+        private List<Serie> pChartSeries;
 
         /// <summary>
         /// Liste des propriétés des alarmes
         /// </summary>
-        private List<Alarme> _ChartAlarmes;
+        private List<Alarme> pChartAlarmes;
 
         /// <summary>
         /// Liste des propriétés des axes Y
         /// </summary>
-        private List<YAxis> _ChartYAxis;
+        private List<YAxis> pChartYAxis;
 
         /// <summary>
         /// liste des plages de temps assignées
         /// </summary>
-        private List<PlageTemps> _ChartPlages;
+        private List<PlageTemps> pChartPlages;
 
         /// <summary>
         /// Axe horizontal du temps
         /// </summary>
-        private XAxis _ChartXAxis;
+        private XAxis pChartXAxis;
 
         /// <summary>
         /// Légende des voies & notes
@@ -63,17 +62,17 @@ namespace ElvaLia
         /// <summary>
         /// Liste des notes
         /// </summary>
-        private List<NoteGraphique> _Annotations;
+        private List<NoteGraphique> pAnnotations;
 
         /// <summary>
         /// Liste des lieux de mesures
         /// </summary>
-        private List<LieuMesure> _LieuxMesures;
+        private List<LieuMesure> pLieuxMesures;
 
         /// <summary>
         /// Liste des interruptions de campagnes
         /// </summary>
-        private List<CampagneInterrompue> _CampagnesInterrompues;
+        private List<CampagneInterrompue> pCampagnesInterrompues;
 
         /// <summary>
         /// Liste des indexes des voies affichées
@@ -351,25 +350,25 @@ namespace ElvaLia
 
         public List<PlageTemps> ChartPlages
         {
-            get { return _ChartPlages; }
-            set { _ChartPlages = value; }
+            get { return pChartPlages; }
+            set { pChartPlages = value; }
         }
 
         public List<Serie> ChartSeries
         {
-            get { return _ChartSeries; }
-            set { _ChartSeries = value; }
+            get { return pChartSeries; }
+            set { pChartSeries = value; }
         }
         public List<Alarme> ChartAlarmes
         {
-            get { return _ChartAlarmes; }
-            set { _ChartAlarmes = value; }
+            get { return pChartAlarmes; }
+            set { pChartAlarmes = value; }
         }
 
         public List<YAxis> ChartYAxis
         {
-            get { return _ChartYAxis; }
-            set { _ChartYAxis = value; }
+            get { return pChartYAxis; }
+            set { pChartYAxis = value; }
         }
 
         public List<int> ListeVoiesAffichees
@@ -387,8 +386,8 @@ namespace ElvaLia
 
         public XAxis ChartXAxis
         {
-            get { return _ChartXAxis; }
-            set { _ChartXAxis = value; }
+            get { return pChartXAxis; }
+            set { pChartXAxis = value; }
         }
         public Legend ChartLegend
         {
@@ -397,18 +396,18 @@ namespace ElvaLia
         }
         public List<NoteGraphique> Annotations
         {
-            get { return _Annotations; }
-            set { _Annotations = value; }
+            get { return pAnnotations; }
+            set { pAnnotations = value; }
         }
         public List<LieuMesure> LieuxMesures
         {
-            get { return _LieuxMesures; }
-            set { _LieuxMesures = value; }
+            get { return pLieuxMesures; }
+            set { pLieuxMesures = value; }
         }
         public List<CampagneInterrompue> CampagnesInterrompues
         {
-            get { return _CampagnesInterrompues; }
-            set { _CampagnesInterrompues = value; }
+            get { return pCampagnesInterrompues; }
+            set { pCampagnesInterrompues = value; }
         }
         public bool Graph3D
         {
@@ -828,15 +827,15 @@ namespace ElvaLia
             pMenu = new List<bool>(3);
             pMenu.Add(true); pMenu.Add(true); pMenu.Add(true);
 
-            _ChartPlages = new List<PlageTemps>();
-            _ChartSeries = new List<Serie>();
-            _ChartAlarmes = new List<Alarme>();
-            _ChartYAxis = new List<YAxis>();
-            _ChartXAxis = new XAxis();
+            pChartPlages = new List<PlageTemps>();
+            pChartSeries = new List<Serie>();
+            pChartAlarmes = new List<Alarme>();
+            pChartYAxis = new List<YAxis>();
+            pChartXAxis = new XAxis();
             _ChartLegend = new Legend();
-            _Annotations = new List<NoteGraphique>();
-            _LieuxMesures = new List<LieuMesure>();
-            _CampagnesInterrompues = new List<CampagneInterrompue>();
+            pAnnotations = new List<NoteGraphique>();
+            pLieuxMesures = new List<LieuMesure>();
+            pCampagnesInterrompues = new List<CampagneInterrompue>();
             selectedSeries = new List<int>();
             selectedAlarmes = new List<int>();
             selectedEchelles = new List<int>();
@@ -905,12 +904,12 @@ namespace ElvaLia
 
             // Copies the statistics into the _t fields, so both sets start out equal after
             // initialisation.
-            for (int i = 0; i <= _ChartSeries.Count - 1; i++)
+            for (int i = 0; i <= pChartSeries.Count - 1; i++)
             {
-                _ChartSeries[i].pValMax_t = _ChartSeries[i].pValMax;
-                _ChartSeries[i].pValMin_t = _ChartSeries[i].pValMin;
-                _ChartSeries[i].pValMoy_t = _ChartSeries[i].pValMoy;
-                _ChartSeries[i].pEcartType_t = _ChartSeries[i].pEcartType;
+                pChartSeries[i].pValMax_t = pChartSeries[i].pValMax;
+                pChartSeries[i].pValMin_t = pChartSeries[i].pValMin;
+                pChartSeries[i].pValMoy_t = pChartSeries[i].pValMoy;
+                pChartSeries[i].pEcartType_t = pChartSeries[i].pEcartType;
             }
 
             // The X axis zoom and pan are reset only after the scales are built, because
@@ -918,19 +917,19 @@ namespace ElvaLia
             GestionEchelles(true, true);
 
             // Reinitialisation des zooms
-            _ChartXAxis.decalageDeb = debutPeriode;
-            _ChartXAxis.decalageFin = finPeriode;
+            pChartXAxis.decalageDeb = debutPeriode;
+            pChartXAxis.decalageFin = finPeriode;
 
-            _ChartXAxis.CouleurAxe = Color.Black;
-            _ChartXAxis.decalageX = 0;
-            _ChartXAxis.ancienX = 0;
-            _ChartXAxis.originX = 0;
-            _ChartXAxis.zoomX = 1;
-            _ChartXAxis.debut = debutPeriode;
-            _ChartXAxis.fin = finPeriode;
-            _ChartXAxis.IntervalleAuto = true;
-            _ChartXAxis.GridLines = true;
-            _ChartXAxis.TempsRelatif = false;
+            pChartXAxis.CouleurAxe = Color.Black;
+            pChartXAxis.decalageX = 0;
+            pChartXAxis.ancienX = 0;
+            pChartXAxis.originX = 0;
+            pChartXAxis.zoomX = 1;
+            pChartXAxis.debut = debutPeriode;
+            pChartXAxis.fin = finPeriode;
+            pChartXAxis.IntervalleAuto = true;
+            pChartXAxis.GridLines = true;
+            pChartXAxis.TempsRelatif = false;
         }
 
         /// <summary>
@@ -1062,24 +1061,24 @@ namespace ElvaLia
             {
                 this.GestionEchelles(false, false);
 
-                for (int i = 0; i <= _ChartYAxis.Count - 1; i++)
+                for (int i = 0; i <= pChartYAxis.Count - 1; i++)
                 {
-                    double OldMin = _ChartYAxis[i].Min;
-                    double OldMax = _ChartYAxis[i].Max;
+                    double OldMin = pChartYAxis[i].Min;
+                    double OldMax = pChartYAxis[i].Max;
 
                     // Protection lorsque les événements choc, arrivent à la suite sans que l'array des minmax soit défini
                     try
                     {
-                        if (OldMin != OldMax && _ChartYAxis[i].zoomY != 1f)
+                        if (OldMin != OldMax && pChartYAxis[i].zoomY != 1f)
                         {
-                            if (_ChartYAxis[i].Min != OldMin || _ChartYAxis[i].Max != OldMax)
+                            if (pChartYAxis[i].Min != OldMin || pChartYAxis[i].Max != OldMax)
                             {
                                 // The new zoom is the ratio of the full range to the range shown
                                 // on the axis, and originY keeps the top visible value at the same
                                 // pixel height.
-                                _ChartYAxis[i].zoomY = (float)((_ChartYAxis[i].Max - _ChartYAxis[i].Min) / (_ChartYAxis[i].ValHauteAxe - _ChartYAxis[i].ValBasseAxe));
+                                pChartYAxis[i].zoomY = (float)((pChartYAxis[i].Max - pChartYAxis[i].Min) / (pChartYAxis[i].ValHauteAxe - pChartYAxis[i].ValBasseAxe));
                                 Graphics g = pictureBox_Chart.CreateGraphics();
-                                _ChartYAxis[i].originY = ((_ChartYAxis[i].Max - _ChartYAxis[i].ValHauteAxe) * (GraphRegion.GetBounds(g).Height * _ChartYAxis[i].zoomY / (_ChartYAxis[i].Max - _ChartYAxis[i].Min)));
+                                pChartYAxis[i].originY = ((pChartYAxis[i].Max - pChartYAxis[i].ValHauteAxe) * (GraphRegion.GetBounds(g).Height * pChartYAxis[i].zoomY / (pChartYAxis[i].Max - pChartYAxis[i].Min)));
                             }
                         }
                     }
@@ -1110,18 +1109,18 @@ namespace ElvaLia
             finPeriode = defDate;
 
 
-            for (int i = 0; i <= _ChartSeries.Count - 1; i++)
+            for (int i = 0; i <= pChartSeries.Count - 1; i++)
             {
-                if (_ChartSeries[i].pointsEnregistres.Count > 0)
+                if (pChartSeries[i].pointsEnregistres.Count > 0)
                 {
                     // Only series with points get start and end refreshed; the others keep their
                     // previous values but are left out of the overall period.
-                    _ChartSeries[i].start = _ChartSeries[i].pointsEnregistres.Min(a => a.d);
-                    _ChartSeries[i].end = _ChartSeries[i].pointsEnregistres.Max(a => a.d);
+                    pChartSeries[i].start = pChartSeries[i].pointsEnregistres.Min(a => a.d);
+                    pChartSeries[i].end = pChartSeries[i].pointsEnregistres.Max(a => a.d);
                 }
             }
 
-            var SelectChartSeries = _ChartSeries.Where(b => b.pointsEnregistres.Count() > 0);
+            var SelectChartSeries = pChartSeries.Where(b => b.pointsEnregistres.Count() > 0);
 
             if (SelectChartSeries.Count() > 0)
             {
@@ -1156,12 +1155,12 @@ namespace ElvaLia
             try
             {
                 //  On calcule le début de la fenêtre visible à l'origine
-                double originX = (this._ChartXAxis.originX + this._ChartXAxis.decalageX)
-                    * periodeSec / (graphPictW * _ChartXAxis.zoomX);
+                double originX = (this.pChartXAxis.originX + this.pChartXAxis.decalageX)
+                    * periodeSec / (graphPictW * pChartXAxis.zoomX);
                 //  On calcule la fin de la fenêtre visible à l'origine
-                double finX = ((this._ChartXAxis.originX
-                    + this._ChartXAxis.decalageX + this.graphPictW)
-                    * periodeSec) / (graphPictW * _ChartXAxis.zoomX);
+                double finX = ((this.pChartXAxis.originX
+                    + this.pChartXAxis.decalageX + this.graphPictW)
+                    * periodeSec) / (graphPictW * pChartXAxis.zoomX);
                 if (!double.IsNaN(originX))
                     this.firstVisibleDate = debutPeriode.AddSeconds((double)originX); else
                     this.firstVisibleDate = debutPeriode;
@@ -1192,67 +1191,67 @@ namespace ElvaLia
             // the earlier Min and Max stay and only the clean-up below changes them.
             for (int i = 0; i <= selectedSeries.Count - 1; i++)
             {
-                if (_ChartSeries[this.selectedSeries[i]].Ech == idEchelle && _ChartSeries[this.selectedSeries[i]].IsVisible)
+                if (pChartSeries[this.selectedSeries[i]].Ech == idEchelle && pChartSeries[this.selectedSeries[i]].IsVisible)
                 {
-                    _ChartYAxis[idEchelle].Min = _ChartSeries[this.selectedSeries[i]].pValMin;
-                    _ChartYAxis[idEchelle].Max = _ChartSeries[this.selectedSeries[i]].pValMax;
+                    pChartYAxis[idEchelle].Min = pChartSeries[this.selectedSeries[i]].pValMin;
+                    pChartYAxis[idEchelle].Max = pChartSeries[this.selectedSeries[i]].pValMax;
                     break;
                 }
             }
 
             for (int i = 0; i <= this.selectedSeries.Count - 1; i++)
             {
-                if (_ChartSeries[this.selectedSeries[i]].Ech == idEchelle && _ChartSeries[this.selectedSeries[i]].IsVisible)
+                if (pChartSeries[this.selectedSeries[i]].Ech == idEchelle && pChartSeries[this.selectedSeries[i]].IsVisible)
                 {
                     // 98765.43f marks an undefined series statistic. Stored as a float and widened
                     // to a double it becomes exactly 98765.4296875, which is why the axis checks
                     // compare against that value. A seeded sentinel is always replaced by the next
                     // defined value.
-                    if ((_ChartSeries[this.selectedSeries[i]].pValMin != 98765.43f & _ChartSeries[this.selectedSeries[i]].pValMin < _ChartYAxis[idEchelle].Min) || _ChartYAxis[idEchelle].Min == 98765.4296875)
+                    if ((pChartSeries[this.selectedSeries[i]].pValMin != 98765.43f & pChartSeries[this.selectedSeries[i]].pValMin < pChartYAxis[idEchelle].Min) || pChartYAxis[idEchelle].Min == 98765.4296875)
                     {
-                        _ChartYAxis[idEchelle].Min = _ChartSeries[this.selectedSeries[i]].pValMin;
+                        pChartYAxis[idEchelle].Min = pChartSeries[this.selectedSeries[i]].pValMin;
                     }
 
-                    if ((_ChartSeries[this.selectedSeries[i]].pValMax != 98765.43f & _ChartSeries[this.selectedSeries[i]].pValMax > _ChartYAxis[idEchelle].Max) || _ChartYAxis[idEchelle].Max == 98765.4296875)
+                    if ((pChartSeries[this.selectedSeries[i]].pValMax != 98765.43f & pChartSeries[this.selectedSeries[i]].pValMax > pChartYAxis[idEchelle].Max) || pChartYAxis[idEchelle].Max == 98765.4296875)
                     {
-                        _ChartYAxis[idEchelle].Max = _ChartSeries[this.selectedSeries[i]].pValMax;
+                        pChartYAxis[idEchelle].Max = pChartSeries[this.selectedSeries[i]].pValMax;
                     }
                 }
             }
 
             // protection en cas de bornes undefined
-            if (_ChartYAxis[idEchelle].Min == 98765.4296875)
-                _ChartYAxis[idEchelle].Min = 0;
+            if (pChartYAxis[idEchelle].Min == 98765.4296875)
+                pChartYAxis[idEchelle].Min = 0;
 
-            if (_ChartYAxis[idEchelle].Max == 98765.4296875)
-                _ChartYAxis[idEchelle].Max = 0;
+            if (pChartYAxis[idEchelle].Max == 98765.4296875)
+                pChartYAxis[idEchelle].Max = 0;
 
             // au cas ou une limite d'échelle n'est pas évaluée (NaN)
-            if (double.IsNaN(_ChartYAxis[idEchelle].Min) || double.IsInfinity(_ChartYAxis[idEchelle].Min))
+            if (double.IsNaN(pChartYAxis[idEchelle].Min) || double.IsInfinity(pChartYAxis[idEchelle].Min))
             {
-                _ChartYAxis[idEchelle].Min = 0;
+                pChartYAxis[idEchelle].Min = 0;
             }
-            if (double.IsNaN(_ChartYAxis[idEchelle].Max) || double.IsInfinity(_ChartYAxis[idEchelle].Max))
+            if (double.IsNaN(pChartYAxis[idEchelle].Max) || double.IsInfinity(pChartYAxis[idEchelle].Max))
             {
-                _ChartYAxis[idEchelle].Max = 0;
+                pChartYAxis[idEchelle].Max = 0;
             }
 
             // au cas ou Min == Max
-            if (_ChartYAxis[idEchelle].Min == _ChartYAxis[idEchelle].Max)
+            if (pChartYAxis[idEchelle].Min == pChartYAxis[idEchelle].Max)
             {
-                _ChartYAxis[idEchelle].Min -= 0.01;
-                _ChartYAxis[idEchelle].Max += 0.01;
+                pChartYAxis[idEchelle].Min -= 0.01;
+                pChartYAxis[idEchelle].Max += 0.01;
             }
 
             // Rounding outward keeps every value inside the bounds.
-            _ChartYAxis[idEchelle].Min = Math.Floor(_ChartYAxis[idEchelle].Min);
-            _ChartYAxis[idEchelle].Max = Math.Ceiling(_ChartYAxis[idEchelle].Max);
+            pChartYAxis[idEchelle].Min = Math.Floor(pChartYAxis[idEchelle].Min);
+            pChartYAxis[idEchelle].Max = Math.Ceiling(pChartYAxis[idEchelle].Max);
 
             // Pour que les lignes verticales soient bien espacées
-            while (_ChartYAxis[idEchelle].Min % 2 != 0)
-                _ChartYAxis[idEchelle].Min -= 1;
-            while (_ChartYAxis[idEchelle].Max % 2 != 0)
-                _ChartYAxis[idEchelle].Max += 1;
+            while (pChartYAxis[idEchelle].Min % 2 != 0)
+                pChartYAxis[idEchelle].Min -= 1;
+            while (pChartYAxis[idEchelle].Max % 2 != 0)
+                pChartYAxis[idEchelle].Max += 1;
         }
 
         #endregion

@@ -19,7 +19,9 @@ namespace ElvaLia
             zoomArriere = 4,
             zoomDynamique = 5,
             deplacement = 6,
-            annotation = 7
+            annotation = 7,
+            Selection = pointeur, CURSOR = curseur, ZoomIn = zoomAvant, ZoomOut = zoomArriere,
+            ZoomRegion = zoomDynamique, DRAG = deplacement, STICKER = annotation
         }
 
         public enum sensDegrade : short

@@ -9,9 +9,8 @@ using System.Drawing;
 using System.Data;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using SOFT_DESIGN.BDD;
 using System.Linq;
-using GraphicModule;
+using static ElvaLia.GraphicModule;
 
 namespace ElvaLia
 {

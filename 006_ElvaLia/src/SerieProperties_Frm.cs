@@ -5,8 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using SOFT_DESIGNUI.ComboBox;
 using SOFT_DESIGNUI.MenuToolbar;
-using ElvaLiaPrintDoc;
-using ElvaLiaUtils;
+using static ElvaLia.ElvaLiaUtils;
 using Rectangle=System.Drawing.Rectangle;
 
 namespace ElvaLia

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 
-using GraphicModule;
+using static ElvaLia.GraphicModule;
 
 namespace ElvaLia
 {
