@@ -348,7 +348,7 @@ namespace Global
 
                     cParametres[0] = new SqlCeParameter("@Date", DateTime.Now);
                     cParametres[1] = new SqlCeParameter("@Utilisateur", "---");
-                    cParametres[2] = new SqlCeParameter("@Type", (int)(Global.TypeEvenement.Erreur));
+                    cParametres[2] = new SqlCeParameter("@Type", (int)(Utilisateurs.Evenement.TypesEvenements.Erreur));
                     // This constructor sets only the type, so @Source carries no value.
                     cParametres[3] = new SqlCeParameter("@Source", SqlDbType.BigInt);
                     cParametres[4] = new SqlCeParameter("@Produit", "");

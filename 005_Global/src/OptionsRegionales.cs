@@ -138,10 +138,9 @@ namespace Global
 
                 foreach (string fichier in Directory.GetFiles(Application.StartupPath + "\\Langues", "*.resources"))
                 {
-                    // Only full paths with exactly two dots match, for example
-                    // "Melredor.fr.resources". A dot anywhere in the install folder path changes the
-                    // count, and the file is then never found.
-                    string[] cExtractionFichier = fichier.Split('.');
+                    // Only file names with exactly two dots match, for example
+                    // "Melredor.fr.resources".
+                    string[] cExtractionFichier = Path.GetFileName(fichier).Split('.');
 
                     if (cExtractionFichier.Length == 3)
                     {

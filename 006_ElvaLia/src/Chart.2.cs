@@ -83,17 +83,18 @@ namespace ElvaLia
 					}
 					for (int j = 0; j <= points.Length - 1; j++)
 					{
-                        GraphicModule.PointMesure pm1 = ch.pointsEnregistres[j];
+                        int k = onlyAffichage ? j + ch.indiceMin : j;
+                        GraphicModule.PointMesure pm1 = ch.pointsEnregistres[k];
 						newX = (float)((pm1.d).Subtract(dtp1).TotalSeconds * barW);
-						if (!ch.pointsEnregistres[j].isNull)
+						if (!ch.pointsEnregistres[k].isNull)
 						{
-							newY = (float)((rectClip.GetBounds(grph).Height + YA.Min * yPixPerUnit) - ch.pointsEnregistres[j].p * yPixPerUnit);
+							newY = (float)((rectClip.GetBounds(grph).Height + YA.Min * yPixPerUnit) - ch.pointsEnregistres[k].p * yPixPerUnit);
 						}
 						else
 						{
 							// A null point is drawn at the series' estimated value so the line
 							// stays continuous.
-							newY = (float)((rectClip.GetBounds(grph).Height + YA.Min * yPixPerUnit) - ch.GetEstimatedValueAt(j) * yPixPerUnit);
+							newY = (float)((rectClip.GetBounds(grph).Height + YA.Min * yPixPerUnit) - ch.GetEstimatedValueAt(k) * yPixPerUnit);
 						}
 						points[j] = new Point((int)newX, (int)newY);
 					}

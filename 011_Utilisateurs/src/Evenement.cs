@@ -394,6 +394,8 @@ namespace Utilisateurs
             /// Opérateur modifié
             /// </summary>
             OperateurModifie = 52,
+            Campagnes_Contacts_Client_Ajout = ClientAjoute, Campagnes_Contacts_Client_Suppression = ClientSupprime, Campagnes_Contacts_Client_Modification = ClientModifie,
+            Campagnes_Contacts_Operateur_Ajout = OperateurAjoute, Campagnes_Contacts_Operateur_Suppression = OperateurSupprime, Campagnes_Contacts_Operateur_Modification = OperateurModifie,
 
             /// <summary>
             /// Produit ajouté
@@ -459,6 +461,7 @@ namespace Utilisateurs
             /// Fichier réinitialisé
             /// </summary>
             FichierReinitialise = 102,
+            FichierSauvegarder = FichierEnregistre, FichierReinitialiser = FichierReinitialise,
 
             /// <summary>
             /// Fichier imprimé
@@ -530,6 +533,7 @@ namespace Utilisateurs
             /// Provient de l'application
             /// </summary>
             Application = 0,
+            Campagnes = Application, Fichier = Application,
 
             /// <summary>
             /// Provient d'un appareil

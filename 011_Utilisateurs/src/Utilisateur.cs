@@ -94,6 +94,18 @@ namespace Utilisateurs
 		[DllImport("user32.dll")] 
 		private static extern int GetLastInputInfo(ref LASTINPUTINFO plii);
 
+		// Sans user32 (Mono), l'heure de la dernière saisie clavier/souris est relevée par un filtre de messages
+		private static int _derniereSaisie = Environment.TickCount;
+		private static FiltreSaisie _filtreSaisie;
+		private class FiltreSaisie : IMessageFilter
+		{
+			public bool PreFilterMessage(ref Message m)
+			{
+				if ((m.Msg >= 0x100 && m.Msg <= 0x108) || (m.Msg >= 0x200 && m.Msg <= 0x20E)) _derniereSaisie = Environment.TickCount;
+				return false;
+			}
+		}
+
 		public static Utilisateur UtilisateurConnecte
 		{
 			get { return _utilisateurConnecte; }
@@ -121,7 +133,7 @@ namespace Utilisateurs
 
 				bool executed = bdd.ExecuterRequetteEcriture(sql, p);
 				// Enregistrement d'un évènement
-				Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Global.Evenement.TypesEvenements.UtilisateurModifie, this.Nom);
+				Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.UtilisateurModifie, this.Nom);
 
 				resultat = executed;
 			}
@@ -136,7 +148,7 @@ namespace Utilisateurs
 			{
 				bool executed = bdd.ExecuterRequetteEcriture(sql, null);
 				// Enregistrement d'un évènement
-				Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Global.Evenement.TypesEvenements.UtilisateurSupprime, this.Nom);
+				Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.UtilisateurSupprime, this.Nom);
 
 				resultat = executed;
 			}
@@ -150,11 +162,12 @@ namespace Utilisateurs
 			{
 				_estConnecte = true;
 				_dateConnexion = DateTime.Now;
+				if (_filtreSaisie == null) Application.AddMessageFilter(_filtreSaisie = new FiltreSaisie());
 				_deconnexionAuto = new System.Threading.Timer(new TimerCallback(DeconnexionAuto_Tick), null, _delaiDeconnexion * 60000, Timeout.Infinite);
 				if (ConnexionUtilisateur != null) { ConnexionUtilisateur(this, new System.EventArgs()); }
 				
 				// Enregistrement d'un évènement
-				Global.Evenement.AjouterEvenement("", Global.Evenement.TypesSources.Application, Global.Evenement.TypesEvenements.UtilisateurConnecte, this.Identifiant);
+				Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.UtilisateurConnecte, this.Identifiant);
 				
 			}
 			return _estConnecte;
@@ -163,7 +176,7 @@ namespace Utilisateurs
 		public void Deconnecter()
 		{
 			// Enregistrement d'un évènement
-			Global.Evenement.AjouterEvenement("", Global.Evenement.TypesSources.Application, Global.Evenement.TypesEvenements.UtilisateurDeconnecte, this.Identifiant);
+			Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.UtilisateurDeconnecte, this.Identifiant);
 
 			_estConnecte = false;
 			if (_deconnexionAuto != null)
@@ -192,12 +205,12 @@ namespace Utilisateurs
 		#endregion
 
 		#region Méthodes statiques generales
-		public static bool ActionAutorisee(Droit dDroit, bool pProposerConnexion, bool aAfficherMessagePasAutorise)
+		public static bool ActionAutorisee(Droit dDroit, bool pProposerConnexion = true, bool aAfficherMessagePasAutorise = true)
 		{
 			bool resultat = false;
 			bool aSortirSansAffecterUtilisateurConnecte = true;
 
-			if (Global.OptionsGenerales.TypeLicence == Global.Licence.TypesLicence.Locale)
+			if (Global.OptionsGenerales.TypeLicence == Global.Licence.TypesLicence.CFR)
 			{
 				if (UtilisateurConnecte == null)
 				{
@@ -259,14 +272,14 @@ namespace Utilisateurs
 							else
 							{
 								// Mot de passe incorrect
-								Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Global.Evenement.TypesEvenements.Erreur, OptionsRegionales.RecupTraduction("Trad_motDePasseIncorrect"));
+								Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.Erreur, OptionsRegionales.RecupTraduction("Trad_motDePasseIncorrect"));
 								Global.OptionsGraphiques.AfficherMessageAvertissement(OptionsRegionales.RecupTraduction("Trad_motDePasseIncorrect"));
 							}
 						}
 						else
 						{
 							// Identifiant non reconnu
-							Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Global.Evenement.TypesEvenements.Erreur, OptionsRegionales.RecupTraduction("Trad_identifiantInconnue") + " : " + sIdentifiant);
+							Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.Erreur, OptionsRegionales.RecupTraduction("Trad_identifiantInconnue") + " : " + sIdentifiant);
 							Global.OptionsGraphiques.AfficherMessageAvertissement(OptionsRegionales.RecupTraduction("Trad_identifiantInconnue"));
 						}
 					}
@@ -321,7 +334,7 @@ namespace Utilisateurs
 				// Enregistrement d'un évènement
 				if (resultat != null)
 				{
-					Evenement.AjouterEvenement("", Global.Evenement.TypesSources.Application, Global.Evenement.TypesEvenements.UtilisateurAjoute, resultat.NomComplet);
+					Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.UtilisateurAjoute, resultat.NomComplet);
 				}
 			}
 			return resultat;
@@ -454,7 +467,8 @@ namespace Utilisateurs
 			LASTINPUTINFO ds = new LASTINPUTINFO();
 			ds.cbSize = Marshal.SizeOf(ds);
 			ds.dwTime = 0;
-			GetLastInputInfo(ref ds);
+			try { GetLastInputInfo(ref ds); }
+			catch (TypeLoadException) { ds.dwTime = _derniereSaisie; }
 			if ((Environment.TickCount - ds.dwTime) >= _delaiDeconnexion * 60000)
 			{
 				Deconnecter();

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Global;
+using Microsoft.Win32;
+
+// Prépare ce que ferait l'installeur : registre (code d'installation, sans clé de licence, dossier
+// « Documents partagés » pointé sur un dossier temporaire), base MELREDOR.sdf créée par son script ;
+// puis démarre les options générales comme le programme. Le programme lit Images\ et Langues\ dans
+// StartupPath, qui est ici le dossier de testhost : les fichiers livrés y sont copiés le temps des tests.
+static class Environnement
+{
+    public const string MotDePasseBase = "<DATABASE_PASSWORD>";
+    public const string CleInstallation = @"SOFTWARE\Melredor\Melredor";
+    public static readonly string Racine = Path.Combine(Path.GetTempPath(), "melredor-tests-" + Guid.NewGuid().ToString("N"));
+    static bool _pret;
+
+    public static void Preparer()
+    {
+        if (_pret) return;
+        CopierRessources();
+        Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Racine, "registre"));
+        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders").SetValue("Common Documents", Racine);
+        Installer();
+        CreerBase(OptionsGenerales.RecupCheminDossierPartageSpecifique(Licence.TypesLicence.Lite) + "\\Bases");
+        if (!OptionsGenerales.InitialiserOptionsGenerales())
+            throw new InvalidOperationException("InitialiserOptionsGenerales");
+        _pret = true;
+    }
+
+    static void CopierRessources()
+    {
+        List<string> copies = new List<string>();
+        foreach (string dossier in new[] { "Images", "Langues" })
+        {
+            string cible = Path.Combine(Application.StartupPath, dossier);
+            if (!Directory.Exists(cible)) copies.Add(Directory.CreateDirectory(cible).FullName);
+            foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dossier)))
+            {
+                string c = Path.Combine(cible, Path.GetFileName(f));
+                if (!File.Exists(c)) { File.Copy(f, c); copies.Insert(0, c); }
+            }
+        }
+        copies.Add(Racine);
+        EventHandler nettoyer = (s, e) => copies.ForEach(c => { if (File.Exists(c)) File.Delete(c); else if (Directory.Exists(c)) Directory.Delete(c, true); });
+        AppDomain.CurrentDomain.ProcessExit += nettoyer;
+        AppDomain.CurrentDomain.DomainUnload += nettoyer;
+    }
+
+    public static void Installer()
+    {
+        Registry.LocalMachine.CreateSubKey(CleInstallation).SetValue("InstallKey", "12345678901234567");
+    }
+
+    // Base vide + script de création embarqué (ressource CreationBaseMelredor)
+    public static BaseSQLCE CreerBase(string dossier)
+    {
+        Directory.CreateDirectory(dossier);
+        byte[] script = (byte[])typeof(BaseSQLCE).Assembly.GetType("Properties.Ressources")
+            .GetProperty("CreationBaseMelredor", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        BaseSQLCE b = BaseSQLCE.CreerBaseVide(dossier + "\\MELREDOR.sdf", MotDePasseBase);
+        if (!b.ExecuterScript(new MemoryStream(script)))
+            throw new InvalidOperationException("CreationBaseMelredor");
+        return b;
+    }
+}
