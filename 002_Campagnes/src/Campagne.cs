@@ -98,9 +98,9 @@ namespace Campagnes
             get
             {
                 if (
-                    (OptionsGenerales.TypeLicence == Licence.TypesLicence.M)
+                    (OptionsGenerales.TypeLicence == Licence.TypesLicence.CFR)
                     ||
-                    (OptionsGenerales.TypeLicence == Licence.TypesLicence.S)
+                    (OptionsGenerales.TypeLicence == Licence.TypesLicence.Standard)
                     )
                 {
                     foreach (Voie vVoie in Voies)
@@ -252,7 +252,7 @@ namespace Campagnes
                 CompilerResults res = null;
                 System.Reflection.MethodInfo method = null;
                 System.Reflection.Assembly Compiled = null;
-                pm.ReferencedAssemblies.Add("system.dll");
+                pm.ReferencedAssemblies.Add("System.dll");
                 pm.CompilerOptions = "/t:library";
                 pm.GenerateInMemory = true;
 
@@ -334,7 +334,7 @@ namespace Campagnes
             Random rand = new Random();
             System.Reflection.MethodInfo method = null;
             System.Reflection.Assembly Compiled = null;
-            pm.ReferencedAssemblies.Add("system.dll");
+            pm.ReferencedAssemblies.Add("System.dll");
             pm.CompilerOptions = "/t:library";
             pm.GenerateInMemory = true;
 
@@ -383,6 +383,15 @@ namespace Campagnes
         public override string ToString()
         {
             return _nom;
+        }
+        /// <summary>
+        /// Copie de la campagne et de ses voies (les tableaux de valeurs restent partagés jusqu'à leur remplacement)
+        /// </summary>
+        internal Campagne Copier()
+        {
+            Campagne copie = (Campagne)this.MemberwiseClone();
+            copie._voies = _voies.Select((voie) => { return voie.Copier(); }).ToList();
+            return copie;
         }
         public bool AjouterPoint(Voie vVoie, Point pPoint)
         {

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 
 namespace Campagnes
 {
@@ -31,6 +31,11 @@ namespace Campagnes
         /// </summary>
         public double Coefficient { get { return _coefficient; } }
         public double Offset { get { return _offset; } }
+
+        /// <summary>
+        /// Codes des sondes (Voie.CodeSonde) ; 0 : aucune sonde
+        /// </summary>
+        public enum CodeSonde { Aucune = 0, Interne = 1, Pression1 = 2, Pression2 = 3 }
 
         // Note : Ajouter les attributs de facteurs de conversions dans _tableauConversion.
 

@@ -755,6 +755,9 @@ namespace Campagnes
                     case Protocoles.Norneren.Module.Unites.SQ:
                         typeMesure = Protocoles.Norneren.Module.TypeMesure.SQ;
                         break;
+                    case Protocoles.Norneren.Module.Unites.ppm:
+                        typeMesure = Protocoles.Norneren.Module.TypeMesure.Concentrations;
+                        break;
                     case Protocoles.Norneren.Module.Unites.W:
                         break;
                 }

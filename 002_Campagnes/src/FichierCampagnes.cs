@@ -1,7 +1,7 @@
 using Global;
 using ICSharpCode.SharpZipLib.Zip;
 using Protocoles.Norneren;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -830,6 +830,9 @@ namespace Campagnes
         public bool EnregistrerPeriodeCampagnes(string cChemin, DateTime dDateDebutPeriode, DateTime dDateFinPeriode)
         {
             FichierCampagnes fichier = this.MemberwiseClone() as FichierCampagnes;
+            // La période est découpée dans des copies : les campagnes affichées restent entières
+            fichier._notesGraphiques = new List<Annotation>(_notesGraphiques);
+            fichier._campagnes = _campagnes.Select((campagne) => { return campagne.Copier(); }).ToArray();
             Actions.Add(new Action(Action.TypeAction.Fichier_SauvegarderPeriode, dDateDebutPeriode.ToString() + " - " + dDateFinPeriode.ToString()));
 
             fichier.NotesGraphiques.Clear();
@@ -993,7 +996,7 @@ namespace Campagnes
                             configWriter.WriteElementString("Visible", voie.Visible.ToString());
                             configWriter.WriteElementString("TypeMesure", voie.Unite.TypeMesure.ToString());
                             configWriter.WriteElementString("NbDecimales", voie.Unite.NbDecimales.ToString());
-                            configWriter.WriteElementString("UniteModifier", voie.UniteModifier.ToString());
+                            configWriter.WriteElementString("UniteModifier", voie.UniteModifier.Code.ToString());
                             configWriter.WriteElementString("UniteLibre", voie.Unite.Designation);
                             configWriter.WriteElementString("Couleur", voie.Couleur.ToArgb().ToString());
                             configWriter.WriteElementString("AfficherLimiteBasse", voie.SeuilBas.Activer.ToString());

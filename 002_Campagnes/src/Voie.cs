@@ -7,7 +7,7 @@ using System.Linq;
 using Protocoles.Norneren;
 using System.Data.SqlServerCe;
 using System.Data;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 
 namespace Campagnes
 {
@@ -122,9 +122,9 @@ namespace Campagnes
 
                 // The name uses _nomModifier, the edited name, and not _nom.
                 return string.Format("{0}{1}.{2}{3}{4} {5} [{6}]",
-                    Global.OptionsRegionales.RecupTraduction("Camp", Properties.Resources.Camp),
+                    RecupTraduction("Camp", Properties.Resources.Camp),
                     _numCampagne,
-                    Global.OptionsRegionales.RecupTraduction("Trad_abrVoie", Properties.Resources.Trad_abrVoie),
+                    RecupTraduction("Trad_abrVoie", Properties.Resources.Trad_abrVoie),
                     lPrefixe,
                     _numVoie,
                     _nomModifier,
@@ -152,7 +152,7 @@ namespace Campagnes
                 // Same layout as NomComplet but without the campaign abbreviation and number, so
                 // for example "Vint3 Name [unit]".
                 return string.Format("{0}{1}{2} {3} [{4}]",
-                    Global.OptionsRegionales.RecupTraduction("Trad_abrVoie", Properties.Resources.Trad_abrVoie),
+                    RecupTraduction("Trad_abrVoie", Properties.Resources.Trad_abrVoie),
                     lPrefixe,
                     _numVoie,
                     _nomModifier,
@@ -475,7 +475,26 @@ namespace Campagnes
 
         #endregion
 
+        /// <summary>
+        /// Copie de la voie avec sa propre liste de notes
+        /// </summary>
+        internal Voie Copier()
+        {
+            Voie copie = (Voie)this.MemberwiseClone();
+            copie._notesGraphiques = new List<Annotation>(_notesGraphiques);
+            return copie;
+        }
+
         #region Méthodes privées
+
+        /// <summary>
+        /// Traduction de la clé, ou le texte par défaut des ressources quand la traduction manque
+        /// </summary>
+        private static string RecupTraduction(string cCle, string tTexteParDefaut)
+        {
+            string lTexte = Global.OptionsRegionales.RecupTraduction(cCle);
+            return (string.IsNullOrEmpty(lTexte) || lTexte == cCle) ? tTexteParDefaut : lTexte;
+        }
 
         /// <summary>
         /// Gives the default number of decimals for each unit code; any code not listed here, and

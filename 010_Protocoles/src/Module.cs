@@ -862,6 +862,48 @@ namespace Protocoles
                 inch = 0xD1,
                 metre = 0xD2,
 
+                // Noms employés par les Campagnes (conversion, voies, unités) : alias des codes ci-dessus
+                Null = NoUnit, Aucune = NoUnit, Unite_Inconnue = Inconnu, Unite_Heure = heure,
+                Temperature_C = C, Temperature_F = F, Temperature_K = K, ETRF_C = Delta_T_C, ETRF_FD = Delta_T_F,
+                Temperature_point_rosée_C = C_Td, Temperature_point_rosée_F = F_Td, Temperature_humide_C = C_Tw, Temperature_humide_F = F_Tw,
+                Pression_Bar = bar, Pression_PSI = PSI, Pression_kPa = kPa, Pression_inH2O = inWg, Pression_hPa = hPa,
+                Pression_mBar = mbar, Pression_MmHg = mmHg, Pression_mmH2O = mmH2O, Pression_daPa = daPa, Pression_Pascals = Pa,
+                Vitesse_m_s = m_s, Vitesse_pi_min = fpm, Vitesse_km_h = km_h, Vitesse_miles_h = mph, Vitesse_m_min = m_min, Vitesse_pouces_min = in_min,
+                Debit_m3_h = m3_h, Debit_l_s = l_s, Debit_cfm = cfm, Debit_m3_s = m3_s,
+                Tension_mV = mV, Tension_V = V, Courant_mA = mA, Courant_A = A,
+                Temps_s = seconde, Temps_min = minute, Temps_h = heure, Longueur_mm = mm, Longueur_pouces = inch, Longueur_m = metre,
+                Pascal = Pa, KPA = kPa, RPM = rpm, m = metre, WBGT = wbgt, Oh = ohms,
+                UMCelsius = C, UMK = K, UMTempFahrenheit = F, UMPascal = Pa, UMMillibar = mbar, UMKiloPascal = kPa, UMMmHg = mmHg,
+                UMPressionBarg = bar, UMVitesseAir = m_s, UMmA = mA, UMAmp = A, UMmV = mV, UMPPM = ppm,
+
+                // Unités sans équivalent ci-dessus : codes libres de chaque groupe
+                Bq = 0x04, A_m = 0x05, k_kg = 0x06, g = 0x07, SQ = 0x08, UMIIC = 0x09,
+                R = 0x15, mC = 0x16, UMTempCelsius = 0x17, UMD1T1 = 0x18, UMD1T2 = 0x19, UMD2T1 = 0x1A, UMD2T2 = 0x1B,
+                CHI = 0x28, g3 = 0x29, g3aur = 0x2A,
+                kba = 0x3A, PA = 0x3B,
+                MM3 = 0x56,
+                µg = 0x79, UMmgL = 0x7A, UMNacl = 0x7B, UMNH4 = 0x7C, UMNH4i = 0x7D, UMNH4Spec = 0x7E, UMNH4k = 0x7F,
+                kA = 0xA6, UMMiliVolt = 0xA7, UMmVs = 0xA8, UMT1Volt = 0xA9, UMT2Volt = 0xAA,
+                Puissance_W = 0xAB, Puissance_kW = 0xAC, Energie_Wh = 0xAD, Energie_kWh = 0xAE, Energie_MWh = 0xAF, W = Puissance_W, Wh = Energie_Wh,
+                CW = 0xB2, BO = 0xB3, FOI = 0xB4, WH = 0xB5, WH2 = 0xB6,
+                Degré_heure = 0xC3, Minute_heure = 0xC4, Degré_minute = 0xC5,
+                ML = 0xD3, N = 0xD4, PH = 0xD5, Surface_m2 = 0xD6, Surface_pi2 = 0xD7,
+                UMConduBrut = 0xE0, UMSal = 0xE1, UMConduSpec = 0xE2, UMConduSpecTemp = 0xE3, UMConduAbso = 0xE4, UMConduAbsoTemp = 0xE5,
+                UMConstDiel = 0xE6, UMResColonne = 0xE7, UMPOR = 0xE8, UMPORSpec = 0xE9, UMPORAbso = 0xEA, UMPORSEC = 0xEB,
+                UMMasseVol = 0xEC, UMDegresBrix = 0xED, UMDegresBrixCorrigee = 0xEE, UMDegresBrixCorrigeePlato = 0xEF, UMDegresBrixAlcool = 0xF0,
+                UMO2SatLiquid = 0xF1, UMO2Solide = 0xF2, UMO2SolideS = 0xF3, UMO2LiquideLitre = 0xF4, UMO2SolideKg = 0xF5,
+                UMH = 0xF6, UMpHSpec = 0xF7, UMpH2 = 0xF8, UMrhB = 0xF9, UMrHPt = 0xFA, UMper = 0xFB, UMCHL = 0xFC, UMmeLitre = 0xFD, UMNTU = 0xFE,
+
+                // Noms de la fenêtre de configuration (unités de voie et de conversion) : alias des codes ci-dessus
+                Nuid = NoUnit, unused = NoUnit, Celsius = C, celsius = C, CELSIUS = C, Fahrenheit = F, FAHRENHEIT = F, Kelvin = K, KELVINS = K,
+                Lux = lux, mBar = mbar, Volt = V, Humidite = HR, libre = Libre, Autre = Libre, Inconnue = Inconnu,
+                Pourcentage = pourcentage, mg_m = mg_m3, ug_m = µg, mi_h = mph, kWh = Energie_kWh,
+                // et codes libres de leur groupe pour celles qui n'en ont pas
+                Micro_Siemens_TDS1 = 0x0A, Micro_Siemens_TDS2 = 0x0B, Micro_Siemens_TDS3 = 0x0C, deci_Siemens = 0x0D,
+                CELSIUS_SECOND = 0x1C, FAHRENHEIT_SECOND = 0x1D, MPa = 0x3C, cm_H2O = 0x3D,
+                ft_s = 0x44, m_h = 0x45, mm_S = 0x46, mm_MIN = 0x47, mm_H = 0x48, mm_J = 0x49,
+                l_h = 0x57, l_m = 0x58, ml_m = 0x59, ml_h = 0x5A, jWh = 0xB7, CarreAire = 0xD8,
+
                 /// <summary>
                 /// Comptage takes 0xFF, the top of the byte range.
                 /// </summary>
@@ -914,6 +956,11 @@ namespace Protocoles
                 Psychro = 18,
                 Temperature_humide = 19,
                 Point_de_rosee = 20,
+                /// <summary> Familles de mesures employées par les Campagnes (alias ou valeurs libres) </summary>
+                Concentrations = CO2, Vitesse = Velo, Debit = Flow, Absolue = Pression_Atmo,
+                Inconnue = Aucune,
+                Energie = 21, Thermique = 22, Masse = 23, Aeraulique = 24, Nucleaire = 25, Colorimetrie = 26,
+                Fumee = 27, Electrique = 28, SQ = 29, TypeDeMesure_Heure = 30,
                 /// <summary> Aucune mesure </summary>
                 Aucune = 255
             }

@@ -57,5 +57,17 @@ namespace Campagnes.Properties {
                 return ResourceManager.GetString("Calcul", resourceCulture);
             }
         }
+        
+        internal static string Camp {
+            get {
+                return ResourceManager.GetString("Camp", resourceCulture);
+            }
+        }
+        
+        internal static string Trad_abrVoie {
+            get {
+                return ResourceManager.GetString("Trad_abrVoie", resourceCulture);
+            }
+        }
     }
 }

@@ -22,7 +22,12 @@ namespace Protocoles.Norneren
 			Minimum = 2, // Enregistre des points sur le minimum mesuré pendant un  intervalle
 			Maximum = 3, // Enregistre des points sur le maximum mesuré pendant un  intervalle
 			Moyenne = 4, // Enregistre des points sur la moyenne mesurée pendant un  intervalle
-			Surveillance = 5 // Enregistre des points sur les alarmes
+			Surveillance = 5, // Enregistre des points sur les alarmes
+			VerificationAlarme = Surveillance, Alarme = Surveillance, Inconnu = Non_definie,
+			// Modes des anciens fichiers (code de l'ancien appareil + 0x80)
+			Demarrage_Immediat = 0x81, Demarrage_Differe = 0x82, Demarrage_Alarme = 0x83, Fonction_BoucleFermee = 0x84, Mode_Interruption = 0x85,
+			// Noms de la fenêtre de configuration ; pas variable 1 et 2, FPA : sans équivalent
+			PAS_FIXE = Instantane, RESUME = Surveillance, CyclicAlarmMemoryRecord = Surveillance, VARIABLE1 = 6, VARIABLE2 = 7, FPA = 8
 		}
 
 		/// <summary>
@@ -39,7 +44,9 @@ namespace Protocoles.Norneren
 			Nombre_point = 3, // La campagne s'arrête après avoir enregistré un nombre de points données
 			Memoire_totale = 4, // La campagne s'arrête quand la mémoire est remplie
 			Boucle = 5, // La campagne s'écrit en boucle
-			Online = 6 // La campagne s'arrête par dialogue avec le PC
+			Online = 6, // La campagne s'arrête par dialogue avec le PC
+			NombreDePoints = Nombre_point, MemoireSaturee = Memoire_totale, Manuel = Online,
+			DateIndicateArret = Date, DateHeure = Date, DUREE = Duree, NbEnregistrement = Nombre_point
 		}
 
 		/// <summary>
@@ -61,7 +68,11 @@ namespace Protocoles.Norneren
 			/// the byte enum.
 			/// </summary>
 			Immediat = 100, // Le démarrage est immédiat
-			Sur_alarme = 101 // Le démarrage se fait sur un événement en surveillance
+			Sur_alarme = 101, // Le démarrage se fait sur un événement en surveillance
+			Date_Heure = Date, CampagneDepart = Date,
+			// Noms de la fenêtre de configuration ; départ par impulsion, par radio et bouton puis seuil : sans équivalent
+			DateIndicateDepart = Date, DateHeure = Date, ButtonOrComIndicateDepart = Bouton, ComIndicateDepart = PC, MANUEL = PC,
+			SeuilBas = Sur_alarme, DemarreParSeuil = Sur_alarme, LANCEMENT_SEUIL = Sur_alarme, Impulsion = 102, ParRadio = 103, Btn_Seuil = 104
 		}
 
 		/// <summary>
@@ -71,7 +82,9 @@ namespace Protocoles.Norneren
 		{
 			OFF = 0,
 			ON = 1,
-			Protege = 2
+			Protege = 2,
+			// Noms de la fenêtre de configuration
+			Inactif = OFF, Stop = ON, On = Protege, aucun = OFF, Affichage = ON, AffichageProteger = Protege
 		}
 
 		/// <summary>
@@ -279,7 +292,9 @@ namespace Protocoles.Norneren
 		{
 			Arreter = 0,
 			EnCours = 1,
-			Terminer = 2
+			Terminer = 2,
+			Arretée = Arreter, Terminée = Terminer,
+			NonConfigure = Arreter, Arretee = Arreter, Lancee = EnCours, EN_COURS = EnCours, Terminee = Terminer
 		}
 
 		/// <summary>
