@@ -62,7 +62,7 @@ namespace Impressions
             /*==========================Evenement===================================*/
             bool ok = true;
             this._documentImpression.Print();
-            Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.FichierCampagne, Utilisateurs.Evenement.TypesEvenements.ImprimerFichiers, this._fichier.CheminFichier);
+            Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.Fichier, Utilisateurs.Evenement.TypesEvenements.FichierImprime, this._fichier.CheminFichier);
             /*======================================================================*/
             return ok;
         }
@@ -213,7 +213,7 @@ namespace Impressions
 
             if(ok == true)
             {
-                Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.FichierCampagne, Utilisateurs.Evenement.TypesEvenements.ExportationPDFFichiers, this._fichier.CheminFichier);
+                Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.Fichier, Utilisateurs.Evenement.TypesEvenements.FichierExporte, this._fichier.CheminFichier);
             }
 
             // The font is put back to Arial after the export so that a later print does not keep

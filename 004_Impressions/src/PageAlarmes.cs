@@ -2,6 +2,7 @@
 
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 
@@ -9,7 +10,7 @@ using KiPrint;
 using Campagnes;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
-using Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module_Kistock2015;
 
 using Global;
 
@@ -101,7 +102,7 @@ namespace Impressions
 
             KiPrint.KiGraphics gGr = null;
 
-            if (_documentParent.TypeImpression == EnTypeImpression.TypePDF)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 // A blank PDF page gives the same measurement context as PDF output without
                 // touching the real document.
@@ -190,7 +191,7 @@ namespace Impressions
                 // In alarm recording mode the alarm interval replaces the normal interval, so
                 // every duration below is the crossing count times the interval that was actually
                 // in force.
-                if (_fichierCampagnes.Campagnes[_indexCampagneEnCours].MethodeEnregistrement == ModeEnregistrement.ALARME)
+                if (_fichierCampagnes.Campagnes[_indexCampagneEnCours].MethodeEnregistrement == ModeEnregistrement.Surveillance)
                 {
                     intervalleEnregistrement = _fichierCampagnes.Campagnes[_indexCampagneEnCours].IntervalleAlarme;
                 }
@@ -218,7 +219,7 @@ namespace Impressions
                     _curseurDessin.X += _curseurDessin.Width;
                     _curseurDessin.Height = _hauteurPoliceTexte;
                     string strTypeMesure = Global.OptionsRegionales.RecupTraduction("Mes_" + ((byte)voieCourante.Unite.TypeMesure).ToString());
-                    if (voieCourante.Unite.TypeMesure == TypeMesure.AUCUN_TYPE)
+                    if (voieCourante.Unite.TypeMesure == Protocoles.Norneren.Module.TypeMesure.Aucune)
                     {
                         strTypeMesure = Global.OptionsRegionales.RecupTraduction("Trad_VoieCalculer");
                     }

@@ -4,6 +4,7 @@ using PdfSharp;
 using PdfSharp.Pdf;
 using PdfSharp.Drawing;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using PdfSharp.Drawing.Layout;
 using KiPrint.structs;
@@ -124,7 +125,7 @@ namespace Impressions
 			tailleWidthResteOrigineX = _documentParent.TaillePageSansMarge.Width -
 			                           _zoneDessinRestante.Height - tailleHeightResteOrigineY;
 
-			if (_documentParent.TypeImpression == TypeImpression.PDF)
+			if (_documentParent.TypeImpression == PrintAction.PrintToFile)
 			{
                 // PDF rows use a 2-unit padding and printer rows a 4-unit padding; each row
                 // reserves two text lines so that long details can wrap.
@@ -158,7 +159,7 @@ namespace Impressions
                 // spacing and the 2-unit line. The extra 10 (PDF) or 20 (printer) is a further
                 // margin before the table starts.
                 hauteurTableau = _espacementZone + _hauteurPoliceSousTitre + _espacementTrait + 2;
-				if (_documentParent.TypeImpression == TypeImpression.PDF)
+				if (_documentParent.TypeImpression == PrintAction.PrintToFile)
 				{
                     _outilsDessinTableauEvenements.ImprimerPageTableau(gGraphics, tailleHeightResteOrigineY, tailleWidthResteOrigineX, hauteurTableau + 10);
 				}
@@ -210,7 +211,7 @@ namespace Impressions
             KiGraphics gGraphicsPage = null;
 
 			// On récupère l'objet de dessin.
-			if (_documentParent.TypeImpression == TypeImpression.PDF)
+			if (_documentParent.TypeImpression == PrintAction.PrintToFile)
 			{
 				gGraphicsPage = new KiGraphics(XGraphics.FromPdfPage(new PdfPage(new PdfDocument())));
 			}
@@ -302,7 +303,7 @@ namespace Impressions
             miseEnPageLocale.hauteurPage = (float)_documentParent.TaillePage.Width;
             miseEnPageLocale.largeurPage = (float)_documentParent.TaillePage.Height;
 
-            if (_documentParent.TypeImpression == TypeImpression.PDF)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 // Marges is stored in hundredths of an inch; PDFsharp needs points, so 50 becomes
                 // 0.5 in, i.e. 36 pt.

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Drawing.Printing;
 using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 using PdfSharp;
@@ -130,7 +131,7 @@ namespace Impressions
             int nombreDePages = 0;
 
             // On récupère l'objet de dessin.
-            if (_documentParent.TypeImpression == TypeImpression.PDF)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 gGraphicsPage = new KiGraphics(XGraphics.FromPdfPage(new PdfPage(new PdfDocument())));
             }

@@ -94,7 +94,7 @@ namespace Impressions
                 foreach (Voie voie in _fichierCampagnes.Campagnes[_indexCampagneEnCours].Voies)
                 {
                     // Si ce type de mesure est confinement (3)
-                    if (voie.Unite.TypeMesure == Module.TypeMesure.CONFINEMENT)
+                    if (voie.Unite.TypeMesure == Module.TypeMesure.CO2)
                     {
                         _voie = voie;
                         _serie = voie.Tag as Serie;

@@ -7,7 +7,7 @@ using ElvaLia;
 using Utilisateurs;
 using Global;
 using Campagnes;
-using Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module_Kistock2015;
 
 namespace Impressions
 {
@@ -135,7 +135,7 @@ namespace Impressions
 
             // A throwaway PDF page or a printer measurement surface is used so that text sizes
             // match the real output while nothing is actually printed.
-            if (_documentParent.TypeImpression == TypeSortieImpression.Pdf)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 gGraphics = new KiPrint.KiGraphics(PdfSharp.Drawing.XGraphics.FromPdfPage(new PdfSharp.Pdf.PdfPage(new PdfSharp.Pdf.PdfDocument())));
             }
@@ -312,7 +312,7 @@ namespace Impressions
                 sChaineIntervalle = FichierCampagnes.Campagnes[_indexCampagneEnCours].IntervalleEnregistrement.ToString() + "  " + OptionsRegionales.RecupTraduction("Trad_BelneVia_Secondes_Minuscule");
             }
             // Only the alarm recording mode adds the second interval after a " / ".
-            if (FichierCampagnes.Campagnes[_indexCampagneEnCours].MethodeEnregistrement == ModeEnregistrement.Alarme)
+            if (FichierCampagnes.Campagnes[_indexCampagneEnCours].MethodeEnregistrement == ModeEnregistrement.Surveillance)
             {
                 if (FichierCampagnes.Campagnes[_indexCampagneEnCours].IntervalleAlarme % 3600 == 0)
                 {
@@ -642,7 +642,7 @@ namespace Impressions
                     string sTypeMesure = OptionsRegionales.RecupTraduction("Mes_" + ((byte)v.Unite.TypeMesure).ToString());
                     // Computed channels get a dedicated label instead of the per-measurement-type
                     // key.
-                    if (v.Unite.TypeMesure == TypeLignePalpeur.Calcule)
+                    if (v.Unite.TypeMesure == Protocoles.Norneren.Module.TypeMesure.Aucune)
                     {
                         sTypeMesure = OptionsRegionales.RecupTraduction("Trad_VoieCalculer");
                     }

@@ -3,6 +3,7 @@ using System.Linq;
 using KiPrint;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Drawing.Printing;
 using Campagnes;
 using ElvaLia;
 
@@ -65,7 +66,7 @@ namespace Impressions
             posTableauStatistiques = _zoneDessinRestante.Y - _documentParent.TaillePageSansMarge.Y;
             posTableauValeurs = _documentParent.TaillePageSansMarge.Height - _zoneDessinRestante.Height - posTableauStatistiques;
 
-            if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 // Row heights follow the font height, with 2 units of padding for file output and
                 // 4 for the printer.
@@ -84,7 +85,7 @@ namespace Impressions
              
             if (_outilsDessinTableauStatistiques.finDtPrint == false)
             {
-                if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+                if (_documentParent.TypeImpression == PrintAction.PrintToFile)
                 {
                    _outilsDessinTableauStatistiques.ImprimerPageTableau(gGraphics, posTableauStatistiques, posTableauValeurs, 0);
                 }
@@ -102,7 +103,7 @@ namespace Impressions
 
             if (_outilsDessinTableauValeurs.finDtPrint == false)
             {
-                if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+                if (_documentParent.TypeImpression == PrintAction.PrintToFile)
                 {
                     _outilsDessinTableauValeurs.ImprimerPageTableau(gGraphics, posTableauStatistiques, posTableauValeurs, hauteurTabStats + 10);
                 }
@@ -144,7 +145,7 @@ namespace Impressions
             bool nouvellePageNecessaireDetails = false;
             KiGraphics gPageEssai = null;
 
-            if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 // Blank PDF page used only as a measuring surface for file output.
                 gPageEssai = new KiGraphics(PdfSharp.Drawing.XGraphics.FromPdfPage(new PdfSharp.Pdf.PdfPage(new PdfSharp.Pdf.PdfDocument())));
@@ -262,7 +263,7 @@ namespace Impressions
             tTabStats.Columns.Add(Global.OptionsRegionales.RecupTraduction("Trad_Stat", ""),
                 Global.OptionsRegionales.RecupTraduction("Trad_Stat", ""));
 
-            if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 _outilsDessinTableauStatistiques.largeursColonnes.Add(140);
                 _outilsDessinTableauStatistiques.colonnesFixes.Add(0);
@@ -324,7 +325,7 @@ namespace Impressions
 
                         tTabStats.Columns.Add(v.NomCompletSansNumCampagne, v.NomCompletSansNumCampagne);
 
-                        if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+                        if (_documentParent.TypeImpression == PrintAction.PrintToFile)
                         {
                             _outilsDessinTableauStatistiques.largeursColonnes.Add(70);
                         }
@@ -398,7 +399,7 @@ namespace Impressions
             _outilsDessinTableauValeurs.fontTabCell = _policeReduite;
 
             // Première colonne.
-            if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+            if (_documentParent.TypeImpression == PrintAction.PrintToFile)
             {
                 // Columns 0 and 1 are fixed, so they are repeated on every horizontal page.
                 _outilsDessinTableauValeurs.largeursColonnes.Add(40);
@@ -418,7 +419,7 @@ namespace Impressions
             // column needs exactly one width.
             for (int i = 2; i < _tableauValeurs.Columns.Count ; i++)
             {
-                if (_documentParent.TypeImpression == TypesImpressions.Fichier)
+                if (_documentParent.TypeImpression == PrintAction.PrintToFile)
                 {
                     _outilsDessinTableauValeurs.largeursColonnes.Add(70);
                 }
