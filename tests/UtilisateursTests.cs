@@ -110,7 +110,12 @@ public class UtilisateursTests
     public void DeconnexionAutomatique_ApresDelaiSansSaisie()
     {
         Utilisateur u = Utilisateur.RecupUtilisateur("admin");
-        Assert.True(u.Connecter("admin", 0));
+        bool connecte = false;
+        EventHandler h = (s, e) => connecte = true;
+        Utilisateur.ConnexionUtilisateur += h;
+        u.Connecter("admin", 0); // délai nul : la déconnexion peut précéder le retour de Connecter
+        Utilisateur.ConnexionUtilisateur -= h;
+        Assert.True(connecte);
         for (int i = 0; i < 50 && u.EstConnecte; i++)
             Thread.Sleep(100);
         Assert.False(u.EstConnecte);
