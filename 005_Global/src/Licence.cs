@@ -24,7 +24,18 @@ namespace Global
             Lite        = (byte)0,
             Standard    = (byte)1,
             CFR         = (byte)2,
-            Aucune      = (byte)255
+            Aucune      = (byte)255,
+            // Noms des fenêtres de configuration : démonstration / étudiant / commune = Lite (voir sans modifier),
+            // Client1 = Standard, ProSerial = CFR, Client2 / aucune = Aucune (masqué)
+            Demo = Lite, DEMO = Lite, Student = Lite, Commune = Lite, Client1 = Standard, ProSerial = CFR, Client2 = Aucune, aucune = Aucune,
+            // Fenêtre principale : Demo = Lite, Utilisateur = Standard, Administrateur = CFR
+            Utilisateur = Standard, Administrateur = CFR,
+            // Fenêtres de dialogue (ouverture, contacts, ajustage, choix des voies, options) : sans droits = Lite,
+            // droits sans comptes = Standard, comptes utilisateurs et audit = CFR, sans licence = Aucune
+            KILOGLITE = Lite, Demonstration = Lite, KILOGVIEWER = Standard, Limitee = Standard, Solo = Standard,
+            KILOGPRO = CFR, Complete = CFR, Pro = CFR, Reseau = CFR, Sans = Aucune, Invalide = Aucune,
+            // Fenêtre des campagnes : sans licence = Aucune (graphique allégé, menus de fichier masqués)
+            DEMO_Presence_Securité = Aucune, MELREDOR_MAINTENANCE = Aucune
         }
 
         //**************************************************************************
@@ -122,7 +133,8 @@ namespace Global
                         //si le fichier de licence n'existe pas
                         if (!File.Exists(nFichierLicence))
                         {
-                            //le crée s'il n'existe pas
+                            //le crée s'il n'existe pas (premier démarrage : le dossier partagé n'existe pas encore)
+                            Directory.CreateDirectory(OptionsGenerales.RecupCheminDossierPartageSpecifique(oLicence.Type));
                             using (FileStream oFichier = new FileStream(nFichierLicence, FileMode.Create, FileAccess.Write))
                             using (StreamWriter oStreamWriter = new StreamWriter(oFichier))
                             {

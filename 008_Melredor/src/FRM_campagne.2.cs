@@ -6,10 +6,10 @@ using SOFT_DESIGNUI.MenuToolbar;
 using Campagnes;
 using Produits;
 using Protocoles;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 using System.Collections;
 using System.Collections.Generic;
-using ElvaLia.GraphicModule;
+using static ElvaLia.GraphicModule;
 using ElvaLia;
 using System.Linq;
 
@@ -404,7 +404,7 @@ namespace Melredor
                 #region Affichage du type de tableau.
                 switch (_fichierCampagnes.OptionsAffichage.TypeTableau)
                 {
-                    case TypeTableau.Valeurs:
+                    case TypeTableau.Valeur:
                         BTN_tableauValeurs.PerformClick();
                         break;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ElvaLia;
 using NormeLia;
 using KiTable;
-using SOFT_Controles;
 using Utilisateurs;
 
 namespace Melredor

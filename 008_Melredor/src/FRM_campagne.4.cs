@@ -1,20 +1,17 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using MdiTabControl;
 using Campagnes;
 using ElvaLia;
 using KiTable;
-using Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module_Kistock2015;
 using Protocoles.Norneren;
 using Produits;
 using Global;
 using Conversion = Campagnes.Conversion;
 using System.Drawing;
-using SelectDataBase;
 using Microsoft.Win32;
-using Protocoles.Norneren.Module;
-using Impressions.Trame;
+using static Protocoles.Norneren.Module;
 
 
 
@@ -30,40 +27,6 @@ namespace Melredor
         #endregion
 
         #region variables
-        /// <summary>
-        /// référence à l'appareil connecté
-        /// </summary>
-        private Kistock _appareilConnecte;
-        /// <summary>
-        /// Columns 0 and 1 hold the date and the number. Channel columns start at 2, in series
-        /// order.
-        /// </summary>
-        internal DataGridView DGV_valeurs;
-        private ToolStripMenuItem enregistrerSousToolStripMenuItem;
-        private ToolStripMenuItem enregistrerPériodeToolStripMenuItem;
-        private ToolStripMenuItem exporterToolStripMenuItem;
-        private ToolStripMenuItem réinitialisationDuFichierToolStripMenuItem;
-        private ToolStripMenuItem fonctionsToolStripMenuItem;
-        private KiTableControl KTC_statistiques;
-        private CTRL_TreeViewExtensions TV_voies;
-        internal ToolStripMenuItem enregistrerToolStripMenuItem;
-        internal ToolStripMenuItem aperçuAvantImpressionToolStripMenuItem;
-        internal UserChartControl UCC_graphique;
-        internal ToolStripMenuItem imprimerToolStripMenuItem;
-        private ToolStripMenuItem ajouterFichierToolStripMenuItem;
-        private System.Windows.Forms.Timer TIM_online;
-        private System.ComponentModel.BackgroundWorker BGW_online;
-        private KiTableControl KTC_alarmes;
-        private KiTableControl KTC_indiceConfinement;
-        private FichierCampagnes _fichierCampagnes;
-
-        /// <summary>
-        /// accesseur en lecture sur le fichier des campagnes
-        /// </summary>
-        public FichierCampagnes FichierCampagnes
-        {
-            get { return _fichierCampagnes; }
-        }
         #endregion
 
 
@@ -189,7 +152,7 @@ namespace Melredor
                 // Durations are point counts multiplied by this interval in seconds. In logic
                 // recording mode the alarm interval replaces the recording interval.
                 int frequenceEnregistrement=campagne.IntervalleEnregistrement;
-                if (campagne.MethodeEnregistrement == ModeEnregistrement.Logique)
+                if (campagne.MethodeEnregistrement == ModeEnregistrement.Surveillance)
                 {
                     frequenceEnregistrement = campagne.IntervalleAlarme;
                 }
@@ -451,7 +414,7 @@ namespace Melredor
                 {
                     // Only measured CO2 channels are listed here; calculated channels are left
                     // out.
-                    if (voie.Enregistrer && voie.Unite.TypeMesure==TypeMesure.Co2)
+                    if (voie.Enregistrer && voie.Unite.TypeMesure==TypeMesure.CO2)
                     {
                         Serie serie;
                         serie = voie.Tag as Serie;
@@ -705,7 +668,7 @@ namespace Melredor
             if (!TIM_online.Enabled)
             {
                 //  on lance la campagne 
-                if (_appareilConnecte.LancerCampagne() == (byte)ResultatOperations.AckOk)
+                if (_appareilConnecte.LancerCampagne() == Resultat.Ok)
                 {
                     // on force les unités de conversion si elle sont différentes de la configuration
                     foreach (Voie v in _appareilConnecte.Campagne.Voies)

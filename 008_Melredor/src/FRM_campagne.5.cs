@@ -25,7 +25,7 @@ namespace Melredor
             // The timer stops first so that no new read starts while the device is being stopped.
             TIM_online.Stop();
 
-            if (_appareilConnecte.ArreterCampagne() == Resultat.aucuneErreur)
+            if (_appareilConnecte.ArreterCampagne() == Resultat.Ok)
             {
                 _appareilConnecte.Campagne.DateFin = DateTime.Now;
             }
@@ -68,21 +68,21 @@ namespace Melredor
         }
 
         /// <summary>
-        /// Runs on the UI thread once a background read ends. Any result other than aucuneErreur,
+        /// Runs on the UI thread once a background read ends. Any result other than Ok,
         /// including a null result, is handled as a disconnection.
         /// </summary>
         private void BGW_online_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Starts as appareilDebranche, so a null e.Result (a device that is not a
+            // Starts as ErreurCommunication, so a null e.Result (a device that is not a
             // Kistock_2015_C220_C320) goes to the disconnect branch.
-            var EnregistrementReussi = Resultat.appareilDebranche;
+            var EnregistrementReussi = Resultat.ErreurCommunication;
 
             if (e.Result != null)
             {
                 EnregistrementReussi = (Resultat)e.Result;
             }
 
-            if (EnregistrementReussi == Resultat.aucuneErreur)
+            if (EnregistrementReussi == Resultat.Ok)
             {
                 // Counts only the channels that produced a value on this tick. Value columns start
                 // at index 2, after the row number (0) and the date (1). The table columns must
@@ -214,9 +214,9 @@ namespace Melredor
         /// </summary>
         private void FRM_campagne_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (OptionsGenerales.TypeLicence != Licence.TypesLicence.AUCUNE_LICENCE)
+            if (OptionsGenerales.TypeLicence != Licence.TypesLicence.Aucune)
             {
-                if (Utilisateur.ActionAutorisee(Droit.EcranParametresGraphiquesEnregistrer, false, false) && _demandeEnregistrement)
+                if (Utilisateur.ActionAutorisee(Droit.SauvegarderFichier, false, false) && _demandeEnregistrement)
                 {
                     var reponse = OptionsGraphiques.AfficherMessageChoixOuiNonAnnuler(OptionsRegionales.RecupTraduction("Trad_MsgEnregistrerModif", ""));
                     while (reponse == DialogResult.Yes)
@@ -392,8 +392,8 @@ namespace Melredor
             {
                 noteComm.Texte = noteGraph.TexteComm;
 
-                Evenement.AjouterEvenement("", Evenement.TypesSources.IHM, Evenement.TypesEvenements.ANN_MODIFIEE, _fichierCampagnes.CheminFichier);
-                FichierCampagnes.Actions.Add(new Action(Action.TypeAction.ANNOTATION_MODIFIEE, noteComm.Texte));
+                Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.AnnotationAjoute, _fichierCampagnes.CheminFichier);
+                FichierCampagnes.Actions.Add(new Action(Action.TypeAction.Fichier_ModifierNote, noteComm.Texte));
             }
             _demandeEnregistrement = true;
         }
@@ -413,7 +413,7 @@ namespace Melredor
                 if (noteComm != null)
                 {
                     vte.NotesGraphiques.Remove(noteComm);
-                    FichierCampagnes.Actions.Add(new Action(Action.TypeAction.ANNOTATION_SUPPRIMEE, noteComm.Texte));
+                    FichierCampagnes.Actions.Add(new Action(Action.TypeAction.Fichier_SupprimerNote, noteComm.Texte));
                 }
             }
             else
@@ -422,12 +422,12 @@ namespace Melredor
                 if (noteComm != null)
                 {
                     FichierCampagnes.NotesGraphiques.Remove(noteComm);
-                    FichierCampagnes.Actions.Add(new Action(Action.TypeAction.ANNOTATION_SUPPRIMEE, noteComm.Texte));
+                    FichierCampagnes.Actions.Add(new Action(Action.TypeAction.Fichier_SupprimerNote, noteComm.Texte));
                 }
             }
             _demandeEnregistrement = true;
 
-            Evenement.AjouterEvenement("", Evenement.TypesSources.IHM, Evenement.TypesEvenements.ANN_SUPPRIMEE, _fichierCampagnes.CheminFichier);
+            Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.AnnotationSupprime, _fichierCampagnes.CheminFichier);
         }
 
         /// <summary>
@@ -442,15 +442,15 @@ namespace Melredor
             {
                 var voieComm = UCC_graphique.Graphique.ChartSeries[noteGraph.NumSerieComm].Datasource as Voie;
                 voieComm.NotesGraphiques.Add(noteComm);
-                FichierCampagnes.Actions.Add(new Action(Action.TypeAction.ANNOTATION_AJOUTEE, noteComm.Texte));
+                FichierCampagnes.Actions.Add(new Action(Action.TypeAction.Fichier_AjouterNote, noteComm.Texte));
             }
             else
             {
                 FichierCampagnes.NotesGraphiques.Add(noteComm);
-                FichierCampagnes.Actions.Add(new Action(Action.TypeAction.ANNOTATION_AJOUTEE, noteComm.Texte));
+                FichierCampagnes.Actions.Add(new Action(Action.TypeAction.Fichier_AjouterNote, noteComm.Texte));
             }
 
-            Evenement.AjouterEvenement("", Evenement.TypesSources.IHM, Evenement.TypesEvenements.ANN_MODIFIEE, _fichierCampagnes.CheminFichier);
+            Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.AnnotationAjoute, _fichierCampagnes.CheminFichier);
             BTN_note.Selected = false;
             BTN_pointeur.Selected = true;
             PNL_outilsGraphique.Refresh();
@@ -688,7 +688,7 @@ namespace Melredor
             }
 
             // Channel properties cannot be edited with no licence or with a maintenance licence.
-            if (OptionsGenerales.TypeLicence != Licence.TypesLicence.AUCUNE_LICENCE && OptionsGenerales.TypeLicence != Licence.TypesLicence.MELREDOR_MAINTENANCE)
+            if (OptionsGenerales.TypeLicence != Licence.TypesLicence.Aucune && OptionsGenerales.TypeLicence != Licence.TypesLicence.MELREDOR_MAINTENANCE)
             {
                 if (e.Node.Tag != null)
                 {
@@ -752,7 +752,7 @@ namespace Melredor
 
         private void AjouterFonctionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.EcranCalculerFonctions, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.GestionVoiesCalculees, true, true))
             {
                 using (var frm = new FRM_fonctionsCalculer(FichierCampagnes.Campagnes[0], null))
                 {
@@ -770,11 +770,11 @@ namespace Melredor
 
                         // The details come from the last calculated channel of the first campaign,
                         // which is where the new function is added.
-                        var nvl_act = new Action() { DateHeure = DateTime.Now, Type = Action.TypeAction.NOUVELLE_FONCTION, Utilisateur = Utilisateur.UtilisateurConnecte, Details = _fichierCampagnes.Campagnes[0].VoiesCalculer[_fichierCampagnes.Campagnes[0].VoiesCalculer.Count - 1].NomComplet };
+                        var nvl_act = new Action() { DateHeure = DateTime.Now, Type = Action.TypeAction.Fichier_AjouterVoieCalcule, Utilisateur = Utilisateur.UtilisateurConnecte, Details = _fichierCampagnes.Campagnes[0].VoiesCalculer[_fichierCampagnes.Campagnes[0].VoiesCalculer.Count - 1].NomComplet };
                         _fichierCampagnes.Actions.Add(nvl_act);
                         _demandeEnregistrement = true;
 
-                        Evenement.AjouterEvenement("", Evenement.TypesSources.IHM, Evenement.TypesEvenements.ANA_CREEE, _fichierCampagnes.CheminFichier);
+                        Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.VoieCalculeAjoute, _fichierCampagnes.CheminFichier);
 
                         OptionsGraphiques.MasquerFenetreChargement();
                     }
@@ -784,7 +784,7 @@ namespace Melredor
 
         private void AperçuAvantImpressionToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.BtnApercu, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.Imprimer, true, true))
             {
                 using (var frm = new FRM_apercuImpression(_fichierCampagnes, DGV_valeurs))
                 {

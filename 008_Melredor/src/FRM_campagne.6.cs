@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using Point = System.Drawing.Point;
 using SOFT_DESIGNUI;
 using ElvaLia;
 using KiTable;
@@ -9,11 +10,9 @@ using System.IO;
 using System.Timers;
 using System.Text;
 using System.Collections.Generic;
-using IGL = KiGauges.Ilos;
 using Campagnes;
 using Utilisateurs;
 using Protocoles;
-using KT20;
 
 namespace Melredor
 {
@@ -30,7 +29,7 @@ namespace Melredor
         {
             // Every export (image, PDF, CSV) is gated by the EXPORTER right; nothing happens if it
             // is refused.
-            if (Utilisateur.ActionAutorisee(Droit.EXPORTER, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.Exporter, true, true))
             {
                 try
                 {
@@ -46,7 +45,7 @@ namespace Melredor
                             UCC_graphique.Graphique.CreateChartBitmap(true).Save(sfdVersJPEG.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                             // The event is logged only after the bitmap has been written, so a
                             // failed save raises no export event.
-                            Evenement.AjouterEvenement("", Evenement.TypesSources.LOGICIEL, Evenement.TypesEvenements.EXPORT_GRAPHIQUE, _fichierCampagnes.CheminFichier);
+                            Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierExporte, _fichierCampagnes.CheminFichier);
                             Global.OptionsGraphiques.AfficherMessageInformation(OptionsRegionales.RecupTraduction("Trad_exportReussi").ToString());
                         }
                     }
@@ -62,7 +61,7 @@ namespace Melredor
         /// </summary>
         private void RapportDeCampagneVersPDFToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.EXPORTER, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.Exporter, true, true))
             {
                 try
                 {
@@ -181,7 +180,7 @@ namespace Melredor
         private void EnregistrerPériodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The period save needs its own right, separate from saving the whole campaign.
-            if (Utilisateur.ActionAutorisee(Droit.ENREGISTRER_PERIODE_CAMPAGNE, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.SauvegarderPeriode, true, true))
             {
                 using (SaveFileDialog sfdVersKFK = new SaveFileDialog())
                 {
@@ -214,7 +213,7 @@ namespace Melredor
         {
             // Saving needs ENREGISTRER_CAMPAGNE; replacing a file that already exists also needs
             // MODIFIER_CAMPAGNE (checked below).
-            if (Utilisateur.ActionAutorisee(Droit.ENREGISTRER_CAMPAGNE, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.SauvegarderFichier, true, true))
             {
                 using (SaveFileDialog sfdVersKFK = new SaveFileDialog())
                 {
@@ -230,7 +229,7 @@ namespace Melredor
                         // when a file is about to be replaced.
                         if (File.Exists(sfdVersKFK.FileName))
                         {
-                            enregistrer = Utilisateur.ActionAutorisee(Droit.MODIFIER_CAMPAGNE, false, true);
+                            enregistrer = Utilisateur.ActionAutorisee(Droit.EcraserFichier, false, true);
                         }
                         if (enregistrer)
                         {
@@ -255,14 +254,14 @@ namespace Melredor
         /// </summary>
         private void EnregistrerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.ENREGISTRER_CAMPAGNE, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.SauvegarderFichier, true, true))
             {
                 // Scales are stored before the existence check, so they are in the campaign data
                 // on both the direct save and the Save As path.
                 EnregistrerEchelles();
                 if (File.Exists(FichierCampagnes.CheminFichier))
                 {
-                    if (Utilisateur.ActionAutorisee(Droit.MODIFIER_CAMPAGNE, false, true))
+                    if (Utilisateur.ActionAutorisee(Droit.EcraserFichier, false, true))
                     {
                         if (FichierCampagnes.EnregistrerCampagnes())
                         {
@@ -295,7 +294,7 @@ namespace Melredor
         /// </summary>
         private void RéinitialisationDuFichierToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.REINITIALISATION_CAMPAGNE, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.ReinitialiserFichier, true, true))
             {
                 // Stays true when no file exists at the chosen path, so resetting into a new file
                 // needs only the reset right.
@@ -326,7 +325,7 @@ namespace Melredor
                 // file that would be reset.
                 if (File.Exists(FichierCampagnes.CheminFichier))
                 {
-                    demanderModifier = Utilisateur.ActionAutorisee(Droit.MODIFIER_CAMPAGNE, false, true);
+                    demanderModifier = Utilisateur.ActionAutorisee(Droit.EcraserFichier, false, true);
                 }
                 if (demanderModifier && retoure == DialogResult.OK)
                 {
@@ -336,7 +335,7 @@ namespace Melredor
                         // After a successful reset the action is recorded, graphic notes are
                         // cleared, the campaign is reloaded from its path and the form is rebuilt
                         // from that reload.
-                        FichierCampagnes.Actions.Add(new Campagnes.Action(Campagnes.Action.TypeAction.C_FICHIER_REINITIALISE, ""));
+                        FichierCampagnes.Actions.Add(new Campagnes.Action(Campagnes.Action.TypeAction.Fichier_Reinitialiser, ""));
                         Global.OptionsGraphiques.AfficherMessageInformation(OptionsRegionales.RecupTraduction("Trad_CampReinitOK").ToString());
                         FichierCampagnes.NotesGraphiques.Clear();
                         FichierCampagnes.ChargerCampagnes(FichierCampagnes.CheminFichier);
@@ -357,7 +356,7 @@ namespace Melredor
         /// </summary>
         private void TableauVersFichierCSVToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.EXPORTER, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.Exporter, true, true))
             {
                 try
                 {
@@ -418,7 +417,7 @@ namespace Melredor
                                 }
                             }
                             // This logs the same event type as the chart image export.
-                            Evenement.AjouterEvenement("", Evenement.TypesSources.LOGICIEL, Evenement.TypesEvenements.EXPORT_GRAPHIQUE, _fichierCampagnes.CheminFichier);
+                            Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierExporte, _fichierCampagnes.CheminFichier);
                             Global.OptionsGraphiques.AfficherMessageInformation(OptionsRegionales.RecupTraduction("Trad_exportReussi").ToString());
                         }
                     }
@@ -495,7 +494,7 @@ namespace Melredor
         /// </summary>
         private void MofificationVoieCalc_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.EDITER_FONCTION, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.GestionVoiesCalculees, true, true))
             {
                 // The menu item's Tag holds the channel, as set when the Fonctions menu was
                 // opened.
@@ -513,14 +512,14 @@ namespace Melredor
                         Campagnes.Action actionVC = new Campagnes.Action()
                         {
                             DateHeure = DateTime.Now,
-                            Type = Campagnes.Action.TypeAction.VOIE_CALCUL_MODIFIEE,
+                            Type = Campagnes.Action.TypeAction.Fichier_ModifierVoieCalcule,
                             Utilisateur = Utilisateur.UtilisateurConnecte,
                             Details = voieAcFaire.NomComplet
                         };
                         _fichierCampagnes.Actions.Add(actionVC);
                         // A modified channel marks the campaign as needing a save.
                         _demandeEnregistrement = true;
-                        Evenement.AjouterEvenement("", Evenement.TypesSources.LOGICIEL, Evenement.TypesEvenements.MODIFICATION_CAMPAGNE_FONCTION, _fichierCampagnes.CheminFichier);
+                        Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.VoieCalculeModifie, _fichierCampagnes.CheminFichier);
                         // The loading window is hidden once the reload and refresh are done.
                         OptionsGraphiques.MasquerFenetreChargement();
                     }
@@ -532,7 +531,7 @@ namespace Melredor
         /// </summary>
         private void SuppressionVoieCalc_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.EDITER_FONCTION, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.GestionVoiesCalculees, true, true))
             {
                 Voie voieASuppr = (sender as ToolStripMenuItem).Tag as Voie;
                 // Nothing is removed unless the user answers Yes.
@@ -546,12 +545,12 @@ namespace Melredor
                     Campagnes.Action actionVC = new Campagnes.Action()
                     {
                         DateHeure = DateTime.Now,
-                        Type = Campagnes.Action.TypeAction.VOIE_CALCUL_SUPPR,
+                        Type = Campagnes.Action.TypeAction.Fichier_SupprimerVoieCalcule,
                         Utilisateur = Utilisateur.UtilisateurConnecte,
                         Details = voieASuppr.NomComplet
                     };
                     _fichierCampagnes.Actions.Add(actionVC);
-                    Evenement.AjouterEvenement("", Evenement.TypesSources.LOGICIEL, Evenement.TypesEvenements.SUPPRESSION_CAMPAGNE_FONCTION, _fichierCampagnes.CheminFichier);
+                    Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.VoieCalculeSupprime, _fichierCampagnes.CheminFichier);
                     _demandeEnregistrement = true;
                     // Run after the chart is rebuilt so period-dependent views no longer show the
                     // removed channel.
@@ -571,7 +570,7 @@ namespace Melredor
             {
                 Utilisateur.UtilisateurConnecte.Deconnecter();
             }
-            if (Utilisateur.ActionAutorisee(Droit.AJOUTER_SIGNATURE, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.SignerFichier, true, true))
             {
                 using (FRM_ajouterSignature fenetreSignature = new FRM_ajouterSignature())
                 {
@@ -580,7 +579,7 @@ namespace Melredor
                         // The signature is held in memory only; the file changes only when it is
                         // saved, which is why the pending-save flag is set.
                         _fichierCampagnes.Signatures.Add(fenetreSignature.Signature);
-                        Evenement.AjouterEvenement("", Evenement.TypesSources.LOGICIEL, Evenement.TypesEvenements.CAMPAGNE_SIGNEE, _fichierCampagnes.CheminFichier);
+                        Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierSigne, _fichierCampagnes.CheminFichier);
                         _demandeEnregistrement = true;
                     }
                 }
@@ -591,7 +590,7 @@ namespace Melredor
         /// </summary>
         private void ImprimerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Utilisateur.ActionAutorisee(Droit.IMPRIMER, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.Imprimer, true, true))
             {
                 using (FRM_choixPageImpressions frmChoixImpression = new FRM_choixPageImpressions(_fichierCampagnes.IndiceConfinementPossible))
                 {
@@ -900,7 +899,7 @@ namespace Melredor
         private void BTN_note_Click(object sender, EventArgs e)
         {
             // Without the note right the current tool stays as it is.
-            if (Utilisateur.ActionAutorisee(Droit.AJOUTER_NOTE, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.GestionAnnotations, true, true))
             {
                 UCC_graphique.Graphique.SelectTool(ElvaLia.GraphicModule.GraphTools.STICKER);
                 BTN_curseur.Selected = false;

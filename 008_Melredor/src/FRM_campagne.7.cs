@@ -7,10 +7,9 @@ using Campagnes;
 using Protocoles;
 using Utilisateurs;
 
-using FormExtender;
 
 using ElvaLia;
-using ElvaLia.GraphicModule;
+using static ElvaLia.GraphicModule;
 
 using Global;
 using SOFT_DESIGNUI.MenuToolbar;
@@ -165,7 +164,7 @@ namespace Melredor
 
       if (!_chargementOptionsGraphique)
       {
-        _fichierCampagnes.OptionsAffichage.TypeTableau = TypeTableau.Valeurs;
+        _fichierCampagnes.OptionsAffichage.TypeTableau = TypeTableau.Valeur;
         _demandeEnregistrement = true;
       }
     }
@@ -252,7 +251,7 @@ namespace Melredor
     /// </summary>
     private void AjouterFichierToolStripMenuItem_Click(Object sender, EventArgs e)
     {
-      if (Utilisateur.ActionAutorisee(Droit.AjouterFichiers, true, true))
+      if (Utilisateur.ActionAutorisee(Droit.AjouterFichier, true, true))
       {
         FichierCampagnes FChampagneTemp = null;
         using (OpenFileDialog OFD_fichier = new OpenFileDialog())
@@ -273,7 +272,7 @@ namespace Melredor
               foreach (Campagne campagne in F_voies.Campagnes)
               {
                 _fichierCampagnes.AjouterCampagne(campagne);
-                FichierCampagnes.Actions.Add(new Campagnes.Action(Campagnes.Action.TypeAction.AjoutFichier, FChampagneTemp.CheminFichier));
+                FichierCampagnes.Actions.Add(new Campagnes.Action(Campagnes.Action.TypeAction.Fichier_AjouterFichier, FChampagneTemp.CheminFichier));
               }
               _demandeEnregistrement = true;
 

@@ -11,8 +11,6 @@ using Global;
 using ElvaLia;
 using Produits;
 using Utilisateurs;
-using Melredor.Properties;
-using KT20;
 using Voie = Campagnes.Voie;
 
 #endregion 
@@ -285,7 +283,7 @@ namespace Melredor
                 // Read-only use. The tool panels stay visible but disabled, and the file and
                 // export menu items are disabled rather than hidden, so the menu layout is the
                 // same as in Expert.
-                case Licence.TypesLicence.Vision:
+                case Licence.TypesLicence.Lite:
                     this.signerLeFichierToolStripMenuItem.Visible = false;
                     this.UCC_graphique.LightVersion = true;
                     // Overrides the false set in AppliquerTheme. This is why AppliquerLicence has
@@ -311,7 +309,7 @@ namespace Melredor
 
                 // Expert and ExpertSigneurDeFichiers differ only in whether the signing item is
                 // visible. Keep the two branches in step when adding a control.
-                case Licence.TypesLicence.Expert:
+                case Licence.TypesLicence.Standard:
                     this.signerLeFichierToolStripMenuItem.Visible = false;
                     this.UCC_graphique.LightVersion = false;
                     this.UCC_graphique.Graphique.UseParametresPersos = false;
@@ -333,7 +331,7 @@ namespace Melredor
                     this.graphiqueVersImageToolStripMenuItem.Enabled = true;
                     break;
 
-                case Licence.TypesLicence.ExpertSigneurDeFichiers:
+                case Licence.TypesLicence.CFR:
                     // This is the only branch that shows the signing item; every other listed type
                     // hides it.
                     this.signerLeFichierToolStripMenuItem.Visible = true;

@@ -1,24 +1,15 @@
 using System;
 using SOFT_DESIGNUI.Switch;
 using System.Windows.Forms;
-using KiWPF = NormeLia.Gauges.WPF;
 using NormeLia;
 using NormeLia.Gauges;
-using KiGauges.Geometry;
-using KiGauges.Tools;
 using Utilisateurs;
 using Produits;
 using Global;
 using System.Windows.Forms.DataVisualization.Charting;
 using Campagnes;
-using Campagnes.Thread;
 using Impressions;
-using Melredor.Modal;
-using WindowsFormsControlLibrary;
 using SOFT_DESIGNUI;
-using SOFT_DESIGNUI.Forms;
-using WpfRoundMenuControl;
-using Melredor.Properties;
 namespace Melredor
 {
     /// <summary>

@@ -2,17 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Melredor.Controles;
 
-using Soft_Design.Button;
-using Soft_Design.CheckBoxSoftDesign;
-using Soft_Design.Coloring;
-using Soft_Design.ComboBox;
-using Soft_Design.Graduations;
-using Soft_Design.ImageLabel;
-using Soft_Design.Label;
-using Soft_Design.PictureBox;
-using Soft_Design.TextBox;
 
 namespace Melredor
 {

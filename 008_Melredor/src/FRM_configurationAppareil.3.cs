@@ -3,7 +3,7 @@ using Campagnes;
 using Global;
 using ElvaLia;
 using Produits;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 using System;
 using System.Windows.Forms;
 

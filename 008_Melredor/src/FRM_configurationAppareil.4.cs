@@ -1,10 +1,8 @@
 namespace Melredor
 {
-    using Melredor.Kx_Cls;
     using ElvaLia;
     using Global;
     using Produits;
-    using SOFT_DESIGNUI.Global;
     using SOFT_DESIGNUI.Label;
     using SOFT_DESIGNUI.Panel;
     using System;
@@ -322,25 +320,25 @@ namespace Melredor
             }
             this.PB_appareil.Image = OptionsGraphiques.RecupImage("appareils", str);
             // If no picture exists for the key, a default is chosen by class: "Default" plus the
-            // class number plus the class name, so K50 gives "Default50K50". Classes not listed
+            // class number plus the class name, so Classe50 gives "Default50Classe50". Classes not listed
             // leave the picture null.
             if (this.PB_appareil.Image == null)
             {
                 switch (this._appareilConnecte.CodeClasse)
                 {
-                    case Classe.K50:
+                    case Classe.Classe50:
                         this.PB_appareil.Image = OptionsGraphiques.RecupImage("appareils", "Default50" + this._appareilConnecte.CodeClasse.ToString());
                         break;
 
-                    case Classe.K70:
+                    case Classe.Classe70_120:
                         this.PB_appareil.Image = OptionsGraphiques.RecupImage("appareils", "Default70" + this._appareilConnecte.CodeClasse.ToString());
                         break;
 
-                    case Classe.K220:
+                    case Classe.Classe220:
                         this.PB_appareil.Image = OptionsGraphiques.RecupImage("appareils", "Default220" + this._appareilConnecte.CodeClasse.ToString());
                         break;
 
-                    case Classe.K320:
+                    case Classe.Classe320:
                         this.PB_appareil.Image = OptionsGraphiques.RecupImage("appareils", "Default320" + this._appareilConnecte.CodeClasse.ToString());
                         break;
                 }

@@ -82,7 +82,7 @@ namespace Melredor
 
                 this.CHB_afficherVoie.Enabled = false;
                 // The channel name cannot be edited under a demo licence.
-                this.TXB_nomVoie.Enabled = OptionsGenerales.TypeLicence != Global.Options.Licences.Demo;
+                this.TXB_nomVoie.Enabled = OptionsGenerales.TypeLicence != Global.Licence.TypesLicence.Demo;
                 this.TXB_nomVoie.MaxLength = 15;
 
                 this.LBL_capacitePile.Visible = true;
@@ -186,7 +186,7 @@ namespace Melredor
                 this.LBL_intervalleMesure.Visible = true;
 
                 this.CHB_afficherVoie.Enabled = true;
-                this.TXB_nomVoie.Enabled = OptionsGenerales.TypeLicence != Global.Options.Licences.Demo;
+                this.TXB_nomVoie.Enabled = OptionsGenerales.TypeLicence != Global.Licence.TypesLicence.Demo;
                 this.TXB_nomVoie.MaxLength = 15;
 
                 this.LBL_capacitePile.Visible = true;
@@ -202,7 +202,7 @@ namespace Melredor
 
                 this.DTP_departDate.CustomFormat = OptionsRegionales.FormatDateHeureCourt;
                 this.DTP_arretDate.CustomFormat = OptionsRegionales.FormatDateHeureCourt;
-                if ((_appareilConnecte.CodeClasse == Produits.Classe.DatedStorageTemperatureAndHumidity2015Series) == true)
+                if ((_appareilConnecte.CodeClasse == Produits.Classe.Classe320) == true)
                 {
                     this.PNL_bluetooth.Visible = true;
                 }
@@ -226,7 +226,7 @@ namespace Melredor
 
                 this.CMB_modeEnregistrement.Enabled = true;
                 // Unit conversion is disabled under a demo licence.
-                this.PNL_conversion.Enabled = OptionsGenerales.TypeLicence != Global.Options.Licences.Demo;
+                this.PNL_conversion.Enabled = OptionsGenerales.TypeLicence != Global.Licence.TypesLicence.Demo;
             }
             else
             {
@@ -545,7 +545,7 @@ namespace Melredor
                 }
             }
             // Devices of class Datalogger show "---" instead of a stored point count.
-            if (!(_appareilConnecte.CodeClasse == Produits.Classe.Datalogger))
+            if (!(_appareilConnecte.CodeClasse == Produits.Classe.KT20))
             {
                 this.TXB_nbEnregistrementEtat.Text = _appareilConnecte.Campagne.NbPoints.ToString() + " " + Global.OptionsRegionales.RecupTraduction("Trad_BelneVia_Points");
             }

@@ -359,7 +359,7 @@ namespace Melredor
                             CHB_convertir.Checked = VoieEnCours.Convertir;
 
                             // Precision is capped at 3 decimals, and the NUDs follow it.
-                            CMB_precision.SelectedIndex = System.Math.Min(3, VoieEnCours.UniteConversion.NbDecimales);
+                            CMB_precision.SelectedIndex = System.Math.Min(3, (int)VoieEnCours.UniteConversion.NbDecimales);
                             NUD_min.DecimalPlaces = CMB_precision.SelectedIndex;
                             NUD_maximum.DecimalPlaces = CMB_precision.SelectedIndex;
 

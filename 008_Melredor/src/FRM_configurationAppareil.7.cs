@@ -3,7 +3,7 @@ using KiTable;
 using Melredor;
 using Produits;
 using Protocoles.Norneren;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 using SOFT_DESIGNUI.Switch;
 using System;
 using System.Globalization;
@@ -252,7 +252,7 @@ namespace Melredor
 						// EcrireDateHeure, EcrireConfiguration and LancerCampagne are treated as
 						// successful only when they return 255; any other value is handled as a
 						// failure.
-						if (this._appareilConnecte.EcrireDateHeure(dateHeure) == 255)
+						if (this._appareilConnecte.EcrireDateHeure(dateHeure) == Resultat.Ok)
 						{
 							OptionsGraphiques.AfficherMessageInformation(OptionsRegionales.RecupTraduction("Trad_SynchroReussie"));
 						}
@@ -359,7 +359,7 @@ namespace Melredor
 						}
 						// C70_C120 devices skip the clock sync. All other models have their clock
 						// set to the PC time, and a failure here aborts the write.
-						if (!(this._appareilConnecte is Kistock_2015_C70_C120) && this._appareilConnecte.EcrireDateHeure(DateTime.Now) != 255)
+						if (!(this._appareilConnecte is Kistock_2015_C70_C120) && this._appareilConnecte.EcrireDateHeure(DateTime.Now) != Resultat.Ok)
 						{
 							OptionsGraphiques.MasquerFenetreChargement();
 							OptionsGraphiques.AfficherMessageErreur(OptionsRegionales.RecupTraduction("Trad_ErreurSynchronisationHeure"));
@@ -383,7 +383,7 @@ namespace Melredor
 						this._appareilConnecte.Campagne.UtiliserLedON = this.SW_ledON.Etat;
 						this._appareilConnecte.Campagne.UtiliserLedAlarme = this.SW_ledAlarm.Etat;
 
-						if (this._appareilConnecte.EcrireConfiguration() != 255)
+						if (this._appareilConnecte.EcrireConfiguration() != Resultat.Ok)
 						{
 							OptionsGraphiques.MasquerFenetreChargement();
 							OptionsGraphiques.AfficherMessageErreur(OptionsRegionales.RecupTraduction("Trad_ErreurEcrireCamp"));
@@ -394,7 +394,7 @@ namespace Melredor
 						// The launch question is asked only for a manual start on C50, C220_C320
 						// or C70_C120 devices. The error appears only if the user accepted and the
 						// launch did not return 255.
-						if (this._appareilConnecte.Campagne.ConditionDepart == Protocoles.Norneren.Module_Kistock2015.ConditionDepart.MANUEL && ((this._appareilConnecte is Kistock_2015_C50 || this._appareilConnecte is Kistock_2015_C220_C320) || this._appareilConnecte is Kistock_2015_C70_C120) && (OptionsGraphiques.AfficherMessageChoixOuiNon(OptionsRegionales.RecupTraduction("Trad_lanceCamp")) == DialogResult.Yes && this._appareilConnecte.LancerCampagne() != 255))
+						if (this._appareilConnecte.Campagne.ConditionDepart == Protocoles.Norneren.Module_Kistock2015.ConditionDepart.MANUEL && ((this._appareilConnecte is Kistock_2015_C50 || this._appareilConnecte is Kistock_2015_C220_C320) || this._appareilConnecte is Kistock_2015_C70_C120) && (OptionsGraphiques.AfficherMessageChoixOuiNon(OptionsRegionales.RecupTraduction("Trad_lanceCamp")) == DialogResult.Yes && this._appareilConnecte.LancerCampagne() != Resultat.Ok))
 						{
 							OptionsGraphiques.AfficherMessageErreur(OptionsRegionales.RecupTraduction("Trad_ErreurLancementCamp"));
 						}
@@ -569,7 +569,7 @@ namespace Melredor
 			}
 			// On C50 and C160 classes the display option stays disabled, overriding the choice
 			// made above.
-			if (this._appareilConnecte.CodeClasse == Produits.Classe.C50 || this._appareilConnecte.CodeClasse == Produits.Classe.C160)
+			if (this._appareilConnecte.CodeClasse == Produits.Classe.Classe50 || this._appareilConnecte.CodeClasse == Produits.Classe.Classe70_120)
 			{
 				this.CHB_afficherVoie.Enabled = false;
 			}

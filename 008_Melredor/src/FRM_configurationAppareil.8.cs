@@ -7,9 +7,8 @@ using Produits;
 using Campagnes;
 using Protocoles;
 using Impressions;
-using Protocoles.Norneren.Module_Kistock2015;
-using Protocoles.Norneren.Modbus;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module;
 using KiTable;
 
 namespace Melredor

@@ -12,10 +12,9 @@ using Global;
 using KiTable;
 using Produits;
 using Protocoles.Norneren;
-using Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module_Kistock2015;
 using Utilisateurs;
 
-using SOFT_DESIGNUI = SOFT_DESIGN.UI;
 
 namespace Melredor
 {
@@ -156,7 +155,7 @@ namespace Melredor
                     case EtatCampagne.Arretee:
                         switch (_appareilConnecte.LancerCampagne())
                         {
-                            case Reponse.OK:
+                            case Resultat.Ok:
                                 OptionsGraphiques.AfficherMessageInformation(OptionsRegionales.RecupTraduction("Trad_campLance"));
                                 BTN_lancerArreter.Text = OptionsRegionales.RecupTraduction("Trad_arreter");
                                 break;
@@ -169,7 +168,7 @@ namespace Melredor
                     case EtatCampagne.Lancee:
                         switch (_appareilConnecte.ArreterCampagne())
                         {
-                            case Reponse.OK:
+                            case Resultat.Ok:
                                 OptionsGraphiques.AfficherMessageInformation(OptionsRegionales.RecupTraduction("Trad_campArret"));
                                 BTN_lancerArreter.Text = OptionsRegionales.RecupTraduction("Trad_demarrer");
                                 // After a successful stop the button is disabled. This handler
@@ -223,7 +222,7 @@ namespace Melredor
                     case Classe.Classe50:
                         PB_appareil.Image = OptionsGraphiques.RecupImage("appareils", "Default50" + _appareilConnecte.CodeClasse);
                         break;
-                    case Classe.Classe70:
+                    case Classe.Classe70_120:
                         PB_appareil.Image = OptionsGraphiques.RecupImage("appareils", "Default70" + _appareilConnecte.CodeClasse);
                         break;
                     case Classe.Classe220:
@@ -581,7 +580,7 @@ namespace Melredor
                 // Kistock_2015_C220_C320 devices. Other devices ignore the click.
                 switch ((_appareilConnecte as Kistock_2015_C220_C320).ResetCompteur(KTC_voies.SelectedRowIndex))
                 {
-                    case Reponse.OK:
+                    case Resultat.Ok:
                         OptionsGraphiques.AfficherMessageInformation(OptionsRegionales.RecupTraduction("Trad_resetCompteurOK"));
                         break;
                     default:
@@ -621,7 +620,7 @@ namespace Melredor
                     // a successful stop.
                     if (OptionsGraphiques.AfficherMessageChoixOuiNon(OptionsRegionales.RecupTraduction("Trad_campEnCour")) == DialogResult.Yes)
                     {
-                        if (_appareilConnecte.ArreterCampagne() != Reponse.OK)
+                        if (_appareilConnecte.ArreterCampagne() != Resultat.Ok)
                         {
                             OptionsGraphiques.AfficherMessageErreur(OptionsRegionales.RecupTraduction("Trad_ErreurArretCamp"));
                             return;
@@ -727,7 +726,7 @@ namespace Melredor
                             case InfosMaj.Normal:
                                 switch (_appareilConnecte.MiseAJour(fichierExe, AvancementMiseAjour))
                                 {
-                                    case Reponse.OK:
+                                    case Resultat.Ok:
                                         // The bar is set to full on success and on failure alike,
                                         // before the message is shown.
                                         PB_progressionMaj.Value = PB_progressionMaj.Maximum;

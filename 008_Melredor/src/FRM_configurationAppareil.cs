@@ -6,11 +6,8 @@ using Global;
 using NormeLia.Gauges;
 using KiTable;
 using Produits;
-using Produits.Capteurs;
 using Protocoles;
 using SOFT_DESIGNUI;
-using SOFT_DESIGNUI.InterfaceEntreTheme;
-using SOFT_DESIGNUI.ToolTip;
 using Utilisateurs;
 
 namespace Melredor

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Produits;
 using Protocoles;
-using Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Module;
 using Global;
 
 namespace Melredor
@@ -92,7 +92,7 @@ namespace Melredor
             {
                 CMB_mesure.Items.Add(cMesCorrige);
             }
-            if (_appareilConnecte.CodeClasse == Classe.Thermo)
+            if (_appareilConnecte.CodeClasse == Classe.Classe320)
             {
                 _appareilConnecte.RechercherSondes();
                 // Each pause blocks the UI thread for 500 ms while the loading window is shown.
@@ -138,7 +138,7 @@ namespace Melredor
             LBL_unite2ptHaut.Text = cMesCorrigee.Unite.Designation;
 
             // Add different unit for temperature
-            if (cMesCorrigee.Unite.Code == Unites.Temperature)
+            if (cMesCorrigee.Unite.TypeMesure == TypeMesure.Temperature)
             {
                 // An offset is a temperature difference, so it is only scaled by 1.8 with no +32.
                 // For example, 0.50 °C shows as 0.90 °F.
@@ -214,7 +214,7 @@ namespace Melredor
             TXB_ptBasKisF.Text = (NUD_ptBasKis.Value * 1.8M + 32).ToString("0.0");
             TXB_ptHautEtalF.Text = (NUD_ptHautEtal.Value * 1.8M + 32).ToString("0.0");
             TXB_ptHautKisF.Text = (NUD_ptHautKis.Value * 1.8M + 32).ToString("0.0");
-            if (cMesCorrigee.Unite.Code == Unites.Temperature)
+            if (cMesCorrigee.Unite.TypeMesure == TypeMesure.Temperature)
             {
                 TXB_offsetF.Visible = true;
                 TXB_ptBasEtalF.Visible = true;
@@ -291,7 +291,7 @@ namespace Melredor
             // 4–5 to Sondes[0] and 6 on to Sondes[1].
             if (cMesure.Numero <= _appareilConnecte.MesuresCorrigeables.Length)
             {
-                if (_appareilConnecte.EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                if (_appareilConnecte.EcrireCorrection(cMesure) == Resultat.Ok)
                     OptionsGraphiques.AfficherMessageInformation(
                         OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                 else
@@ -306,7 +306,7 @@ namespace Melredor
             else if (cMesure.Numero <= _appareilConnecte.MesuresCorrigeables.Length
                 + _appareilConnecte.Sondes[0].MesuresCorrigeables.Length)
             {
-                if (_appareilConnecte.Sondes[0].EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                if (_appareilConnecte.Sondes[0].EcrireCorrection(cMesure) == Resultat.Ok)
                     OptionsGraphiques.AfficherMessageInformation(
                             OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                 else
@@ -320,7 +320,7 @@ namespace Melredor
             }
             else
             {
-                if (_appareilConnecte.Sondes[1].EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                if (_appareilConnecte.Sondes[1].EcrireCorrection(cMesure) == Resultat.Ok)
                     OptionsGraphiques.AfficherMessageInformation(
                             OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                 else
@@ -360,7 +360,7 @@ namespace Melredor
                 cMesure.Offset = Convert.ToSingle(NUD_ptHautEtal.Value - NUD_ptHautKis.Value * Convert.ToDecimal(cMesure.Pente));
                 if (cMesure.Numero <= _appareilConnecte.MesuresCorrigeables.Length)
                 {
-                    if (_appareilConnecte.EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                    if (_appareilConnecte.EcrireCorrection(cMesure) == Resultat.Ok)
                         OptionsGraphiques.AfficherMessageInformation(
                             OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                     else
@@ -375,7 +375,7 @@ namespace Melredor
                 else if (cMesure.Numero <= _appareilConnecte.MesuresCorrigeables.Length 
                     + _appareilConnecte.Sondes[0].MesuresCorrigeables.Length)
                 {
-                    if (_appareilConnecte.Sondes[0].EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                    if (_appareilConnecte.Sondes[0].EcrireCorrection(cMesure) == Resultat.Ok)
                         OptionsGraphiques.AfficherMessageInformation(
                             OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                     else
@@ -389,7 +389,7 @@ namespace Melredor
                 }
                 else
                 {
-                    if (_appareilConnecte.Sondes[1].EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                    if (_appareilConnecte.Sondes[1].EcrireCorrection(cMesure) == Resultat.Ok)
                         OptionsGraphiques.AfficherMessageInformation(
                             OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                     else
@@ -430,7 +430,7 @@ namespace Melredor
             cMesure.Offset = 0;
             if (cMesure.Numero <= _appareilConnecte.MesuresCorrigeables.Length)
             {
-                if (_appareilConnecte.EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                if (_appareilConnecte.EcrireCorrection(cMesure) == Resultat.Ok)
                     OptionsGraphiques.AfficherMessageInformation(
                         OptionsRegionales.RecupTraduction("Trad_retourUsine", "") 
                         + " : " + OptionsRegionales.RecupTraduction("Trad_etatCampagne2", ""));
@@ -446,7 +446,7 @@ namespace Melredor
             else if (cMesure.Numero <= _appareilConnecte.MesuresCorrigeables.Length
                 + _appareilConnecte.Sondes[0].MesuresCorrigeables.Length)
             {
-                if (_appareilConnecte.Sondes[0].EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                if (_appareilConnecte.Sondes[0].EcrireCorrection(cMesure) == Resultat.Ok)
                     OptionsGraphiques.AfficherMessageInformation(
                             OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                 else
@@ -460,7 +460,7 @@ namespace Melredor
             }
             else
             {
-                if (_appareilConnecte.Sondes[1].EcrireCorrection(cMesure) == Kistock.Etat.Succes)
+                if (_appareilConnecte.Sondes[1].EcrireCorrection(cMesure) == Resultat.Ok)
                     OptionsGraphiques.AfficherMessageInformation(
                             OptionsRegionales.RecupTraduction("Trad_correctionTermine", ""));
                 else

@@ -66,7 +66,7 @@ namespace Melredor
                         {
                             // Only the first concentration channel of a campaign gets a tab, hence
                             // the break.
-                            if (voie.Unite.TypeMesure == Protocoles.Norneren.Module.TypeMesure.Concentration)
+                            if (voie.Unite.TypeMesure == Protocoles.Norneren.Module.TypeMesure.Concentrations)
                             {
                                 // ajout d'un onglet par campagne (nom complet de la voie, sans le numero de campagne si une seule campagne)
                                 if (_fichierCampagnes.Campagnes.Length > 1)

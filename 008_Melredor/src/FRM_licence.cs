@@ -167,10 +167,10 @@ namespace Melredor
 			// boxes hold, e.g. "ABCD"+"1234"+"EFGH"+"5678" gives "ABCD1234EFGH5678".
 			string cleLicenceClient = this.TXB_cle1.Text + this.TXB_cle2.Text + this.TXB_cle3.Text + this.TXB_cle4.Text;
 			Global.Licence.TypesLicence typeLicence = Global.OptionsGenerales.Licence.VerifierCleLicence(cleLicenceClient);
-			// AUCUNE and INDEFINI both count as a rejected key. Any other type returned is taken
-			// as valid.
-			if (typeLicence != Global.Licence.TypesLicence.AUCUNE &&
-				typeLicence != Global.Licence.TypesLicence.INDEFINI)
+			// Lite (what VerifierCleLicence returns for a bad key) and Aucune both count as a
+			// rejected key. Any other type returned is taken as valid.
+			if (typeLicence != Global.Licence.TypesLicence.Lite &&
+				typeLicence != Global.Licence.TypesLicence.Aucune)
 			{
 				if (Global.OptionsGenerales.Licence.ModifierLicence(cleLicenceClient))
 				{

@@ -555,7 +555,7 @@ namespace Melredor
                 // Strips the data-folder prefix and splits the rest into segments. For example,
                 // root "D:\Data" and file "D:\Data\Site1\A\c1.kl" give ["Site1", "A", "c1.kl"],
                 // which become one node per level.
-                string[] sFichierSep = fic.Replace(OptionsGenerales.CheminDossierDonnees + "\\", "").Split('\\');
+                string[] sFichierSep = fic.Replace('/', '\\').Replace(OptionsGenerales.CheminDossierDonnees.Replace('/', '\\') + "\\", "").Split('\\');
                 // Each file path is walked again from the root node.
                 TN_Dossier = TN_ConstructionDossier;
                 for (int i = 0; i < sFichierSep.Length; i++)

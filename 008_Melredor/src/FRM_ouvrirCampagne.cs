@@ -20,11 +20,11 @@ namespace Melredor
         /// </summary>
         private bool _chargement = true;
         /// <summary>
-        /// Set by any edit. On close it causes one CAMP_MODIFICATION event to be logged.
+        /// Set by any edit. On close it causes one FichierInformationsModifie event to be logged.
         /// </summary>
         private bool _modif;
         /// <summary>
-        /// Set by comment edits. On close it causes one CAMP_CHANGE_COMMENTAIRE action to be added.
+        /// Set by comment edits. On close it causes one Fichier_ModifierCommentaireCampagne action to be added.
         /// </summary>
         private bool _modifCom = false;
         /// <summary>
@@ -100,7 +100,7 @@ namespace Melredor
                     }
                 case Global.Licence.TypesLicence.KILOGPRO:
                     {
-                        if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.Auto_MODIFIER_INFOS_CAMPAGNE, false, false))
+                        if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModificationInfosCampagnes, false, false))
                         {
                             BTN_modifierTitre.Enabled = true;
                             BTN_modifierNom.Enabled = true;
@@ -144,9 +144,9 @@ namespace Melredor
         /// </summary>
         public void AppliquerTheme()
         {
-            // File nodes built by MajTreeViewFichiers use the "fichier" key.
+            // Nodes built by MajTreeViewFichiers use the "dossier" and "fichier" keys.
             TV_fichiers.ImageList = new ImageList();
-            TV_fichiers.ImageList.Images.Add("repertoire", Global.OptionsGraphiques.RecupImage("menus", "ouvrir"));
+            TV_fichiers.ImageList.Images.Add("dossier", Global.OptionsGraphiques.RecupImage("menus", "ouvrir"));
             TV_fichiers.ImageList.Images.Add("fichier", Global.OptionsGraphiques.RecupImage("menus", "page1"));
 
             Icon = Global.OptionsGraphiques.RecupIcone();
@@ -478,7 +478,7 @@ namespace Melredor
 
                 TXB_typeDepart.Text = _fichier.Campagnes[index].DateDepart.ToString();
                 // A running campaign, or an end date of 1 January 2000, has no end date to show.
-                if (_fichier.Campagnes[index].Etat == Module_Kistock2015.EtatCampagne.CAMP_EN_COURS || _fichier.Campagnes[index].DateFin == new DateTime(2000, 1, 1))
+                if (_fichier.Campagnes[index].Etat == Module_Kistock2015.EtatCampagne.EnCours || _fichier.Campagnes[index].DateFin == new DateTime(2000, 1, 1))
                 {
                     TXB_typeArret.Text = "---";
                 }
@@ -520,7 +520,7 @@ namespace Melredor
                     String typeAppareil = _fichier.Campagnes[index].DesignationAppareil.ToUpper().Replace("-", "_").Replace(" ", "").Replace("\0", "");
                     // Outside STANDARD display mode the "_SA" image is tried first. Each failed
                     // lookup falls back to the plain image and then to "Inconnue200".
-                    if (_fichier.Campagnes[index].ModeAffichage != Module_Kistock2015.ModeAffichage.STANDARD)
+                    if (_fichier.Campagnes[index].ModeAffichage != Module_Kistock2015.ModeAffichage.ON)
                     {
                         PB_imageAppareil.Image = Global.OptionsGraphiques.RecupImage("appareils", typeAppareil + "_SA");
                         if (PB_imageAppareil.Image == null)
@@ -861,7 +861,7 @@ namespace Melredor
         /// <param name="e">Args</param>
         private void BTN_selectionnerFicheClient_Click(object sender, EventArgs e)
         {
-            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.Auto_MODIFIER_INFOS_CAMPAGNE))
+            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModificationInfosCampagnes))
             {
                 using (FRM_contacts fc = new FRM_contacts(true, false, true))
                 {
@@ -892,7 +892,7 @@ namespace Melredor
                             // Nouvelle action client changé
                             Campagnes.Action action = new Campagnes.Action();
                             action.DateHeure = DateTime.Now;
-                            action.Type = Campagnes.Action.TypeAction.CAMP_CHANGE_CLIENT;
+                            action.Type = Campagnes.Action.TypeAction.Fichier_ModifierClient;
                             action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                             action.Details = clientSelectionner.Nom;
                             _fichier.Actions.Add(action);
@@ -912,7 +912,7 @@ namespace Melredor
         /// <param name="e">Args</param>
         private void BTN_selectionnerFicheOperateur_Click(object sender, EventArgs e)
         {
-            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.Auto_MODIFIER_INFOS_CAMPAGNE))
+            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModificationInfosCampagnes))
             {
                 using (FRM_contacts fc = new FRM_contacts(false, true, true))
                 {
@@ -941,7 +941,7 @@ namespace Melredor
                             // Nouvelle action opérateur changé
                             Campagnes.Action action = new Campagnes.Action();
                             action.DateHeure = DateTime.Now;
-                            action.Type = Campagnes.Action.TypeAction.CAMP_CHANGE_OPERATEUR;
+                            action.Type = Campagnes.Action.TypeAction.Fichier_ModifierOperateur;
                             action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                             action.Details = operateurSelectionner.Nom;
                             _fichier.Actions.Add(action);
@@ -961,7 +961,7 @@ namespace Melredor
         /// <param name="e">Args</param>
         private void BTN_supprimerFicheClient_Click(object sender, EventArgs e)
         {
-            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.Auto_MODIFIER_INFOS_CAMPAGNE))
+            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModificationInfosCampagnes))
             {
                 _fichier.Campagnes[TC_onglets.SelectedIndex].Client = null;
                 PB_client.Image = Global.OptionsGraphiques.RecupImage("autres", "client");
@@ -974,7 +974,7 @@ namespace Melredor
                 // Nouvelle action client supprimé
                 Campagnes.Action action = new Campagnes.Action();
                 action.DateHeure = DateTime.Now;
-                action.Type = Campagnes.Action.TypeAction.CAMP_SUPPRIM_CLIENT;
+                action.Type = Campagnes.Action.TypeAction.Fichier_SupprimerClient;
                 action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                 action.Details = "";
                 _fichier.Actions.Add(action);
@@ -989,7 +989,7 @@ namespace Melredor
         /// <param name="e">Args</param>
         private void BTN_supprimerFicheOperateur_Click(object sender, EventArgs e)
         {
-            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.Auto_MODIFIER_INFOS_CAMPAGNE))
+            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModificationInfosCampagnes))
             {
                 _fichier.Campagnes[TC_onglets.SelectedIndex].Operateur = null;
                 PB_operateur.Image = Global.OptionsGraphiques.RecupImage("autres", "operateur");
@@ -1002,7 +1002,7 @@ namespace Melredor
                 // Nouvelle action opérateur supprimé
                 Campagnes.Action action = new Campagnes.Action();
                 action.DateHeure = DateTime.Now;
-                action.Type = Campagnes.Action.TypeAction.CAMP_SUPPRIM_OPERATEUR;
+                action.Type = Campagnes.Action.TypeAction.Fichier_SupprimerOperateur;
                 action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                 action.Details = "";
                 _fichier.Actions.Add(action);
@@ -1207,7 +1207,7 @@ namespace Melredor
         /// <param name="e">Args</param>
         private void BTN_modifierTitre_Click(object sender, EventArgs e)
         {
-            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.Auto_MODIFIER_INFOS_CAMPAGNE))
+            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModificationInfosCampagnes))
             {
                 using (FRM_saisie frm = new FRM_saisie(Global.OptionsRegionales.RecupTraduction("Trad_NouveauNomFichier", "") + " : ", _fichier.NomCampagnes, 100))
                 {
@@ -1217,7 +1217,7 @@ namespace Melredor
                         // Nouvelle action titre changé
                         Campagnes.Action action = new Campagnes.Action();
                         action.DateHeure = DateTime.Now;
-                        action.Type = Campagnes.Action.TypeAction.CAMP_CHANGE_TITRE;
+                        action.Type = Campagnes.Action.TypeAction.Fichier_ModifierTitre;
                         action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                         action.Details = frm.TexteSaisie;
                         _fichier.Actions.Add(action);
@@ -1233,7 +1233,7 @@ namespace Melredor
                                 // Nouvelle action nom changé
                                 action = new Campagnes.Action();
                                 action.DateHeure = DateTime.Now;
-                                action.Type = Campagnes.Action.TypeAction.CAMP_CHANGE_NOM;
+                                action.Type = Campagnes.Action.TypeAction.Fichier_ModifierNomCampagne;
                                 action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                                 action.Details = frm.TexteSaisie;
                                 _fichier.Actions.Add(action);
@@ -1252,7 +1252,7 @@ namespace Melredor
         /// <param name="e">Args</param>
         private void BTN_modifierNom_Click(object sender, EventArgs e)
         {
-            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.Auto_MODIFIER_INFOS_CAMPAGNE))
+            if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModificationInfosCampagnes))
             {
                 using (FRM_saisie frm = new FRM_saisie(Global.OptionsRegionales.RecupTraduction("Trad_NouveauNomCampagne", "") + " : ", _fichier.Campagnes[TC_onglets.SelectedIndex].NomModifier, 100))
                 {
@@ -1262,7 +1262,7 @@ namespace Melredor
                         // Nouvelle action nom changé
                         Campagnes.Action action = new Campagnes.Action();
                         action.DateHeure = DateTime.Now;
-                        action.Type = Campagnes.Action.TypeAction.CAMP_CHANGE_NOM;
+                        action.Type = Campagnes.Action.TypeAction.Fichier_ModifierNomCampagne;
                         action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                         action.Details = frm.TexteSaisie;
                         _fichier.Actions.Add(action);
@@ -1277,7 +1277,7 @@ namespace Melredor
                                 // Nouvelle action titre changé
                                 action = new Campagnes.Action();
                                 action.DateHeure = DateTime.Now;
-                                action.Type = Campagnes.Action.TypeAction.CAMP_CHANGE_TITRE;
+                                action.Type = Campagnes.Action.TypeAction.Fichier_ModifierTitre;
                                 action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                                 action.Details = frm.TexteSaisie;
                                 _fichier.Actions.Add(action);
@@ -1301,14 +1301,14 @@ namespace Melredor
             // One event log entry covers every change made in this dialog.
             if (_modif)
             {
-                Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.LOGICIEL, Utilisateurs.Evenement.TypesEvenements.CAMP_MODIFICATION, _fichier.CheminFichier);
+                Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.Application, Utilisateurs.Evenement.TypesEvenements.FichierInformationsModifie, _fichier.CheminFichier);
             }
             // S'il y a modification du commentaires, on ajoute une action dans la liste
             if(_modifCom)
             { 
                 Campagnes.Action action = new Campagnes.Action();
                 action.DateHeure = DateTime.Now;
-                action.Type = Campagnes.Action.TypeAction.CAMP_CHANGE_COMMENTAIRE;
+                action.Type = Campagnes.Action.TypeAction.Fichier_ModifierCommentaireCampagne;
                 action.Utilisateur = Utilisateurs.Utilisateur.UtilisateurConnecte;
                 // The details always come from the first campaign's comment, whichever tab was
                 // edited.

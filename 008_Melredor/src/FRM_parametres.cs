@@ -383,8 +383,8 @@ namespace Melredor
 					Global.Parametres.ModifierParametre("UtiliserBaseMELREDORPerso", true);
 				}
 
-				// chemin de la base de donnée utilisateur
-				Global.Parametres.ModifierParametre("CheminBaseMELREDORPerso", TXB_cheminBaseUtilisateur.Text);
+				// dossier de la base de donnée utilisateur (lu par OptionsGenerales.CheminDossierBases)
+				Global.Parametres.ModifierParametre("CheminBasePerso", System.IO.Path.GetDirectoryName(TXB_cheminBaseUtilisateur.Text));
 
 				// durée de validitée du mot de passe
 				Global.Parametres.ModifierParametre("ValiditeMotDePasse", System.Convert.ToInt32(NUD_dureeValMDP.Value));
@@ -713,7 +713,7 @@ namespace Melredor
 		private void BTN_utilisateurs_Click(Object sender, EventArgs e)
 		{
 			// si il a les droits de gestion des utilisateurs
-			if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.GererUtilisateurs, false, true))
+			if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.GestionUtilisateurs, false, true))
 			{
 				// Without the user-management right, nothing changes: the current tab stays
 				// selected and visible.
@@ -737,14 +737,14 @@ namespace Melredor
 		private void BTN_valider_Click(object sender, EventArgs e)
 		{
 			// si il a les droits de modif des params appli
-			if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ModifierParamAppli, true, true))
+			if (Utilisateurs.Utilisateur.ActionAutorisee(Utilisateurs.Droit.ConfigurationApplication, true, true))
 			{		
 				// Settings are saved only after ActionAutorisee agrees. The event is logged and
 				// the dialog closes only when the save succeeds.
 				if (this.EnregistrerParametres())
 				{
 					//ajout de l'évènement aux logs
-					Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.NonSpecifie, Utilisateurs.Evenement.TypesEvenements.ModifDesParamApp, "");
+					Utilisateurs.Evenement.AjouterEvenement("", Utilisateurs.Evenement.TypesSources.Application, Utilisateurs.Evenement.TypesEvenements.ChangementParametresApplication, "");
 					this.DialogResult = DialogResult.OK;
 					this.Close();
 				}

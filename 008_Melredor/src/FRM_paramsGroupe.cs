@@ -52,7 +52,8 @@ namespace Melredor
             // and replaces their designer texts.
             AppliquerTraduction();
             
-            foreach (Droit d in Enum.GetValues(typeof(Droit)))
+            // Distinct : un droit qui porte aussi un ancien nom (alias) n'a qu'une ligne
+            foreach (Droit d in Enum.GetValues(typeof(Droit)).Cast<Droit>().Distinct())
             {
                 ListViewItem lvi = new ListViewItem();
                 // The translation key is built from the numeric value of the right, so value 3

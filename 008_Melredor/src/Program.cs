@@ -14,7 +14,8 @@ namespace Melredor
         {
             string[] Args = Environment.GetCommandLineArgs();
             Program.Test();
-            if (Environment.Version.Major >= 4)
+            // The J# libraries exist only on Windows; kernel32 is absent elsewhere (Mono on Linux).
+            if (Environment.Version.Major >= 4 && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 string text = "";
                 // The folder is chosen by the operating system's bitness, not the process's

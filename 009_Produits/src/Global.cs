@@ -13,7 +13,12 @@ namespace Produits
         Reconfiguration_necessaire = 5,
         Reajustage_et_reconfiguration_necessaire = 6,
         Mauvais_produit = 7,
-        OK = 8
+        OK = 8,
+        // Noms de la fenêtre de configuration
+        Normal = OK, ErreurGenerale = Erreur_lecture, AucunFichierMiseAJour = Fichier_zip_introuvable, FichierInvalide = Fichier_version_introuvable,
+        PasAssezDePlaceEnMemoireCampagne = Erreur_droit_acces, PasDeSousVersionChanger = Reajustage_necessaire,
+        PasDeSousVersionChangerModuleCarteNouvelleVersion = Reconfiguration_necessaire, TranferDesDonnesVersMemoireSecondaire = Reajustage_et_reconfiguration_necessaire,
+        CarteModeleNonCompatible = Mauvais_produit
     }
 
     /// <summary>
@@ -51,7 +56,9 @@ namespace Produits
         /// <summary>
         /// La commande s'est terminée correctement
         /// </summary>
-        Ok = 0xFF
+        Ok = 0xFF,
+        // Noms de la fenêtre de configuration : sans appareil, la lecture échoue en communication
+        Aucune_erreur = Ok, Pas_d_appareil_connecte = ErreurCommunication
     }
 
     /// <summary>

@@ -7,6 +7,7 @@ using Norneren = Protocoles.Norneren;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Text.RegularExpressions;
+using Conversion = Campagnes.Conversion;
 
 namespace Produits
 {

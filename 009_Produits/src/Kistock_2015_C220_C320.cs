@@ -7,9 +7,9 @@ using Campagnes;
 using System.Threading;
 using System.IO;
 using ICSharpCode.SharpZipLib.Zip;
-using Protocoles.Norneren.Module;
-using Protocoles.Norneren.Procedures;
-using Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module;
+using static Protocoles.Norneren.Procedures;
+using static Protocoles.Norneren.Module_Kistock2015;
 
 namespace Produits
 {

@@ -741,7 +741,7 @@ namespace Produits
                 }
 
                 // Si l'appareil n'est pas de classe 0.
-                if (resultat == Resultat.Ok && _codeClasse != Produits.Classe.Classe0)
+                if (resultat == Resultat.Ok && _codeClasse != Produits.Classe.Classe50)
                 {
                     // Retourner une appareil non compatible.
                     resultat = Resultat.AppareilNonCompatible;

@@ -1,7 +1,7 @@
 using Communications;
 using ICSharpCode.SharpZipLib.Zip;
 using Protocoles.Norneren;
-using Protocoles.Norneren.Module_Kistock2015;
+using static Protocoles.Norneren.Module_Kistock2015;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -693,7 +693,9 @@ namespace Protocoles
                 Kistock = 0x90,
                 Alarme = 0xA0,
                 Repeteur = 0xB0,
-                Autre = 0xF0
+                Autre = 0xF0,
+                // Noms employés par les Produits
+                TypeKT50 = Kistock, Appareil_ET_Module = Kistock, Module1 = Sonde_Module, ExpDecRTC = Navette
             }
 
             /// <summary> Enumération des paramètres d'identification d'un produit </summary>
@@ -897,7 +899,7 @@ namespace Protocoles
                 // Noms de la fenêtre de configuration (unités de voie et de conversion) : alias des codes ci-dessus
                 Nuid = NoUnit, unused = NoUnit, Celsius = C, celsius = C, CELSIUS = C, Fahrenheit = F, FAHRENHEIT = F, Kelvin = K, KELVINS = K,
                 Lux = lux, mBar = mbar, Volt = V, Humidite = HR, libre = Libre, Autre = Libre, Inconnue = Inconnu,
-                Pourcentage = pourcentage, mg_m = mg_m3, ug_m = µg, mi_h = mph, kWh = Energie_kWh,
+                Pourcentage = pourcentage, Celcius = C, HumiditeRelative = HR, NonUtilise = Inconnu, mg_m = mg_m3, ug_m = µg, mi_h = mph, kWh = Energie_kWh,
                 // et codes libres de leur groupe pour celles qui n'en ont pas
                 Micro_Siemens_TDS1 = 0x0A, Micro_Siemens_TDS2 = 0x0B, Micro_Siemens_TDS3 = 0x0C, deci_Siemens = 0x0D,
                 CELSIUS_SECOND = 0x1C, FAHRENHEIT_SECOND = 0x1D, MPa = 0x3C, cm_H2O = 0x3D,
@@ -960,7 +962,7 @@ namespace Protocoles
                 Concentrations = CO2, Vitesse = Velo, Debit = Flow, Absolue = Pression_Atmo,
                 Inconnue = Aucune,
                 Energie = 21, Thermique = 22, Masse = 23, Aeraulique = 24, Nucleaire = 25, Colorimetrie = 26,
-                Fumee = 27, Electrique = 28, SQ = 29, TypeDeMesure_Heure = 30,
+                Fumee = 27, Electrique = 28, SQ = 29, TypeDeMesure_Heure = 30, Compteur = 31,
                 /// <summary> Aucune mesure </summary>
                 Aucune = 255
             }
@@ -983,6 +985,7 @@ namespace Protocoles
                 ACorriger = Valeur_corrigeable,
                 MesureCorrigeable = Valeur_corrigeable,
                 ValeurCourante = Comptage,
+                MesureEtCalcul = 0xE0,
                 Valeur_configure = 0xC0
             }
 

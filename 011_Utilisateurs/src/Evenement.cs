@@ -436,6 +436,11 @@ namespace Utilisateurs
             /// Campagne arrêtée
             /// </summary>
             CampagneArrete = 81,
+            // Noms employés par les Produits
+            EcrireCampagne = AppareilConfigure, EnvoieCampagne = AppareilConfigure,
+            Decharger = AppareilDecharge, LectureCampagne = AppareilDecharge, TelechargementCampagne = AppareilDecharge,
+            LancerCampagne = CampagneLance, DemarrerCampagne = CampagneLance, DemarrerCampagneMagnetique = CampagneLance,
+            ArretCampagne = CampagneArrete, ArreterCampagne = CampagneArrete, ArreterCampagneMagnetique = CampagneArrete,
 
             /// <summary>
             /// Mode on-line lancé
@@ -533,7 +538,7 @@ namespace Utilisateurs
             /// Provient de l'application
             /// </summary>
             Application = 0,
-            Campagnes = Application, Fichier = Application,
+            Campagnes = Application, Fichier = Application, ApplicationPC = Application,
 
             /// <summary>
             /// Provient d'un appareil

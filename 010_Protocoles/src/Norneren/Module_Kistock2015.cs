@@ -23,7 +23,7 @@ namespace Protocoles.Norneren
 			Maximum = 3, // Enregistre des points sur le maximum mesuré pendant un  intervalle
 			Moyenne = 4, // Enregistre des points sur la moyenne mesurée pendant un  intervalle
 			Surveillance = 5, // Enregistre des points sur les alarmes
-			VerificationAlarme = Surveillance, Alarme = Surveillance, Inconnu = Non_definie,
+			VerificationAlarme = Surveillance, Alarme = Surveillance, Inconnu = Non_definie, Continue = Instantane,
 			// Modes des anciens fichiers (code de l'ancien appareil + 0x80)
 			Demarrage_Immediat = 0x81, Demarrage_Differe = 0x82, Demarrage_Alarme = 0x83, Fonction_BoucleFermee = 0x84, Mode_Interruption = 0x85,
 			// Noms de la fenêtre de configuration ; pas variable 1 et 2, FPA : sans équivalent
@@ -46,7 +46,8 @@ namespace Protocoles.Norneren
 			Boucle = 5, // La campagne s'écrit en boucle
 			Online = 6, // La campagne s'arrête par dialogue avec le PC
 			NombreDePoints = Nombre_point, MemoireSaturee = Memoire_totale, Manuel = Online,
-			DateIndicateArret = Date, DateHeure = Date, DUREE = Duree, NbEnregistrement = Nombre_point
+			DateIndicateArret = Date, DateHeure = Date, DUREE = Duree, NbEnregistrement = Nombre_point,
+			BoutonPoussoir = 7 // sans équivalent
 		}
 
 		/// <summary>
@@ -72,7 +73,8 @@ namespace Protocoles.Norneren
 			Date_Heure = Date, CampagneDepart = Date,
 			// Noms de la fenêtre de configuration ; départ par impulsion, par radio et bouton puis seuil : sans équivalent
 			DateIndicateDepart = Date, DateHeure = Date, ButtonOrComIndicateDepart = Bouton, ComIndicateDepart = PC, MANUEL = PC,
-			SeuilBas = Sur_alarme, DemarreParSeuil = Sur_alarme, LANCEMENT_SEUIL = Sur_alarme, Impulsion = 102, ParRadio = 103, Btn_Seuil = 104
+			SeuilBas = Sur_alarme, DemarreParSeuil = Sur_alarme, LANCEMENT_SEUIL = Sur_alarme, Impulsion = 102, ParRadio = 103, Btn_Seuil = 104,
+			BoutonPoussoir = Bouton, Magnetique = 105 // sans équivalent
 		}
 
 		/// <summary>
@@ -84,7 +86,7 @@ namespace Protocoles.Norneren
 			ON = 1,
 			Protege = 2,
 			// Noms de la fenêtre de configuration
-			Inactif = OFF, Stop = ON, On = Protege, aucun = OFF, Affichage = ON, AffichageProteger = Protege
+			Inactif = OFF, Stop = ON, On = Protege, aucun = OFF, Affichage = ON, AffichageProteger = Protege, Courbe = ON
 		}
 
 		/// <summary>
@@ -294,7 +296,8 @@ namespace Protocoles.Norneren
 			EnCours = 1,
 			Terminer = 2,
 			Arretée = Arreter, Terminée = Terminer,
-			NonConfigure = Arreter, Arretee = Arreter, Lancee = EnCours, EN_COURS = EnCours, Terminee = Terminer
+			NonConfigure = Arreter, Arretee = Arreter, Lancee = EnCours, EN_COURS = EnCours, Terminee = Terminer,
+			Aucune = Arreter, Demarree = EnCours, Activee = EnCours, EnAttente = 3 // programmée, pas encore démarrée
 		}
 
 		/// <summary>

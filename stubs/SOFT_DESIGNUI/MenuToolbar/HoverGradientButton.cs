@@ -1,6 +1,6 @@
 // Stand-in for the vendor control SOFT_DESIGNUI.MenuToolbar.HoverGradientButton (library not
 // available): a Button painted with a two-part vertical gradient (top and bottom halves) whose
-// colours follow its state (normal, hover, pressed), then its Image and Text; it clicks as a Button.
+// colours follow its state (normal, hover, pressed, selected), then its Image and Text; it clicks as a Button.
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -48,6 +48,13 @@ namespace SOFT_DESIGNUI.MenuToolbar
         {
             bordure = _survole ? BorderHover : BorderNormal;
             texte = _survole || _appuye ? HoverForeColor : ForeColor;
+            if (Selected && !_appuye)
+            {
+                bordure = BorderSelected;
+                texte = SelectedForeColor;
+                return _survole ? new[] { SelectedHoverColorTop1, SelectedHoverColorTop2, SelectedHoverColorBottom1, SelectedHoverColorBottom2 }
+                                : new[] { SelectedColorTop1, SelectedColorTop2, SelectedColorBottom1, SelectedColorBottom2 };
+            }
             if (_appuye)
                 return new[] { ClickColorTop1, ClickColorTop2, ClickColorBottom1, ClickColorBottom2 };
             if (_survole)
@@ -75,13 +82,14 @@ namespace SOFT_DESIGNUI.MenuToolbar
                 g.FillRectangle(b, 0, mi, Width, Height - mi);
             Rectangle zone = new Rectangle(2, 2, Width - 4, Height - 4);
             TextFormatFlags alignement = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak;
-            if (Image != null)
+            Image image = Selected && ImageSelected != null ? ImageSelected : Image;
+            if (image != null)
             {
-                Size t = Image.Size;
+                Size t = image.Size;
                 Point p = ImageAlign == ContentAlignment.MiddleLeft || ImageAlign == ContentAlignment.TopLeft || ImageAlign == ContentAlignment.BottomLeft
                     ? new Point(4, (Height - t.Height) / 2)
                     : new Point((Width - t.Width) / 2, string.IsNullOrEmpty(Text) ? (Height - t.Height) / 2 : 4);
-                g.DrawImage(Image, new Rectangle(p, t));
+                g.DrawImage(image, new Rectangle(p, t));
                 if (p.X == 4)
                     zone = new Rectangle(t.Width + 8, 2, Width - t.Width - 10, Height - 4);
                 else
@@ -91,6 +99,52 @@ namespace SOFT_DESIGNUI.MenuToolbar
             if (bordure)
                 using (Pen p = new Pen(ControlPaint.Dark(c[3])))
                     g.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
+        }
+
+        /* État enfoncé (outil, vue ou page choisi) : couleurs Selected*, SelectedForeColor et ImageSelected */
+        private bool _selectionne;
+        public bool Selected
+        {
+            get { return _selectionne; }
+            set { _selectionne = value; Invalidate(); }
+        }
+        public Image ImageSelected { get; set; }
+
+        /* Bulle d'aide affichée au survol */
+        private ToolTip _bulle;
+        public string ToolTipText
+        {
+            get { return _bulle == null ? null : _bulle.GetToolTip(this); }
+            set
+            {
+                if (_bulle == null)
+                    _bulle = new ToolTip();
+                _bulle.SetToolTip(this, value);
+            }
+        }
+
+        /* Réglages du concepteur gardés sans effet sur le dessin : couleurs de bordure intérieure et
+           extérieure, fond d'icône, couleur désactivée, ombre, rendu du texte ; ToolTipActive montre ou
+           non la bulle d'aide */
+        public Color BorderNormalInColor { get; set; }
+        public Color BorderNormalOutColor { get; set; }
+        public Color BorderHoverInColor { get; set; }
+        public Color BorderHoverOutColor { get; set; }
+        public Color BorderSelectedInColor { get; set; }
+        public Color BorderSelectedOutColor { get; set; }
+        public Color CouleurFondIcone { get; set; }
+        public Color DisabledColor { get; set; } = Color.Gray;
+        public bool Ombre { get; set; }
+        public DesignModule.TextRendering TextQuality { get; set; }
+        public bool ToolTipActive
+        {
+            get { return _bulle == null || _bulle.Active; }
+            set
+            {
+                if (_bulle == null)
+                    _bulle = new ToolTip();
+                _bulle.Active = value;
+            }
         }
     }
 }

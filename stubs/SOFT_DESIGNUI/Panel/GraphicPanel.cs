@@ -17,7 +17,7 @@ namespace SOFT_DESIGNUI.Panel
         public Color BackGradientColor2 { get; set; } = Color.White;
         public Color BorderColor { get; set; } = Color.Gray;
         public int BorderWidth { get; set; } = 1;
-        public int RayonArc { get; set; }
+        public float RayonArc { get; set; }
 
         public GraphicPanel()
         {
@@ -27,13 +27,13 @@ namespace SOFT_DESIGNUI.Panel
         /* Hauteur de la barre de titre (aucune sans texte) */
         protected int HauteurTitre
         {
-            get { return string.IsNullOrEmpty(Text) ? 0 : Font.Height + 8; }
+            get { return !ShowTitle || string.IsNullOrEmpty(Text) ? 0 : (TitleFont ?? Font).Height + 8; }
         }
 
         protected GraphicsPath Contour(Rectangle r)
         {
             GraphicsPath g = new GraphicsPath();
-            int d = System.Math.Min(2 * RayonArc, System.Math.Min(r.Width, r.Height));
+            int d = System.Math.Min((int)(2 * RayonArc), System.Math.Min(r.Width, r.Height));
             if (d <= 0)
             {
                 g.AddRectangle(r);
@@ -76,12 +76,27 @@ namespace SOFT_DESIGNUI.Panel
                         gr.FillRectangle(b, 0, 0, Width, h);
                     }
                     gr.Clip = ancienne;
-                    TextRenderer.DrawText(gr, Text, Font, new Rectangle(6, 0, Width - 12, h), TitleForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    TextRenderer.DrawText(gr, Text, TitleFont ?? Font, new Rectangle(6, 0, Width - 12, h), TitleForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
                 }
-                if (BorderWidth > 0)
+                if (ShowBorder && BorderWidth > 0)
                     using (Pen p = new Pen(BorderColor, BorderWidth))
                         gr.DrawPath(p, contour);
             }
         }
+
+        /* Titre affiché dans la barre de titre */
+        public string Title
+        {
+            get { return Text; }
+            set { Text = value; Invalidate(); }
+        }
+
+        /* Police, affichage de la barre de titre et de la bordure ; image, ombre et redimensionnement gardés sans effet */
+        public Font TitleFont { get; set; }
+        public bool ShowTitle { get; set; } = true;
+        public bool ShowBorder { get; set; } = true;
+        public Image Image { get; set; }
+        public bool Shadow { get; set; }
+        public bool Sizable { get; set; }
     }
 }

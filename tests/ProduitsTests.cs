@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Campagnes;
+using Communications;
+using Global;
+using Produits;
+using Xunit;
+using N = Protocoles.Norneren.Module;
+
+public class ProduitsTests
+{
+    const int KT220 = (int)ModeleAppareil.Kistock2015_C220_KT;
+
+    /// <summary>Base GLOBAL créée à son emplacement par le script livré, au travers de BaseSQLCE.</summary>
+    static ProduitsTests()
+    {
+        Environnement.Preparer();
+        File.Delete(OptionsGenerales.CheminBaseGLOBAL);
+        using (BaseSQLCE bdd = BaseSQLCE.CreerBaseVide(OptionsGenerales.CheminBaseGLOBAL, ""))
+            Assert.True(bdd.ExecuterScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ressources", "GLOBAL.sql")));
+    }
+
+    static Kistock_2015_C220_C320 Kistock(int code, params int[] sondesVoies)
+    {
+        Kistock_2015_C220_C320 k = new Kistock_2015_C220_C320(null) { Code = code };
+        foreach (int s in sondesVoies)
+            k.Campagne.Voies.Add(new Voie { Enregistrer = true, CodeSonde = s, CodeAppareil = code });
+        return k;
+    }
+
+    [Fact]
+    public void SondesCompatibles_LuesDansGLOBAL_PlusAucune()
+    {
+        Assert.Equal(new[] { 1, 19, 6, 7, 0 }, Kistock(KT220).SondesCompatibles(2).Select(s => s.Code));
+        // Modèle absent de la base : seule la sonde "aucune"
+        Assert.Equal(new[] { 0 }, Kistock(0x6130C3C0).SondesCompatibles(1).Select(s => s.Code));
+    }
+
+    [Fact]
+    public void SondesCompatibles_VoieLieeALaVoiePrecedente()
+    {
+        Assert.Equal(new[] { 1, 0 }, Kistock(KT220, 1, (int)Conversion.CodeSonde.Interne).SondesCompatibles(3).Select(s => s.Code));
+        Assert.Equal(new[] { 0 }, Kistock(KT220, 1, 19).SondesCompatibles(3).Select(s => s.Code));
+    }
+
+    [Fact]
+    public void UnitesCompatibles_LuesDansGLOBAL()
+    {
+        Voie v = Kistock(KT220, 1, 19).Campagne.Voies[1];
+        v.IndexVoie = 1;
+        Assert.Equal(new[] { N.Unites.C, N.Unites.F }, v.UnitesCompatibles().Select(u => u.Code).ToArray());
+        Assert.Equal(1, v.RecupNbDecimales(new Unite(N.Unites.F)));
+        Assert.Equal(-20f, new Sonde(19).PlageMesure(new Unite(N.Unites.C)).Minimum);
+        Assert.True(float.IsNaN(new Sonde(19).PlageMesure(new Unite(N.Unites.HR)).Maximum));
+    }
+
+    /// <summary>Enregistreur simulé sur le lien : répond dans l'ordre avec les réponses données.</summary>
+    class Lien : Communication
+    {
+        public System.Collections.Generic.Queue<byte[]> Reponses = new System.Collections.Generic.Queue<byte[]>();
+        public override bool Ouvrir() => true;
+        public override bool EstOuverte => true;
+        public override bool PurgeBuffers() => true;
+        public override bool EnvoyerTrame(byte[] trame) => true;
+        public override byte[] LireReponse() => Reponses.Count > 0 ? Reponses.Dequeue() : new byte[0];
+    }
+
+    class C220 : Kistock_2015_C220_C320
+    {
+        public C220(Lien lien) : base(null) { _communication = lien; _protocole = new Protocoles.Norneren.Protocole_Kistock2015(ref _communication); }
+    }
+
+    /// <summary>Trame Norneren : longueur sur [0..1], somme 16 bits en fin.</summary>
+    static byte[] Reponse(byte commande, params byte[] donnees)
+    {
+        byte[] t = new byte[] { 0, 0, 0, commande, 0 }.Concat(donnees).Concat(new byte[2]).ToArray();
+        t[1] = (byte)t.Length;
+        int somme = t.Take(t.Length - 2).Sum(b => b);
+        t[t.Length - 2] = (byte)(somme >> 8); t[t.Length - 1] = (byte)somme;
+        return t;
+    }
+
+    static readonly byte[] NumSerie = { (byte)'K', (byte)'T', 12, 0, 34, 0x39, 0x30, 0x00 };
+
+    [Theory]
+    [InlineData(KT220, Resultat.Ok)]
+    [InlineData((int)ModeleAppareil.Kistock2015_C50_KT, Resultat.AppareilNonCompatible)]
+    public void Identifier_C220_C320_AccepteSeulementLesClasses220Et320(int code, Resultat attendu)
+    {
+        Lien lien = new Lien();
+        lien.Reponses.Enqueue(Reponse(0xC0, Enumerable.Reverse(BitConverter.GetBytes(code)).Concat(NumSerie).Concat(Enumerable.Reverse(BitConverter.GetBytes(1.2f))).Concat(new byte[] { 0, 42, 0 }).ToArray()));
+        lien.Reponses.Enqueue(Reponse(0xC7, 5, (byte)'K', (byte)'T', (byte)'2', (byte)'2', (byte)'0'));
+        C220 k = new C220(lien);
+        Assert.Equal(attendu, k.Identifier());
+        Assert.Equal(code, k.Code);
+        Assert.Equal("KT 12.34.12345", k.NumeroSerie);
+        Assert.Equal("KT220", k.Designation);
+    }
+
+    [Fact]
+    public void Identifier_FichierID_C70_C120_RefuseParLaNavette()
+    {
+        string d = Path.Combine(Environnement.Racine, "c70") + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(d);
+        using (BinaryWriter w = new BinaryWriter(File.Create(d + "_ID")))
+        {
+            w.Write((byte)1); w.Write((int)ModeleAppareil.Kistock2015_C70_KT); w.Write(NumSerie); w.Write(1.15f); w.Write((ushort)42);
+            w.Write((byte)0); w.Write((byte)5); w.Write(Encoding.ASCII.GetBytes("KT 70")); w.Write(3.6f); w.Write((ushort)0);
+        }
+        Kistock_2015_C70_C120 k = new Kistock_2015_C70_C120(d);
+        Assert.Equal(Resultat.Ok, k.Identifier());
+        Assert.Equal(Classe.Classe70_120, k.CodeClasse);
+        Assert.Equal("KT 70", k.Designation);
+        Assert.Equal(Resultat.AppareilNonCompatible, new Navette(d).Identifier());
+    }
+
+    [Fact]
+    public void Serie_ListeDesPortsCOM()
+    {
+        string[] attendus = new[] { "ttyS*", "ttyUSB*", "ttyACM*" }.SelectMany(m => Directory.GetFiles("/dev", m)).ToArray();
+        Assert.Equal(attendus.OrderBy(p => p), Serie.RecupListePortCOM().OrderBy(p => p));
+    }
+}
