@@ -28,11 +28,10 @@ public class DialoguesTests
         EventHandler repondre = (s, e) =>
         {
             Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
-            if (f != null) File.AppendAllText("/tmp/ktest/log.txt", f.GetType().Name + " " + f.Text + "\n");//DBG
             if (f == null || !vues.Add(f)) return;
             if (f.GetType().Name == "MessageBoxForm")
             {
-                messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));File.AppendAllText("/tmp/ktest/log.txt", "MSG " + messages.Last() + "\n");//DBG
+                messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                 f.DialogResult = DialogResult.Yes;
             }
             else if (file.Count > 0 && file.Peek().Key.IsInstanceOfType(f))
@@ -180,14 +179,16 @@ public class DialoguesTests
         }
     }
 
-    // Boîte d'enregistrement ou d'ouverture de fichier de Mono : chemin saisi puis validé
+    // Boîte d'enregistrement ou d'ouverture de fichier de Mono : placée dans le dossier du fichier, nom saisi puis validé
     static KeyValuePair<Type, Action<Form>> NomDeFichier(string chemin)
     {
         const BindingFlags prive = BindingFlags.NonPublic | BindingFlags.Instance;
         return new KeyValuePair<Type, Action<Form>>(typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic), f =>
         {
             object boite = f.GetType().GetField("owner", prive).GetValue(f);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", prive).GetValue(boite)).Text = chemin;
+            object vue = typeof(FileDialog).GetField("mwfFileView", prive).GetValue(boite);
+            vue.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(vue, new object[] { null, Path.GetDirectoryName(chemin) });
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", prive).GetValue(boite)).Text = Path.GetFileName(chemin);
             ((Button)typeof(FileDialog).GetField("openSaveButton", prive).GetValue(boite)).PerformClick();
         });
     }
