@@ -11,8 +11,13 @@ namespace SOFT_DESIGNUI
         /// <summary>Rectangle aux coins arrondis (rayon : le quart du plus petit côté, 8 au plus).</summary>
         public static GraphicsPath GetRoundedRectangle(RectangleF rect)
         {
+            return GetRoundedRectangle(rect, Math.Min(16f, Math.Min(rect.Width, rect.Height) / 2f));
+        }
+
+        /// <summary>Rectangle aux coins arrondis de diamètre d.</summary>
+        internal static GraphicsPath GetRoundedRectangle(RectangleF rect, float d)
+        {
             GraphicsPath chemin = new GraphicsPath();
-            float d = Math.Min(16f, Math.Min(rect.Width, rect.Height) / 2f);
             if (d <= 0)
             {
                 chemin.AddRectangle(rect);

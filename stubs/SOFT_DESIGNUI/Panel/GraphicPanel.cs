@@ -32,19 +32,7 @@ namespace SOFT_DESIGNUI.Panel
 
         protected GraphicsPath Contour(Rectangle r)
         {
-            GraphicsPath g = new GraphicsPath();
-            int d = System.Math.Min((int)(2 * RayonArc), System.Math.Min(r.Width, r.Height));
-            if (d <= 0)
-            {
-                g.AddRectangle(r);
-                return g;
-            }
-            g.AddArc(r.X, r.Y, d, d, 180, 90);
-            g.AddArc(r.Right - d, r.Y, d, d, 270, 90);
-            g.AddArc(r.Right - d, r.Bottom - d, d, d, 0, 90);
-            g.AddArc(r.X, r.Bottom - d, d, d, 90, 90);
-            g.CloseFigure();
-            return g;
+            return DesignModule.GetRoundedRectangle(r, System.Math.Min((int)(2 * RayonArc), System.Math.Min(r.Width, r.Height)));
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
