@@ -1285,6 +1285,35 @@ namespace Produits
             return retour;
         }
 
+        /// <summary>
+        /// Modes d'enregistrement : la trame de classe 200/300 porte l'intervalle de mesure
+        /// (minimum, maximum, moyenne) et l'intervalle d'alarme (surveillance).
+        /// </summary>
+        public override ModeEnregistrement[] ModesEnregistrementsCompatibles()
+        {
+            return new ModeEnregistrement[] { ModeEnregistrement.Instantane, ModeEnregistrement.Minimum, ModeEnregistrement.Maximum, ModeEnregistrement.Moyenne, ModeEnregistrement.Surveillance };
+        }
+
+        /// <summary>
+        /// Conditions de départ : la trame de classe 200/300 n'en garde que les 3 bits de poids
+        /// faible, seules les valeurs 1 à 4 s'y écrivent.
+        /// </summary>
+        public override ConditionDepart[] ConditionsDepartsCompatibles(ModeEnregistrement mModeEnregistrement)
+        {
+            return new ConditionDepart[] { ConditionDepart.Date, ConditionDepart.Bouton, ConditionDepart.PC, ConditionDepart.Online };
+        }
+
+        /// <summary>
+        /// Conditions d'arrêt : un départ online (points lus par le PC) s'arrête par le PC ;
+        /// sinon date, durée, nombre de points, mémoire pleine, boucle ou arrêt par le PC.
+        /// </summary>
+        public override ConditionArret[] ConditionsArretCompatibles(ModeEnregistrement mModeEnregistrement, ConditionDepart dDepartSelectionne)
+        {
+            if (dDepartSelectionne == ConditionDepart.Online)
+                return new ConditionArret[] { ConditionArret.Online };
+            return new ConditionArret[] { ConditionArret.Date, ConditionArret.Duree, ConditionArret.Nombre_point, ConditionArret.Memoire_totale, ConditionArret.Boucle, ConditionArret.Online };
+        }
+
         #endregion
 
         #region Méthodes Privates

@@ -1492,6 +1492,43 @@ namespace Produits
             return identique;
         }
 
+        /// <summary>
+        /// Modes d'enregistrement programmables : la trame de classe 50 n'écrit ni intervalle de
+        /// mesure ni intervalle d'alarme, seul l'enregistrement instantané s'y programme.
+        /// </summary>
+        public override Protocoles.Norneren.Module_Kistock2015.ModeEnregistrement[] ModesEnregistrementsCompatibles()
+        {
+            return new Protocoles.Norneren.Module_Kistock2015.ModeEnregistrement[] { Protocoles.Norneren.Module_Kistock2015.ModeEnregistrement.Instantane };
+        }
+
+        /// <summary>
+        /// Conditions de départ : la trame de classe 50 leur donne un octet entier, le départ
+        /// immédiat et le départ sur alarme (valeurs 100 et 101) y tiennent.
+        /// </summary>
+        public override Protocoles.Norneren.Module_Kistock2015.ConditionDepart[] ConditionsDepartsCompatibles(Protocoles.Norneren.Module_Kistock2015.ModeEnregistrement mModeEnregistrement)
+        {
+            return new Protocoles.Norneren.Module_Kistock2015.ConditionDepart[] {
+                Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Date,
+                Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Bouton,
+                Protocoles.Norneren.Module_Kistock2015.ConditionDepart.PC,
+                Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Immediat,
+                Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Sur_alarme };
+        }
+
+        /// <summary>
+        /// Conditions d'arrêt : date, durée, nombre de points, mémoire pleine, boucle ou arrêt par le PC.
+        /// </summary>
+        public override Protocoles.Norneren.Module_Kistock2015.ConditionArret[] ConditionsArretCompatibles(Protocoles.Norneren.Module_Kistock2015.ModeEnregistrement mModeEnregistrement, Protocoles.Norneren.Module_Kistock2015.ConditionDepart dDepartSelectionne)
+        {
+            return new Protocoles.Norneren.Module_Kistock2015.ConditionArret[] {
+                Protocoles.Norneren.Module_Kistock2015.ConditionArret.Date,
+                Protocoles.Norneren.Module_Kistock2015.ConditionArret.Duree,
+                Protocoles.Norneren.Module_Kistock2015.ConditionArret.Nombre_point,
+                Protocoles.Norneren.Module_Kistock2015.ConditionArret.Memoire_totale,
+                Protocoles.Norneren.Module_Kistock2015.ConditionArret.Boucle,
+                Protocoles.Norneren.Module_Kistock2015.ConditionArret.Online };
+        }
+
         #endregion
 
         #region Propriété(s)

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Global;
+using Melredor;
+using Produits;
+using Xunit;
+using Timer = System.Windows.Forms.Timer;
+
+// Travaux sur l'enregistreur simulé (stubs/Simulateur, classe 50, démarré par .ci/run) depuis la
+// fenêtre principale, comme l'utilisateur : configuration, déchargement, départ/arrêt, horloge.
+public class AppareilTests
+{
+    // Base GLOBAL (sondes compatibles) que le programme crée au démarrage depuis Ressources\GLOBAL.sql
+    public AppareilTests()
+    {
+        Environnement.Preparer();
+        if (!File.Exists(OptionsGenerales.CheminBaseGLOBAL))
+            using (BaseSQLCE b = BaseSQLCE.CreerBaseVide(OptionsGenerales.CheminBaseGLOBAL, ""))
+                b.ExecuterScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ressources", "GLOBAL.sql"));
+    }
+
+    static T Ctrl<T>(Control f, string nom) where T : Control { return (T)f.Controls.Find(nom, true)[0]; }
+
+    // Action dont les boîtes de message sont notées puis fermées (Non aux questions : ni lancement
+    // après écriture, ni autre appareil à configurer)
+    static List<string> Repondre(Action action)
+    {
+        List<string> messages = new List<string>();
+        using (Timer t = new Timer { Interval = 50 })
+        {
+            t.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.GetType().Name == "MessageBoxForm");
+                if (m == null || m.DialogResult != DialogResult.None) return;
+                string texte = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+                messages.Add(texte);
+                m.DialogResult = DialogResult.No;
+            };
+            t.Start();
+            action();
+        }
+        return messages;
+    }
+
+    static void Clic(Control f, string bouton) { Ctrl<Button>(f, bouton).PerformClick(); }
+
+    static FRM_configurationAppareil Configurer(FRM_main f)
+    {
+        Application.DoEvents();
+        Repondre(() => Clic(f, "BTN_configurerApp"));
+        return f.MdiChildren.OfType<FRM_configurationAppareil>().Single();
+    }
+
+    [Fact]
+    public void Configurer_TrouveLAppareil_EcritPuisRelitLaConfiguration()
+    {
+        string nom = "Essai " + DateTime.Now.ToString("HHmmss");
+        using (FRM_main f = new FRM_main())
+        {
+            f.Show();
+            FRM_configurationAppareil c = Configurer(f);
+            Assert.Equal("KT50", Ctrl<Control>(c, "LBL_nomAppareil").Text);
+            Clic(c, "BTN_configuration");
+            Ctrl<ComboBox>(c, "CMB_uniteIntervalleEnregistrment").SelectedIndex = 0;
+            Ctrl<TextBox>(c, "TXB_nomCampagne").Text = nom;
+            Ctrl<NumericUpDown>(c, "NUD_intervalleEnregistrement").Value = 2;
+            Clic(c, "BTN_suivant");
+            Ctrl<CheckBox>(c, "CHB_enregistrerVoie").Checked = false;
+            Ctrl<CheckBox>(c, "CHB_enregistrerVoie").Checked = true;
+            Clic(c, "BTN_suivant");
+            Repondre(() => Clic(c, "BTN_suivant"));
+            Assert.True(c.IsDisposed);
+        }
+        Kistock k = Kistock.RechercherAppareils().Single();
+        Assert.Equal(Resultat.Ok, k.LireConfiguration());
+        Assert.Equal(nom, k.Campagne.Nom);
+        Assert.Equal(120, k.Campagne.IntervalleEnregistrement);
+        Assert.True(k.Campagne.Voies[0].Enregistrer);
+    }
+
+    [Fact]
+    public void Decharger_OuvreLaCampagneEnOngletAvecSesPoints()
+    {
+        Kistock k = Kistock.RechercherAppareils().Single();
+        Assert.Equal(Resultat.Ok, k.LireConfiguration());
+        // Départ programmé il y a 10 min 30 s, un point par minute : 11 points
+        k.Campagne.ConditionDepart = Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Date;
+        k.Campagne.DateDepart = DateTime.Now.AddMinutes(-10.5);
+        k.Campagne.IntervalleEnregistrement = 60;
+        k.Campagne.NbPointAEnregistrer = 16000;
+        k.Campagne.Voies[0].Enregistrer = true;
+        Assert.Equal(Resultat.Ok, k.EcrireConfiguration());
+        Assert.Equal(Resultat.Ok, k.LancerCampagne());
+        try
+        {
+            using (FRM_main f = new FRM_main())
+            {
+                f.Show();
+                Assert.Empty(Repondre(() => Clic(f, "BTN_dechargerApp")));
+                FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;
+                Campagnes.Voie v = onglet.FichierCampagnes.Campagnes[0].Voies[0];
+                Assert.Equal(11, v.Valeurs.Length);
+                Assert.Equal(60, (v.Valeurs[1].DateHeure - v.Valeurs[0].DateHeure).TotalSeconds);
+            }
+        }
+        finally { k.ArreterCampagne(); }
+    }
+
+    // L'horloge se met à l'heure du PC à l'écriture de la configuration (la fenêtre n'offre la date
+    // et l'heure qu'à la navette) ; le départ par le PC et l'arrêt passent par le même bouton.
+    [Fact]
+    public void HorlogeALEcriture_PuisDepartEtArretDepuisLaFenetre()
+    {
+        Kistock k = Kistock.RechercherAppareils().Single();
+        Assert.Equal(Resultat.Ok, k.EcrireDateHeure(new DateTime(2030, 6, 15, 10, 20, 30)));
+        using (FRM_main f = new FRM_main())
+        {
+            f.Show();
+            FRM_configurationAppareil c = Configurer(f);
+            Clic(c, "BTN_configuration");
+            Ctrl<ComboBox>(c, "CMB_typeDepart").SelectedIndex = 2;     // par le PC
+            Ctrl<ComboBox>(c, "CMB_typeArret").SelectedIndex = 3;      // mémoire pleine
+            Clic(c, "BTN_suivant");
+            Clic(c, "BTN_suivant");
+            Repondre(() => Clic(c, "BTN_suivant"));
+
+            c = Configurer(f);
+            Assert.Single(Repondre(() => Clic(c, "BTN_lancerArreter")));
+            k.LireConfiguration();
+            Assert.Equal(Protocoles.Norneren.Module_Kistock2015.EtatCampagne.EnCours, k.Campagne.Etat);
+            Assert.InRange(k.Campagne.DateDepart, DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+
+            Assert.Single(Repondre(() => Clic(c, "BTN_lancerArreter")));
+            k.LireConfiguration();
+            Assert.Equal(Protocoles.Norneren.Module_Kistock2015.EtatCampagne.Arretee, k.Campagne.Etat);
+        }
+    }
+
+    [Fact]
+    public void IntervalleZero_RameneAuMinimumDuChamp()
+    {
+        using (FRM_main f = new FRM_main())
+        {
+            f.Show();
+            FRM_configurationAppareil c = Configurer(f);
+            Clic(c, "BTN_configuration");
+            NumericUpDown intervalle = Ctrl<NumericUpDown>(c, "NUD_intervalleEnregistrement");
+            intervalle.Value = 5;
+            intervalle.Text = "0";
+            Clic(c, "BTN_suivant");
+            Assert.Equal(1, intervalle.Value);
+            Assert.StartsWith("1 ", Ctrl<TextBox>(c, "TXB_intervalleEnregistrementRecap").Text);
+        }
+    }
+
+    // Classe 220 : un simulateur à part sur un pseudo-terminal que la recherche ne liste pas ; la
+    // fenêtre s'ouvre sur l'appareil identifié, offre les modes et conditions de sa trame.
+    [Fact]
+    public void Classe220_ModesEtConditionsDeSaTrame_EcritsPuisRelus()
+    {
+        string dossier = Path.Combine(Environnement.Racine, "c220-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dossier);
+        Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + dossier + "/port pty,raw,echo=0,link=" + dossier + "/app") { UseShellExecute = false });
+        for (int i = 0; i < 50 && !File.Exists(dossier + "/app"); i++) Thread.Sleep(100);
+        Process sim = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Simulateur/bin/Simulateur.exe") + " " + dossier + "/app C220") { UseShellExecute = false });
+        try
+        {
+            Thread.Sleep(1000);
+            Kistock_2015_C220_C320 k = new Kistock_2015_C220_C320(dossier + "/port");
+            Assert.Equal(Resultat.Ok, k.Identifier());
+            using (FRM_configurationAppareil c = new FRM_configurationAppareil(k))
+            {
+                c.Show();
+                Clic(c, "BTN_configuration");
+                Assert.Equal(5, Ctrl<ComboBox>(c, "CMB_modeEnregistrement").Items.Count);
+                ComboBox depart = Ctrl<ComboBox>(c, "CMB_typeDepart"), arret = Ctrl<ComboBox>(c, "CMB_typeArret");
+                Assert.Equal(4, depart.Items.Count);
+                depart.SelectedIndex = 3;                                       // online : arrêt par le PC seul
+                Assert.False(arret.Enabled);
+                depart.SelectedIndex = 2;
+                arret.SelectedIndex = 3;
+                Ctrl<ComboBox>(c, "CMB_modeEnregistrement").SelectedIndex = 3;  // moyenne
+                Clic(c, "BTN_suivant");
+                Clic(c, "BTN_suivant");
+                Repondre(() => Clic(c, "BTN_suivant"));
+                Assert.True(c.IsDisposed);
+            }
+            Assert.Equal(Resultat.Ok, k.LireConfiguration());
+            Assert.Equal(Protocoles.Norneren.Module_Kistock2015.ModeEnregistrement.Moyenne, k.Campagne.MethodeEnregistrement);
+            Assert.Equal(Protocoles.Norneren.Module_Kistock2015.ConditionDepart.PC, k.Campagne.ConditionDepart);
+            Assert.Equal(Protocoles.Norneren.Module_Kistock2015.ConditionArret.Memoire_totale, k.Campagne.ConditionArret);
+        }
+        finally { sim.Kill(); socat.Kill(); }
+    }
+}
