@@ -175,7 +175,7 @@ public class CampagneFenetreTests : IDisposable
 
             frm.FichierCampagnes.CouleurFond1 = Color.Red;
             List<string> messages = Repondre(() => Menu(frm, "réinitialisationDuFichier"));
-            Assert.Equal(new[] { "Trad_CampReinitOK" }, messages);
+            Assert.Equal(new[] { OptionsRegionales.RecupTraduction("Trad_CampReinitOK") }, messages);
             Assert.Contains(Evenement.RecupListeEvenements(), e => e.Type == Evenement.TypesEvenements.FichierReinitialise && e.Description == sous);
             // Le fichier est relu : la configuration enregistrée (couleurs) est effacée
             Assert.NotEqual(Color.Red.ToArgb(), frm.FichierCampagnes.CouleurFond1.ToArgb());
@@ -196,7 +196,7 @@ public class CampagneFenetreTests : IDisposable
                 Menu(frm, "graphiqueVersImage");
                 Menu(frm, "rapportDeCampagneVersPDF");
             }, csv, jpeg, (Action<FRM_choixPageImpressions>)(c => { Assert.True(c.RapportCampagne); c.Graphique = true; c.DialogResult = DialogResult.OK; }), pdf);
-            Assert.Equal(new[] { "Trad_exportReussi", "Trad_exportReussi", "Trad_exportReussi" }, messages);
+            Assert.Equal(Enumerable.Repeat(OptionsRegionales.RecupTraduction("Trad_exportReussi"), 3), messages);
         }
         string sep = OptionsRegionales.SeparateurListe;
         string[] lignes = File.ReadAllLines(csv, System.Text.Encoding.Default);
@@ -243,17 +243,19 @@ public class CampagneFenetreTests : IDisposable
             };
             // Une formule sur une voie absente (#009) est refusée et la fenêtre reste ouverte
             List<string> messages = Repondre(() => Menu(frm, "ajouterFonction"), formule("#009*2"), formule("#001*2"));
-            Assert.Equal(new[] { "Trad_ErreurFormule" }, messages);
+            Assert.Equal(new[] { OptionsRegionales.RecupTraduction("Trad_ErreurFormule") }, messages);
             Assert.Equal("800.0", valeurs.Rows[0].Cells[3].Value);
             Assert.Contains(frm.FichierCampagnes.Actions, a => a.Type == Campagnes.Action.TypeAction.Fichier_AjouterVoieCalcule);
 
             ToolStripMenuItem fonctions = Champ<ToolStripMenuItem>(frm, "fonctionsToolStripMenuItem");
             fonctions.ShowDropDown();
             Repondre(() => Champ<ToolStripMenuItem>(frm, "modifierFonctionToolStripMenuItem").DropDownItems[0].PerformClick(), formule("#001+1"));
+            fonctions.HideDropDown(); // ouvert par le test : sinon il reste à l'écran, sans propriétaire
             Assert.Equal("401.0", valeurs.Rows[0].Cells[3].Value);
 
             fonctions.ShowDropDown();
             Repondre(() => Champ<ToolStripMenuItem>(frm, "supprimerFonctionToolStripMenuItem").DropDownItems[0].PerformClick());
+            fonctions.HideDropDown();
             Assert.Empty(frm.FichierCampagnes.Campagnes[0].VoiesCalculer);
             Assert.Equal(3, valeurs.Columns.Count);
             Assert.Contains(frm.FichierCampagnes.Actions, a => a.Type == Campagnes.Action.TypeAction.Fichier_SupprimerVoieCalcule);
@@ -328,7 +330,7 @@ public class CampagneFenetreTests : IDisposable
         using (FRM_campagne frm = Ouvrir())
         {
             List<string> messages = Repondre(() => Menu(frm, "enregistrerSous"), Identification(nom, "mdp"));
-            Assert.StartsWith("Trad_pasAutorise", Assert.Single(messages));
+            Assert.StartsWith(OptionsRegionales.RecupTraduction("Trad_pasAutorise"), Assert.Single(messages));
             Assert.Equal(_chemin, frm.FichierCampagnes.CheminFichier);
         }
     }

@@ -8,8 +8,9 @@ using Microsoft.Win32;
 
 // Prépare ce que ferait l'installeur : registre (code d'installation, sans clé de licence, dossier
 // « Documents partagés » pointé sur un dossier temporaire), base MELREDOR.sdf créée par son script ;
-// puis démarre les options générales comme le programme. Le programme lit Images\ et Langues\ dans
-// StartupPath, qui est ici le dossier de testhost : les fichiers livrés y sont copiés le temps des tests.
+// puis démarre les options générales et les traductions comme le programme. Le programme lit Images\,
+// Langues\, Theme\ et Ressources\ dans StartupPath, qui est ici le dossier de testhost : les fichiers
+// livrés y sont copiés (à la place de ceux d'un essai précédent) le temps des tests.
 static class Environnement
 {
     public const string MotDePasseBase = "<DATABASE_PASSWORD>";
@@ -25,22 +26,23 @@ static class Environnement
         Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders").SetValue("Common Documents", Racine);
         Installer();
         CreerBase(OptionsGenerales.RecupCheminDossierPartageSpecifique(Licence.TypesLicence.Lite) + "\\Bases");
-        if (!OptionsGenerales.InitialiserOptionsGenerales())
-            throw new InvalidOperationException("InitialiserOptionsGenerales");
+        if (!OptionsGenerales.InitialiserOptionsGenerales() || !OptionsRegionales.InitialiserOptionsRegionales())
+            throw new InvalidOperationException("InitialiserOptions");
         _pret = true;
     }
 
     static void CopierRessources()
     {
         List<string> copies = new List<string>();
-        foreach (string dossier in new[] { "Images", "Langues" })
+        foreach (string dossier in new[] { "Images", "Langues", "Theme", "Ressources" })
         {
             string cible = Path.Combine(Application.StartupPath, dossier);
             if (!Directory.Exists(cible)) copies.Add(Directory.CreateDirectory(cible).FullName);
             foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dossier)))
             {
                 string c = Path.Combine(cible, Path.GetFileName(f));
-                if (!File.Exists(c)) { File.Copy(f, c); copies.Insert(0, c); }
+                if (!File.Exists(c)) copies.Insert(0, c);
+                File.Copy(f, c, true);
             }
         }
         copies.Add(Racine);

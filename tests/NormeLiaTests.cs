@@ -10,27 +10,11 @@ using NormeLia;
 using NormeLia.Gauges;
 using Xunit;
 
-/// <summary>
-/// Le programme lit ses thèmes dans StartupPath\Theme (à côté de l'exécutable). Sous l'hôte de test,
-/// StartupPath est le dossier de testhost : on y place le dossier Theme livré le temps des tests.
-/// </summary>
-public class DossierTheme : IDisposable
+// Le programme lit ses thèmes dans StartupPath\Theme, que Environnement.Preparer remplit.
+public class NormeLiaTests
 {
-    readonly string cible = Path.Combine(Application.StartupPath, "Theme");
-    readonly bool cree;
-    public DossierTheme()
-    {
-        if (Directory.Exists(cible)) return;
-        Directory.CreateDirectory(cible);
-        cree = true;
-        foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Theme")))
-            File.Copy(f, Path.Combine(cible, Path.GetFileName(f)));
-    }
-    public void Dispose() { if (cree) Directory.Delete(cible, true); }
-}
+    public NormeLiaTests() { Environnement.Preparer(); }
 
-public class NormeLiaTests : IClassFixture<DossierTheme>
-{
     static T Champ<T>(object o, string nom) =>
         (T)o.GetType().GetField(nom, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
