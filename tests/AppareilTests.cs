@@ -20,6 +20,12 @@ public class AppareilTests
     public AppareilTests()
     {
         Environnement.Preparer();
+        BaseGlobal();
+    }
+
+    static void BaseGlobal()
+    {
+        Directory.CreateDirectory(OptionsGenerales.CheminDossierBases);
         if (!File.Exists(OptionsGenerales.CheminBaseGLOBAL))
             using (BaseSQLCE b = BaseSQLCE.CreerBaseVide(OptionsGenerales.CheminBaseGLOBAL, ""))
                 b.ExecuterScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ressources", "GLOBAL.sql"));
@@ -197,5 +203,45 @@ public class AppareilTests
             Assert.Equal(Protocoles.Norneren.Module_Kistock2015.ConditionArret.Memoire_totale, k.Campagne.ConditionArret);
         }
         finally { sim.Kill(); socat.Kill(); }
+    }
+
+    // Online (classe 220, licence Standard) : la recherche doit trouver l'appareil, le simulateur
+    // partagé (classe 50) laisse donc la place à un C220 sur /dev/ttyUSB91, puis est relancé.
+    [Fact]
+    public void ModeOnline_LesPointsArriventDansLaFenetreDeCampagne()
+    {
+        string sim = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Simulateur/");
+        Process.Start(sim + "arret.sh").WaitForExit();
+        Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyUSB91 pty,raw,echo=0,link=" + sim + "bin/pty_c220") { UseShellExecute = false });
+        for (int i = 0; i < 50 && !File.Exists(sim + "bin/pty_c220"); i++) Thread.Sleep(100);
+        Process c220 = Process.Start(new ProcessStartInfo("mono", sim + "bin/Simulateur.exe " + sim + "bin/pty_c220 C220") { UseShellExecute = false });
+        try
+        {
+            Thread.Sleep(1000);
+            using (FRM_main f = new FRM_main())
+            {
+                f.Show();
+                Application.DoEvents();
+                OptionsGenerales.Licence.Type = Licence.TypesLicence.Standard;
+                BaseGlobal();
+                f.ChangerEtatFenetre(FRM_main.EtatsFenetre.Accueil);
+                Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
+                FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;
+                DataGridView valeurs = Ctrl<DataGridView>(onglet, "DGV_valeurs");
+                for (int i = 0; i < 100 && valeurs.Rows.Count == 0; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                Assert.True(onglet.ModeOnline);
+                Assert.Equal(1, valeurs.Rows.Count);
+                Assert.Single(onglet.FichierCampagnes.Campagnes[0].Voies[0].Valeurs);
+                Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
+                Assert.False(onglet.ModeOnline);
+            }
+        }
+        finally
+        {
+            OptionsGenerales.Licence.Type = Licence.TypesLicence.Lite;
+            c220.Kill(); socat.Kill();
+            File.Delete("/dev/ttyUSB91"); File.Delete(sim + "bin/pty_c220");
+            Process.Start(new ProcessStartInfo("bash", "-c \"" + sim + "demarrer.sh C50 >/dev/null\"") { UseShellExecute = false }).WaitForExit();
+        }
     }
 }

@@ -373,6 +373,7 @@ namespace Melredor
                     // state restart online mode on the same window.
                     if (_fenetreOnline == null)
                     {
+                        _appareilConnecte.LireConfiguration();
                         _fenetreOnline = new FRM_campagne(_appareilConnecte);
                         _fenetreOnline.FormClosed += new FormClosedEventHandler(_fenetreOnline_FormClosed);
 
