@@ -34,8 +34,8 @@ public class AppareilTests
     static T Ctrl<T>(Control f, string nom) where T : Control { return (T)f.Controls.Find(nom, true)[0]; }
 
     // Action dont les boîtes de message sont notées puis fermées (Non aux questions : ni lancement
-    // après écriture, ni autre appareil à configurer)
-    static List<string> Repondre(Action action)
+    // après écriture, ni autre appareil à configurer) ; les autres dialogues vont à dialogue
+    static List<string> Repondre(Action action, Action<Form> dialogue = null)
     {
         List<string> messages = new List<string>();
         using (Timer t = new Timer { Interval = 50 })
@@ -43,6 +43,8 @@ public class AppareilTests
             t.Tick += (s, e) =>
             {
                 Form m = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.GetType().Name == "MessageBoxForm");
+                Form d = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.DialogResult == DialogResult.None);
+                if (m == null && d != null && dialogue != null) dialogue(d);
                 if (m == null || m.DialogResult != DialogResult.None) return;
                 string texte = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
                 messages.Add(texte);
@@ -205,43 +207,152 @@ public class AppareilTests
         finally { sim.Kill(); socat.Kill(); }
     }
 
-    // Online (classe 220, licence Standard) : la recherche doit trouver l'appareil, le simulateur
-    // partagé (classe 50) laisse donc la place à un C220 sur /dev/ttyUSB91, puis est relancé.
-    [Fact]
-    public void ModeOnline_LesPointsArriventDansLaFenetreDeCampagne()
+    // Le simulateur partagé (classe 50) laisse la place, le temps de l'action, à un C220 sur
+    // /dev/ttyUSB91 (à aucun appareil sans c220), puis est relancé.
+    static void SansSimulateurPartage(bool c220, Action action)
     {
         string sim = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Simulateur/");
         Process.Start(sim + "arret.sh").WaitForExit();
-        Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyUSB91 pty,raw,echo=0,link=" + sim + "bin/pty_c220") { UseShellExecute = false });
-        for (int i = 0; i < 50 && !File.Exists(sim + "bin/pty_c220"); i++) Thread.Sleep(100);
-        Process c220 = Process.Start(new ProcessStartInfo("mono", sim + "bin/Simulateur.exe " + sim + "bin/pty_c220 C220") { UseShellExecute = false });
+        Process socat = null, autre = null;
+        if (c220)
+        {
+            socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyUSB91 pty,raw,echo=0,link=" + sim + "bin/pty_c220") { UseShellExecute = false });
+            for (int i = 0; i < 50 && !File.Exists(sim + "bin/pty_c220"); i++) Thread.Sleep(100);
+            autre = Process.Start(new ProcessStartInfo("mono", sim + "bin/Simulateur.exe " + sim + "bin/pty_c220 C220") { UseShellExecute = false });
+            Thread.Sleep(1000);
+        }
+        try { action(); }
+        finally
+        {
+            if (c220) { autre.Kill(); socat.Kill(); File.Delete("/dev/ttyUSB91"); File.Delete(sim + "bin/pty_c220"); }
+            Process.Start(new ProcessStartInfo("bash", "-c \"" + sim + "demarrer.sh C50 >/dev/null\"") { UseShellExecute = false }).WaitForExit();
+        }
+    }
+
+    // Online (classe 220, licence Standard) : la recherche doit trouver l'appareil, le simulateur
+    // partagé (classe 50) laisse donc la place à un C220.
+    [Fact]
+    public void ModeOnline_LesPointsArriventDansLaFenetreDeCampagne()
+    {
+        SansSimulateurPartage(true, () =>
+        {
+            try
+            {
+                using (FRM_main f = new FRM_main())
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    OptionsGenerales.Licence.Type = Licence.TypesLicence.Standard;
+                    BaseGlobal();
+                    f.ChangerEtatFenetre(FRM_main.EtatsFenetre.Accueil);
+                    Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
+                    FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;
+                    DataGridView valeurs = Ctrl<DataGridView>(onglet, "DGV_valeurs");
+                    for (int i = 0; i < 100 && valeurs.Rows.Count == 0; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                    Assert.True(onglet.ModeOnline);
+                    Assert.Equal(1, valeurs.Rows.Count);
+                    Assert.Single(onglet.FichierCampagnes.Campagnes[0].Voies[0].Valeurs);
+                    Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
+                    Assert.False(onglet.ModeOnline);
+                }
+            }
+            finally { OptionsGenerales.Licence.Type = Licence.TypesLicence.Lite; }
+        });
+    }
+
+    // Aucun appareil (le simulateur partagé arrêté ; /dev/ttyS0 est essayé) : la configuration le dit
+    // et n'ouvre pas de fenêtre.
+    [Fact]
+    public void Configurer_SansAppareil_AvertitQuAucunNEstConnecte()
+    {
+        SansSimulateurPartage(false, () =>
+        {
+            using (FRM_main f = new FRM_main())
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { OptionsRegionales.RecupTraduction("Trad_AucunAppConnecter") }, Repondre(() => Clic(f, "BTN_configurerApp")));
+                Assert.Empty(f.MdiChildren.OfType<FRM_configurationAppareil>());
+            }
+        });
+    }
+
+    // L'état de l'appareil montre la mesure de chaque voie, relue toutes les 2 s.
+    [Fact]
+    public void EtatAppareil_MesuresEnDirectDansLaGrilleDesVoies()
+    {
+        Kistock k = Kistock.RechercherAppareils().Single();
+        Assert.Equal(Resultat.Ok, k.LireConfiguration());
+        k.Campagne.Voies[0].Enregistrer = true;
+        Assert.Equal(Resultat.Ok, k.EcrireConfiguration());
+        using (FRM_main f = new FRM_main())
+        {
+            f.Show();
+            DataGridView voies = Ctrl<DataGridView>(Configurer(f), "KTC_recapVoieEtat");
+            for (int n = 0; n < 2; n++)     // une lecture, puis la suivante
+            {
+                voies.Rows[0].Cells[8].Value = null;
+                for (int i = 0; i < 50 && voies.Rows[0].Cells[8].Value == null; i++) { Thread.Sleep(100); Application.DoEvents(); }
+                Assert.InRange(float.Parse((string)voies.Rows[0].Cells[8].Value), 0f, 40f);
+            }
+        }
+    }
+
+    // Licence Standard : la configuration s'enregistre en XML sous un nom saisi, puis se recharge
+    // depuis la liste des configurations du modèle.
+    [Fact]
+    public void Configuration_EnregistreeEnXmlPuisRechargee()
+    {
+        string nom = "Essai " + DateTime.Now.ToString("HHmmssfff"), fichier = "Conf" + DateTime.Now.ToString("HHmmssfff");
         try
         {
-            Thread.Sleep(1000);
             using (FRM_main f = new FRM_main())
             {
                 f.Show();
                 Application.DoEvents();
                 OptionsGenerales.Licence.Type = Licence.TypesLicence.Standard;
                 BaseGlobal();
-                f.ChangerEtatFenetre(FRM_main.EtatsFenetre.Accueil);
-                Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
-                FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;
-                DataGridView valeurs = Ctrl<DataGridView>(onglet, "DGV_valeurs");
-                for (int i = 0; i < 100 && valeurs.Rows.Count == 0; i++) { Thread.Sleep(100); Application.DoEvents(); }
-                Assert.True(onglet.ModeOnline);
-                Assert.Equal(1, valeurs.Rows.Count);
-                Assert.Single(onglet.FichierCampagnes.Campagnes[0].Voies[0].Valeurs);
-                Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
-                Assert.False(onglet.ModeOnline);
+                FRM_configurationAppareil c = Configurer(f);
+                Clic(c, "BTN_configuration");
+                TextBox nomCampagne = Ctrl<TextBox>(c, "TXB_nomCampagne");
+                nomCampagne.Text = nom;
+                Clic(c, "BTN_suivant");
+                Clic(c, "BTN_suivant");
+                Assert.Single(Repondre(() => Clic(c, "BTN_enregistrerConfig"), d => { d.Controls.OfType<TextBox>().Single().Text = fichier; d.DialogResult = DialogResult.OK; }));
+                Clic(c, "BTN_enregistrement");
+                nomCampagne.Text = "Autre";
+                Assert.Single(Repondre(() => Clic(c, "BTN_chargerConfig"), d => { d.Controls.OfType<ListBox>().Single().SelectedItem = fichier; d.DialogResult = DialogResult.OK; }));
+                Assert.Equal(nom, nomCampagne.Text);
             }
         }
-        finally
+        finally { OptionsGenerales.Licence.Type = Licence.TypesLicence.Lite; }
+    }
+
+    // Classe 220 : le déchargement depuis la fenêtre principale ouvre sa campagne en onglet.
+    [Fact]
+    public void Decharger_Classe220_OuvreLaCampagneEnOngletAvecSesPoints()
+    {
+        SansSimulateurPartage(true, () =>
         {
-            OptionsGenerales.Licence.Type = Licence.TypesLicence.Lite;
-            c220.Kill(); socat.Kill();
-            File.Delete("/dev/ttyUSB91"); File.Delete(sim + "bin/pty_c220");
-            Process.Start(new ProcessStartInfo("bash", "-c \"" + sim + "demarrer.sh C50 >/dev/null\"") { UseShellExecute = false }).WaitForExit();
-        }
+            Kistock k = Kistock.RechercherAppareils().Single();
+            Assert.Equal(Resultat.Ok, k.LireConfiguration());
+            k.Campagne.ConditionDepart = Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Date;
+            k.Campagne.DateDepart = DateTime.Now.AddMinutes(-5.5);
+            k.Campagne.IntervalleEnregistrement = 60;
+            k.Campagne.Voies[0].Enregistrer = true;
+            Assert.Equal(Resultat.Ok, k.EcrireConfiguration());
+            Assert.Equal(Resultat.Ok, k.LancerCampagne());
+            using (FRM_main f = new FRM_main())
+            {
+                f.Show();
+                Assert.Empty(Repondre(() => Clic(f, "BTN_dechargerApp")));
+                FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;
+                Assert.Equal("KT220", onglet.FichierCampagnes.Campagnes[0].DesignationAppareil);
+                Campagnes.Voie v = onglet.FichierCampagnes.Campagnes[0].Voies[0];
+                Assert.Equal(0, v.Valeurs[0].DateHeure.Second);     // départ écrit à la minute : 6 ou 7 points
+                Assert.InRange(v.Valeurs.Length, 6, 7);
+                Assert.Equal(60, (v.Valeurs[1].DateHeure - v.Valeurs[0].DateHeure).TotalSeconds);
+            }
+        });
     }
 }

@@ -172,11 +172,12 @@ namespace KiTable
         }
 
         public event SelectionChangeEventHandler SelectionChange;
+        private bool _ajoutLigne;
 
         protected override void OnSelectionChanged(EventArgs e)
         {
             base.OnSelectionChanged(e);
-            if (SelectionChange != null)
+            if (SelectionChange != null && !_ajoutLigne)
                 SelectionChange(this, new SelectionChangeEventArgs(SelectedRowIndex));
         }
 
@@ -300,7 +301,15 @@ namespace KiTable
 
             public int Count { get { return Base.Count; } }
             public Row this[int index] { get { return (Row)Base[index]; } }
-            public Row Add() { return this[Base.Add()]; }
+            /* Une ligne ajoutée par le programme n'est pas sélectionnée (la grille sélectionne la première) */
+            public Row Add()
+            {
+                _table._ajoutLigne = true;
+                int i = Base.Add();
+                if (Base.Count == 1) _table.ClearSelection();
+                _table._ajoutLigne = false;
+                return this[i];
+            }
             public void Clear() { Base.Clear(); }
 
             public IEnumerator<Row> GetEnumerator()
