@@ -12,14 +12,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public class DataPoint
     {
-        public double XValue { get; set; }
         public double[] YValues { get; set; }
         public Color Color { get; set; } = Color.Empty;
         public string Label { get; set; } = "";
 
         public DataPoint(double xValue, double yValue)
         {
-            XValue = xValue;
             YValues = new[] { yValue };
         }
     }
