@@ -120,6 +120,29 @@ public class AppareilTests
         finally { k.ArreterCampagne(); }
     }
 
+    // Depuis la fenêtre de configuration : la campagne s'ouvre en onglet et la fenêtre se ferme
+    // sans erreur (Mono valide à la fermeture les seuils cachés, encore vides).
+    [Fact]
+    public void Decharger_DepuisLaConfiguration_OuvreLaCampagneEtFermeLaFenetre()
+    {
+        List<Exception> erreurs = new List<Exception>();
+        ThreadExceptionEventHandler noter = (s, e) => erreurs.Add(e.Exception);
+        Application.ThreadException += noter;
+        try
+        {
+            using (FRM_main f = new FRM_main())
+            {
+                f.Show();
+                FRM_configurationAppareil c = Configurer(f);
+                Assert.Empty(Repondre(() => Clic(c, "BTN_Decharger")));
+                Assert.True(c.IsDisposed);
+                Assert.IsType<FRM_campagne>(Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm);
+            }
+        }
+        finally { Application.ThreadException -= noter; }
+        Assert.Empty(erreurs);
+    }
+
     // L'horloge se met à l'heure du PC à l'écriture de la configuration (la fenêtre n'offre la date
     // et l'heure qu'à la navette) ; le départ par le PC et l'arrêt passent par le même bouton.
     [Fact]

@@ -1130,6 +1130,16 @@ namespace Melredor
         }
 
         /// <summary>
+        /// Closing the window validates the active control only, as on Windows: Mono's WM_CLOSE
+        /// validates every child, hidden ones included (the thresholds' Validated handlers throw
+        /// while their lists are empty).
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return this.Validate();
+        }
+
+        /// <summary>
         /// Menu button of the left band: 110x110, picture above the text, look and selection as
         /// BTN_recapitulatif (the theme then sets the colours).
         /// </summary>
