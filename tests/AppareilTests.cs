@@ -16,13 +16,10 @@ using Timer = System.Windows.Forms.Timer;
 // fenêtre principale, comme l'utilisateur : configuration, déchargement, départ/arrêt, horloge.
 public class AppareilTests
 {
-    // Base GLOBAL (sondes compatibles) que le programme crée au démarrage depuis Ressources\GLOBAL.sql
-    public AppareilTests()
-    {
-        Environnement.Preparer();
-        BaseGlobal();
-    }
+    public AppareilTests() { Environnement.Preparer(); }
 
+    // Base GLOBAL (sondes compatibles) du dossier d'une licence levée en mémoire seulement : le
+    // programme ne crée au démarrage que celle de la licence trouvée
     static void BaseGlobal()
     {
         Directory.CreateDirectory(OptionsGenerales.CheminDossierBases);
@@ -190,24 +187,17 @@ public class AppareilTests
         }
     }
 
-    // Classe 220 : un simulateur à part sur un pseudo-terminal que la recherche ne liste pas ; la
-    // fenêtre s'ouvre sur l'appareil identifié, offre les modes et conditions de sa trame.
+    // Classe 220 (le simulateur partagé laisse la place à un C220) : la fenêtre s'ouvre sur
+    // l'appareil trouvé, offre les modes et conditions de sa trame.
     [Fact]
     public void Classe220_ModesEtConditionsDeSaTrame_EcritsPuisRelus()
     {
-        string dossier = Path.Combine(Environnement.Racine, "c220-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dossier);
-        Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + dossier + "/port pty,raw,echo=0,link=" + dossier + "/app") { UseShellExecute = false });
-        for (int i = 0; i < 50 && !File.Exists(dossier + "/app"); i++) Thread.Sleep(100);
-        Process sim = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Simulateur/bin/Simulateur.exe") + " " + dossier + "/app C220") { UseShellExecute = false });
-        try
+        SansSimulateurPartage(true, () =>
         {
-            Thread.Sleep(1000);
-            Kistock_2015_C220_C320 k = new Kistock_2015_C220_C320(dossier + "/port");
-            Assert.Equal(Resultat.Ok, k.Identifier());
-            using (FRM_configurationAppareil c = new FRM_configurationAppareil(k))
+            using (FRM_main f = new FRM_main())
             {
-                c.Show();
+                f.Show();
+                FRM_configurationAppareil c = Configurer(f);
                 Clic(c, "BTN_configuration");
                 Assert.Equal(5, Ctrl<ComboBox>(c, "CMB_modeEnregistrement").Items.Count);
                 ComboBox depart = Ctrl<ComboBox>(c, "CMB_typeDepart"), arret = Ctrl<ComboBox>(c, "CMB_typeArret");
@@ -222,12 +212,12 @@ public class AppareilTests
                 Repondre(() => Clic(c, "BTN_suivant"));
                 Assert.True(c.IsDisposed);
             }
+            Kistock k = Kistock.RechercherAppareils().Single();
             Assert.Equal(Resultat.Ok, k.LireConfiguration());
             Assert.Equal(Protocoles.Norneren.Module_Kistock2015.ModeEnregistrement.Moyenne, k.Campagne.MethodeEnregistrement);
             Assert.Equal(Protocoles.Norneren.Module_Kistock2015.ConditionDepart.PC, k.Campagne.ConditionDepart);
             Assert.Equal(Protocoles.Norneren.Module_Kistock2015.ConditionArret.Memoire_totale, k.Campagne.ConditionArret);
-        }
-        finally { sim.Kill(); socat.Kill(); }
+        });
     }
 
     // Le simulateur partagé (classe 50) laisse la place, le temps de l'action, à un C220 sur

@@ -215,15 +215,15 @@ public class CampagneFenetreTests : IDisposable
         using (FRM_campagne frm = Ouvrir())
         {
             System.Drawing.Printing.PrintDocument document = null;
-            Repondre(() => Menu(frm, "imprimer"),
+            Assert.Empty(Repondre(() => Menu(frm, "imprimer"),
                 (Action<FRM_choixPageImpressions>)(c => { Assert.True(c.RapportCampagne); c.TableauValeurs = true; c.DialogResult = DialogResult.OK; }),
-                (Action<Form>)(f => { document = ((PrintDialog)f.GetType().GetField("owner", NP).GetValue(f)).Document; f.DialogResult = DialogResult.Cancel; }));
+                (Action<Form>)(f => { document = ((PrintDialog)f.GetType().GetField("owner", NP).GetValue(f)).Document; f.DialogResult = DialogResult.Cancel; })));
             Assert.NotNull(document);
 
             PrintPreviewControl apercu = null;
-            Repondre(() => Menu(frm, "aperçuAvantImpression"),
+            Assert.Empty(Repondre(() => Menu(frm, "aperçuAvantImpression"),
                 (Action<FRM_choixPageImpressions>)(c => c.DialogResult = DialogResult.OK),
-                (Action<FRM_apercuImpression>)(a => { apercu = Champ<PrintPreviewControl>(a, "PPC_apercu"); a.Close(); }));
+                (Action<FRM_apercuImpression>)(a => { apercu = Champ<PrintPreviewControl>(a, "PPC_apercu"); a.Close(); })));
             Assert.NotNull(apercu.Document);
         }
     }

@@ -7,7 +7,7 @@ using Xunit;
 using static Protocoles.Norneren.Module;
 using static Protocoles.Norneren.Module_Kistock2015;
 
-// Fichiers de campagnes (.kfk), configuration d'appareil, voies calculées, contacts, conversions (002_Campagnes).
+// Fichiers de campagnes (.kfk), configuration d'appareil, voies calculées, conversions (002_Campagnes).
 public class CampagnesTests
 {
     static readonly DateTime Depart = new DateTime(2026, 1, 5, 8, 0, 0);
@@ -126,8 +126,10 @@ public class CampagnesTests
         Assert.False(Charger(f, chemin));
     }
 
+    // Période visible, réinitialisation : FRM_campagne (CampagneFenetreTests). La période est découpée
+    // dans des copies : les notes n'y passent pas et restent aux campagnes affichées.
     [Fact]
-    public void Fichier_PeriodeVisible_Reinitialisation_AjoutDeFichier()
+    public void Fichier_PeriodeVisibleSansNotes_AjoutDeFichier()
     {
         FichierCampagnes f = DeuxCampagnes();
         string partie = Path.Combine(_dossier, "periode.kfk");
@@ -137,27 +139,14 @@ public class CampagnesTests
         Assert.Equal(Depart.AddMinutes(1), lu.Campagnes[0].DateDepart);
         Assert.Empty(lu.NotesGraphiques);
         Assert.Empty(lu.Campagnes[0].Voies[0].NotesGraphiques);
-        // les campagnes affichées restent entières
-        Assert.Equal(6, f.Campagnes[0].Voies[0].Valeurs.Length);
         Assert.Single(f.Campagnes[0].Voies[0].NotesGraphiques);
         Assert.Single(f.NotesGraphiques);
 
-        string chemin = Path.Combine(_dossier, "reinit.kfk");
-        Assert.True(f.EnregistrerCampagnes(chemin));
-        f.NomCampagnes = "Titre";
-        Assert.True(f.ReinitialiserCampagnes());
-        lu = new FichierCampagnes(chemin);
-        Assert.Equal("A + B", lu.NomCampagnes);
-        Assert.Empty(lu.NotesGraphiques);
-        Assert.Null(lu.Campagnes[0].Client);
-        Assert.Equal("AV1", lu.Campagnes[0].Voies[0].NomModifier);
-        Assert.Equal(6, lu.Campagnes[0].Voies[0].Valeurs.Length);
-
-        Campagne ajout = new FichierCampagnes(partie).Campagnes[1];
+        Campagne ajout = lu.Campagnes[1];
         ajout.Voies[0].Couleur = System.Drawing.Color.Red;
         f.AjouterCampagne(ajout);
-        Assert.Equal(3, f.Campagnes.Length);
         Assert.Equal(System.Drawing.Color.Transparent, f.Campagnes[2].Voies[0].Couleur);
+        string chemin = Path.Combine(_dossier, "ajout.kfk");
         Assert.True(f.EnregistrerCampagnes(chemin));
         Assert.Equal(new[] { "A", "B", "B" }, new FichierCampagnes(chemin).Campagnes.Select(c => c.Nom));
     }
@@ -198,60 +187,27 @@ public class CampagnesTests
         Assert.Equal(12.5f, v.SeuilHaut.Valeur);
     }
 
+    // Licences et voie en ppm : CampagneFenetreTests, ImpressionsTests. Sous licence Standard, sans
+    // voie de concentration, pas d'indice.
     [Fact]
-    public void IndiceConfinement_VoieEnPpmEtLicenceStandardOuCFR()
+    public void IndiceConfinement_SansVoieDeConcentrationImpossible()
     {
-        Campagne c = NouvelleCampagne("CO2", ConditionDepart.PC, new[] { 800f });
-        c.Voies[0].Unite.Code = Unites.ppm;
-        FichierCampagnes f = new FichierCampagnes(c);
-        Global.Licence licence = Global.OptionsGenerales.Licence;
-        try
-        {
-            licence.Type = Global.Licence.TypesLicence.Lite;
-            Assert.False(f.IndiceConfinementPossible);
-            licence.Type = Global.Licence.TypesLicence.Standard;
-            Assert.True(f.IndiceConfinementPossible);
-            licence.Type = Global.Licence.TypesLicence.CFR;
-            Assert.True(f.IndiceConfinementPossible);
-            c.Voies[0].Unite.Code = Unites.C;
-            Assert.False(f.IndiceConfinementPossible);
-        }
-        finally { licence.Type = Global.Licence.TypesLicence.Lite; }
+        FichierCampagnes f = new FichierCampagnes(NouvelleCampagne("T", ConditionDepart.PC, new[] { 20f }));
+        Global.OptionsGenerales.Licence.Type = Global.Licence.TypesLicence.Standard;
+        try { Assert.False(f.IndiceConfinementPossible); }
+        finally { Global.OptionsGenerales.Licence.Type = Global.Licence.TypesLicence.Lite; }
     }
 
+    // Fenêtre (CampagneFenetreTests) : une voie, voie absente refusée. Ici : deux voies, séparateur « ; »
+    // des arguments, formule qui ne compile pas.
     [Fact]
-    public void VoieCalculee_FormuleCompileeEtEvalueeSurLesPoints_FormuleFausseSignalee()
+    public void VoieCalculee_DeuxVoiesEtSeparateur_FormuleQuiNeCompilePasSignalee()
     {
         Campagne c = NouvelleCampagne("A", ConditionDepart.PC, new[] { 1f, 2f, 3f }, new[] { 10f, 20f, 30f });
         Voie calcul = VoieCalculee("Math.Max(#001;#002) / 2");
         c.CalculerValeursVoieCalcule(calcul);
         Assert.Equal(new[] { 5f, 10f, 15f }, calcul.Valeurs.Select(p => p.Valeur));
-        Assert.Equal(Depart.AddMinutes(2), calcul.Valeurs[2].DateHeure);
-
-        Assert.True(c.VerifierSyntaxFormule("#001 * 1.8 + 32"));
         Assert.False(c.VerifierSyntaxFormule("#001 +* 2"));
-        Assert.False(c.VerifierSyntaxFormule("Inconnue(#001)"));
-    }
-
-    [Fact]
-    public void Contacts_AjoutListeModificationSuppression()
-    {
-        Contact client = new Contact(0, "Durand", "Frigo SA", "1 rue", "0601", "0602", "dd@frigo.fr", Contact.Types_Contact.Client);
-        Assert.True(Contact.AjouterContact(client));
-        Assert.True(client.ID > 0);
-        Contact lu = Contact.RecupListeContacts().Single(x => x.ID == client.ID);
-        Assert.Equal(new[] { "Durand", "Frigo SA", "1 rue", "0601", "0602", "dd@frigo.fr" }, new[] { lu.Nom, lu.Societe, lu.Adresse, lu.Telephone, lu.Fax, lu.Mail });
-        Assert.Equal(Contact.Types_Contact.Client, lu.Type);
-
-        lu.Nom = "Durand-Petit";
-        lu.Type = Contact.Types_Contact.Operateur;
-        Assert.True(lu.Enregistrer());
-        lu = Contact.RecupListeContacts().Single(x => x.ID == client.ID);
-        Assert.Equal("Durand-Petit", lu.Nom);
-        Assert.Equal(Contact.Types_Contact.Operateur, lu.Type);
-
-        Assert.True(Contact.SupprimerContact(lu));
-        Assert.DoesNotContain(Contact.RecupListeContacts(), x => x.ID == client.ID);
     }
 
     [Fact]

@@ -349,7 +349,7 @@ public class DialoguesTests
         Assert.Equal(new object[] { Licence.TypesLicence.Lite, cle }, new object[] { OptionsGenerales.TypeLicence, OptionsGenerales.Licence.CleLicence });
     }
 
-    // Ajustage par l'enregistreur simulé de stubs/Simulateur (classe 50), démarré comme pour SimulateurTests ;
+    // Ajustage par l'enregistreur simulé de stubs/Simulateur (classe 50), que .ci/run démarre ;
     // le retour usine final lui rend sa correction d'origine
     [Fact]
     public void Ajustage_Correction2PointsEcriteRelue_PuisRetourUsine()

@@ -7,10 +7,11 @@ using Global;
 using Microsoft.Win32;
 
 // Prépare ce que ferait l'installeur : registre (code d'installation, sans clé de licence, dossier
-// « Documents partagés » pointé sur un dossier temporaire), base MELREDOR.sdf créée par son script ;
-// puis démarre les options générales et les traductions comme le programme. Le programme lit Images\,
-// Langues\, Theme\ et Ressources\ dans StartupPath, qui est ici le dossier de testhost : les fichiers
-// livrés y sont copiés (à la place de ceux d'un essai précédent) le temps des tests.
+// « Documents partagés » pointé sur un dossier temporaire) ; puis le premier démarrage du programme
+// (FRM_main) crée les bases MELREDOR.sdf et GLOBAL.sdf et charge les options et les traductions.
+// Le programme lit Images\, Langues\, Theme\ et Ressources\ dans StartupPath, qui est ici le dossier
+// de testhost : les fichiers livrés y sont copiés (à la place de ceux d'un essai précédent) le temps
+// des tests.
 static class Environnement
 {
     public const string MotDePasseBase = "<DATABASE_PASSWORD>";
@@ -25,9 +26,9 @@ static class Environnement
         Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Racine, "registre"));
         Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders").SetValue("Common Documents", Racine);
         Installer();
-        CreerBase(OptionsGenerales.RecupCheminDossierPartageSpecifique(Licence.TypesLicence.Lite) + "\\Bases");
-        if (!OptionsGenerales.InitialiserOptionsGenerales() || !OptionsRegionales.InitialiserOptionsRegionales())
-            throw new InvalidOperationException("InitialiserOptions");
+        new Melredor.FRM_main().Dispose();
+        if (!File.Exists(OptionsGenerales.CheminBaseUtilisateurs) || !File.Exists(OptionsGenerales.CheminBaseGLOBAL))
+            throw new InvalidOperationException("Démarrage");
         _pret = true;
     }
 
@@ -56,7 +57,8 @@ static class Environnement
         Registry.LocalMachine.CreateSubKey(CleInstallation).SetValue("InstallKey", "12345678901234567");
     }
 
-    // Base vide + script de création embarqué (ressource CreationBaseMelredor)
+    // Base vide + script de création embarqué (ressource CreationBaseMelredor), pour le dossier d'une
+    // licence levée en mémoire seulement
     public static BaseSQLCE CreerBase(string dossier)
     {
         Directory.CreateDirectory(dossier);

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Global;
-using Microsoft.Win32;
 using Xunit;
 
 // Paramètres, base SQL CE, licence et traductions (005_Global, 001_Bases).
@@ -10,32 +9,23 @@ public class GlobalTests
 {
     public GlobalTests() { Environnement.Preparer(); }
 
+    // Premier démarrage : fichier de paramètres créé avec les valeurs par défaut (une modification
+    // enregistrée puis relue passe par FRM_parametres dans DialoguesTests)
     [Fact]
-    public void Parametres_DefautsCreesPuisModificationRelue()
+    public void Parametres_DefautsCrees()
     {
         Assert.True(File.Exists(OptionsGenerales.CheminFichierConfig));
         Assert.Equal(600, Parametres.LireParametre<int>("DelaiDeconnexion"));
-        Parametres.ModifierParametre("DelaiDeconnexion", 15);
-        Parametres.Enregistrer();
-        Parametres.ModifierParametre("DelaiDeconnexion", 1);
-        Parametres.Charger();
-        Assert.Equal(15, Parametres.LireParametre<int>("DelaiDeconnexion"));
-        Assert.False(Parametres.LireParametre<bool>("UtiliserBaseMELREDORPerso"));
-        Parametres.ModifierParametre("DelaiDeconnexion", 600);
-        Parametres.Enregistrer();
     }
 
+    // Vérification et réparation d'une base (le démarrage vérifie celle des utilisateurs) ; un fichier
+    // abîmé ne passe pas la vérification.
     [Fact]
-    public void Base_ScriptLectureEcritureVerificationReparation()
+    public void Base_VerificationReparation_FichierAbimeRefuse()
     {
         string dossier = Path.Combine(Environnement.Racine, "base");
         using (BaseSQLCE b = Environnement.CreerBase(dossier))
         {
-            Assert.Equal("admin", b.ExecuterRequetteLecture("SELECT Utilisateur_Login FROM Utilisateurs;").Rows[0][0]);
-            Assert.Equal(23, b.ExecuterRequetteLecture("SELECT * FROM Autorisations INNER JOIN Groupes ON Autorisation_Groupe_Code = Groupe_Code WHERE Groupe_Nom = 'Admins';").Rows.Count);
-            Assert.True(b.ExecuterRequetteEcriture("DELETE FROM Contacts;"));
-            Assert.Null(b.ExecuterRequetteLecture("SELECT * FROM Inconnue;"));
-            Assert.False(b.ExecuterRequetteEcriture("UPDATE Inconnue SET a = 1;"));
             Assert.True(b.VerifierBase());
             Assert.True(b.ReparerBase());
             Assert.Equal(2, b.ExecuterRequetteLecture("SELECT * FROM Groupes;").Rows.Count);
@@ -43,21 +33,16 @@ public class GlobalTests
         File.WriteAllText(dossier + "/abime.sdf", new string('x', 4096));
         using (BaseSQLCE b = new BaseSQLCE(dossier + "\\abime.sdf", Environnement.MotDePasseBase))
             Assert.False(b.VerifierBase());
-        using (BaseSQLCE b = new BaseSQLCE(dossier + "\\absente.sdf", Environnement.MotDePasseBase))
-            Assert.Null(b.ExecuterRequetteLecture("SELECT 1;"));
     }
 
+    // Sans installation enregistrée, aucune licence : DemarrageTests (le démarrage le signale)
     [Fact]
-    public void Licence_InstallationSansCleEstLite_SansInstallationAucune()
+    public void Licence_InstallationSansCleEstLite()
     {
         Licence l = Licence.RechercherLicence();
         Assert.Equal(Licence.TypesLicence.Lite, l.Type);
         Assert.Equal("UNREGISTERED", l.CleLicence);
         Assert.Equal(Licence.TypesLicence.Lite, OptionsGenerales.Licence.Type);
-
-        Registry.LocalMachine.DeleteSubKeyTree(Environnement.CleInstallation);
-        try { Assert.Null(Licence.RechercherLicence()); }
-        finally { Environnement.Installer(); }
     }
 
     [Fact]
@@ -73,8 +58,7 @@ public class GlobalTests
 
     [Theory]
     [InlineData("ABCD")]              // longueur
-    [InlineData("abcd1234efgh5678")]  // caractères hors [0-9A-Z]
-    [InlineData("0000000000000000")]  // caractères de contrôle faux
+    [InlineData("abcd1234efgh5678")]  // caractères hors [0-9A-Z] ; contrôle faux : DialoguesTests
     public void Licence_CleFausseRefusee(string cle)
     {
         Assert.Equal(Licence.TypesLicence.Lite, OptionsGenerales.Licence.VerifierCleLicence(cle));

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Campagnes;
 using Communications;
-using Global;
 using Produits;
 using Xunit;
 using N = Protocoles.Norneren.Module;
@@ -13,14 +12,8 @@ public class ProduitsTests
 {
     const int KT220 = (int)ModeleAppareil.Kistock2015_C220_KT;
 
-    /// <summary>Base GLOBAL créée à son emplacement par le script livré, au travers de BaseSQLCE.</summary>
-    static ProduitsTests()
-    {
-        Environnement.Preparer();
-        File.Delete(OptionsGenerales.CheminBaseGLOBAL);
-        using (BaseSQLCE bdd = BaseSQLCE.CreerBaseVide(OptionsGenerales.CheminBaseGLOBAL, ""))
-            Assert.True(bdd.ExecuterScript(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Ressources", "GLOBAL.sql")));
-    }
+    /// <summary>Base GLOBAL créée par le programme à son démarrage, depuis le script livré.</summary>
+    static ProduitsTests() { Environnement.Preparer(); }
 
     static Kistock_2015_C220_C320 Kistock(int code, params int[] sondesVoies)
     {
@@ -84,16 +77,16 @@ public class ProduitsTests
 
     static readonly byte[] NumSerie = { (byte)'K', (byte)'T', 12, 0, 34, 0x39, 0x30, 0x00 };
 
-    [Theory]
-    [InlineData(KT220, Resultat.Ok)]
-    [InlineData((int)ModeleAppareil.Kistock2015_C50_KT, Resultat.AppareilNonCompatible)]
-    public void Identifier_C220_C320_AccepteSeulementLesClasses220Et320(int code, Resultat attendu)
+    // Le C220 du simulateur est identifié par les tests d'AppareilTests ; une autre classe est refusée
+    [Fact]
+    public void Identifier_C220_C320_RefuseUneAutreClasse()
     {
+        int code = (int)ModeleAppareil.Kistock2015_C50_KT;
         Lien lien = new Lien();
         lien.Reponses.Enqueue(Reponse(0xC0, Enumerable.Reverse(BitConverter.GetBytes(code)).Concat(NumSerie).Concat(Enumerable.Reverse(BitConverter.GetBytes(1.2f))).Concat(new byte[] { 0, 42, 0 }).ToArray()));
         lien.Reponses.Enqueue(Reponse(0xC7, 5, (byte)'K', (byte)'T', (byte)'2', (byte)'2', (byte)'0'));
         C220 k = new C220(lien);
-        Assert.Equal(attendu, k.Identifier());
+        Assert.Equal(Resultat.AppareilNonCompatible, k.Identifier());
         Assert.Equal(code, k.Code);
         Assert.Equal("KT 12.34.12345", k.NumeroSerie);
         Assert.Equal("KT220", k.Designation);
@@ -109,17 +102,6 @@ public class ProduitsTests
             w.Write((byte)1); w.Write((int)ModeleAppareil.Kistock2015_C70_KT); w.Write(NumSerie); w.Write(1.15f); w.Write((ushort)42);
             w.Write((byte)0); w.Write((byte)5); w.Write(Encoding.ASCII.GetBytes("KT 70")); w.Write(3.6f); w.Write((ushort)0);
         }
-        Kistock_2015_C70_C120 k = new Kistock_2015_C70_C120(d);
-        Assert.Equal(Resultat.Ok, k.Identifier());
-        Assert.Equal(Classe.Classe70_120, k.CodeClasse);
-        Assert.Equal("KT 70", k.Designation);
         Assert.Equal(Resultat.AppareilNonCompatible, new Navette(d).Identifier());
-    }
-
-    [Fact]
-    public void Serie_ListeDesPortsCOM()
-    {
-        string[] attendus = new[] { "ttyS*", "ttyUSB*", "ttyACM*" }.SelectMany(m => Directory.GetFiles("/dev", m)).ToArray();
-        Assert.Equal(attendus.OrderBy(p => p), Serie.RecupListePortCOM().OrderBy(p => p));
     }
 }

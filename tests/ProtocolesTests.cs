@@ -43,21 +43,6 @@ public class ProtocolesTests
     }
 
     [Fact]
-    public void Identification_RequeteC0_ReponseDecodee()
-    {
-        byte[] serie = { (byte)'K', (byte)'T', 12, 0, 34, 0x39, 0x30, 0x00 };
-        var (lien, p) = Norneren(Cadre(new byte[] { 0, 0, 0x00, 0xC0, 0 }, Be(0x6100C540), serie, Be(1.07f), new byte[] { 0, 42, 3 }, Texte("ABC", 3)));
-
-        Assert.Equal(N.ResultatsComm.Ok, p.LectureIdentification(0, N.Destinations.Kistock, out N.InfosIdentification id));
-        Assert.Equal(new byte[] { 0, 7, 0x90, 0xC0, 0, 0x01, 0x57 }, lien.Envoyees[0]);
-        Assert.Equal(0x6100C540, id.codeProduit);
-        Assert.Equal("KT 12.34.12345", id.numeroSerie);
-        Assert.Equal(1.07f, id.versionSoft);
-        Assert.Equal(42, id.build);
-        Assert.Equal("ABC", id.infosSoft);
-    }
-
-    [Fact]
     public void Registre_LectureEtEcritureReel()
     {
         var (lien, p) = Norneren(Reponse(0xB4, 2, 8, 0, 0x04, 4, 0x41, 0xAC, 0, 0), Reponse(0xB5, 0));

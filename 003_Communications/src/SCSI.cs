@@ -9,15 +9,8 @@ namespace Communications
     /// </summary>
     public class SCSI : Communication, ICommunication
     {
-        string _lecteur = "";
-        int _timeoutLecture = 1000;
-        int _timeoutEcriture = 1000;
-
         public SCSI(string Lecteur, int ReadTimeout, int WriteTimeout)
         {
-            _lecteur = Lecteur;
-            _timeoutLecture = ReadTimeout;
-            _timeoutEcriture = WriteTimeout;
         }
     }
 }

@@ -312,7 +312,7 @@ namespace Impressions
                 sChaineIntervalle = FichierCampagnes.Campagnes[_indexCampagneEnCours].IntervalleEnregistrement.ToString() + "  " + OptionsRegionales.RecupTraduction("Trad_BelneVia_Secondes_Minuscule");
             }
             // Only the alarm recording mode adds the second interval after a " / ".
-            if (FichierCampagnes.Campagnes[_indexCampagneEnCours].MethodeEnregistrement == ModeEnregistrement.Surveillance)
+            if (FichierCampagnes.Campagnes[_indexCampagneEnCours].MethodeEnregistrement == ModeEnregistrement.Alarme)
             {
                 if (FichierCampagnes.Campagnes[_indexCampagneEnCours].IntervalleAlarme % 3600 == 0)
                 {

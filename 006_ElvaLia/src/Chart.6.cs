@@ -182,7 +182,6 @@ namespace ElvaLia
         #endregion
 
 
-#if false // ancienne copie de TraceEchelles (Chart.7.cs), hors compilation
         public void OLD_TraceEchelles(Graphics gr, bool printing, bool paintBackground)
         {
             float valX = 0;
@@ -434,7 +433,6 @@ namespace ElvaLia
             stylo.Dispose();
 
         }
-#endif
         
 
     }

@@ -27,7 +27,7 @@ namespace NormeLia
 
         public enum ImagesAlarme { aucune = 0 }
 
-        public enum CouleursImagesAlarme { black = 0, white = 1 }
+        public enum CouleursImagesAlarme { black = 0 }
 
         public static StringFormat GetStringFormat(StringAlignment horizontal, StringAlignment vertical)
         {

@@ -26,8 +26,7 @@ namespace Melredor
             this.Text = OptionsRegionales.RecupTraduction("Droit_1012");
             BTN_valider.Text = OptionsRegionales.RecupTraduction("Trad_Valider");
             BTN_annuler.Text = OptionsRegionales.RecupTraduction("Trad_Annuler");
-            if (Utilisateur.UtilisateurConnecte != null)
-                LBL_utilisateur.Text = Utilisateur.UtilisateurConnecte.Nom + " " + Utilisateur.UtilisateurConnecte.Prenom;
+            LBL_utilisateur.Text = Utilisateur.UtilisateurConnecte.Nom + " " + Utilisateur.UtilisateurConnecte.Prenom;
             foreach (Signature.TypeSignature type in TYPES)
                 CMB_type.Items.Add(new Signature() { Type = type }.recupTypeSignatureTraduction());
             CMB_type.SelectedIndex = 0;

@@ -51,9 +51,8 @@ namespace Melredor
                     _impression.PagesModeles.Add(new Impressions.PageRapport(_impression, _fichierCampagnes));
                 if (choix.Alarmes)
                     _impression.PagesModeles.Add(new Impressions.PageAlarmes(_impression, _fichierCampagnes));
-                FRM_campagne fenetre = Owner as FRM_campagne;
-                if (choix.Graphique && fenetre != null)
-                    _impression.PagesModeles.Add(new Impressions.PageGraphique(_impression, _fichierCampagnes, fenetre.UCC_graphique.Graphique));
+                if (choix.Graphique)
+                    _impression.PagesModeles.Add(new Impressions.PageGraphique(_impression, _fichierCampagnes, ((FRM_campagne)Owner).UCC_graphique.Graphique));
                 if (choix.TableauValeurs)
                     _impression.PagesModeles.Add(new Impressions.PageTableauValeurs(_impression, _fichierCampagnes, _tableauValeurs));
                 if (choix.IndiceConfinement)

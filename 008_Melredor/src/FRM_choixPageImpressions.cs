@@ -37,15 +37,12 @@ namespace Melredor
         }
 
         public bool RapportCampagne { get { return CHB_rapportCampagne.Checked; } set { CHB_rapportCampagne.Checked = value; } }
-        public bool Alarmes { get { return CHB_alarmes.Checked; } set { CHB_alarmes.Checked = value; } }
+        public bool Alarmes { get { return CHB_alarmes.Checked; } }
         public bool Graphique { get { return CHB_graphique.Checked; } set { CHB_graphique.Checked = value; } }
         public bool TableauValeurs { get { return CHB_tableauValeurs.Checked; } set { CHB_tableauValeurs.Checked = value; } }
-        /// <summary>
-        /// Toujours faux quand l'indice de confinement n'est pas calculable.
-        /// </summary>
-        public bool IndiceConfinement { get { return CHB_indiceConfinement.Enabled && CHB_indiceConfinement.Checked; } set { CHB_indiceConfinement.Checked = value; } }
-        public bool Signatures { get { return CHB_signatures.Checked; } set { CHB_signatures.Checked = value; } }
-        public bool Actions { get { return CHB_actions.Checked; } set { CHB_actions.Checked = value; } }
+        public bool IndiceConfinement { get { return CHB_indiceConfinement.Checked; } }
+        public bool Signatures { get { return CHB_signatures.Checked; } }
+        public bool Actions { get { return CHB_actions.Checked; } }
 
         private void InitializeComponent()
         {

@@ -55,7 +55,7 @@ namespace Melredor
 
 			Thread.Sleep(1000);
 
-			if (Utilisateur.ActionAutorisee(Droit.DECHARGER_APPAREIL, true, true))
+			if (Utilisateur.ActionAutorisee(Droit.DechargerAppareil, true, true))
 			{
 				bool flag = false;
 

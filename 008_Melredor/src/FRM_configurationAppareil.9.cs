@@ -148,7 +148,7 @@ namespace Melredor
             // meanwhile. It is turned back on whether or not the user had the right.
             TIM_mesures.Enabled = false;
 
-            if (Utilisateur.ActionAutorisee(Droit.SU_Configuration, true, true))
+            if (Utilisateur.ActionAutorisee(Droit.DemarrerArreterCampagne, true, true))
             {
                 switch (_appareilConnecte.Campagne.Etat)
                 {

@@ -1,6 +1,5 @@
 #region USING
 using System;
-using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Produits;
@@ -92,13 +91,12 @@ namespace Melredor
             }
             if (!OptionsGenerales.InitialiserOptionsGenerales())
             {
-                // Paramètres non lus : la langue du système si elle est livrée, sinon l'anglais
-                string langue = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
-                OptionsRegionales.InitialiserOptionsRegionales(File.Exists(OptionsGenerales.CheminDossierLangue + "Melredor." + langue + ".resources") ? langue : "en");
+                // Paramètres non lus : l'anglais
+                OptionsRegionales.InitialiserOptionsRegionales("en");
                 OptionsGraphiques.AfficherMessageErreur(OptionsRegionales.RecupTraduction(OptionsGenerales.Licence == null ? "Trad_licenceIntrouvable" : "Trad_baseUtilisateursInutilisable"));
                 return false;
             }
-            if (!File.Exists(OptionsGenerales.CheminBaseGLOBAL) && File.Exists(OptionsGenerales.CheminDossierRessources + "GLOBAL.sql"))
+            if (!File.Exists(OptionsGenerales.CheminBaseGLOBAL))
             {
                 using (BaseSQLCE baseGlobal = BaseSQLCE.CreerBaseVide(OptionsGenerales.CheminBaseGLOBAL, "<database-password>"))
                 {
@@ -127,7 +125,7 @@ namespace Melredor
         /// </summary>
         public void AppliquerTheme()
         {
-            this.Icon = OptionsGraphiques.RecupIcone() ?? this.Icon;
+            this.Icon = OptionsGraphiques.RecupIcone();
             OptionsGraphiques.ChangerTheme(ref this.BTN_ouvrir);
             OptionsGraphiques.ChangerTheme(ref this.BTN_enregistrer);
             OptionsGraphiques.ChangerTheme(ref this.BTN_exporter);
@@ -151,11 +149,8 @@ namespace Melredor
             BTN_option.Image = OptionsGraphiques.RecupImage("menus", "preferences");
             BTN_utilisateur.Image = OptionsGraphiques.RecupImage("menus", "operateurs");
             TV_fichiers.ImageList = new ImageList();
-            if (OptionsGraphiques.RecupImage("menus", "ouvrir") != null && OptionsGraphiques.RecupImage("menus", "page1") != null)
-            {
-                TV_fichiers.ImageList.Images.Add("dossier", OptionsGraphiques.RecupImage("menus", "ouvrir"));
-                TV_fichiers.ImageList.Images.Add("fichier", OptionsGraphiques.RecupImage("menus", "page1"));
-            }
+            TV_fichiers.ImageList.Images.Add("dossier", OptionsGraphiques.RecupImage("menus", "ouvrir"));
+            TV_fichiers.ImageList.Images.Add("fichier", OptionsGraphiques.RecupImage("menus", "page1"));
         }
 
         /// <summary>
@@ -196,7 +191,7 @@ namespace Melredor
             MTC_campagnes.TabPages.Add(frmCampagne);
             MTC_campagnes.TabPages[frmCampagne].Disposed += new EventHandler(MTC_campagnes_TabRemoved);
             MTC_campagnes.TabPages[frmCampagne].MouseClick += new MouseEventHandler(this.MTC_campagnes_MouseClick);
-            Evenement.AjouterEvenement("", Evenement.TypesSources.Fichier, Evenement.TypesEvenements.FichierOuvert, fichier.CheminFichier ?? fichier.NomCampagnes);
+            Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierOuvert, fichier.CheminFichier ?? fichier.NomCampagnes);
             ChangerEtatFenetre(EtatsFenetre.VisualisationCampagne);
         }
 
@@ -208,15 +203,10 @@ namespace Melredor
         {
             dechargementOk = false;
             Kistock appareil = _appareilConnecte;
-            if (appareil == null)
-            {
-                return;
-            }
             Resultat resultat = appareil.DechargerCampagne(ProgressionChargement);
             OptionsGraphiques.MasquerFenetreChargement();
             if (resultat == Resultat.Ok)
             {
-                Evenement.AjouterEvenement(appareil.Designation, Evenement.TypesSources.Appareil, Evenement.TypesEvenements.AppareilDecharge, appareil.Campagne.Nom);
                 OuvrirCampagne(new FichierCampagnes(appareil.Campagne));
                 dechargementOk = true;
             }

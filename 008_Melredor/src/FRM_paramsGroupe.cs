@@ -52,8 +52,7 @@ namespace Melredor
             // and replaces their designer texts.
             AppliquerTraduction();
             
-            // Distinct : un droit qui porte aussi un ancien nom (alias) n'a qu'une ligne
-            foreach (Droit d in Enum.GetValues(typeof(Droit)).Cast<Droit>().Distinct())
+            foreach (Droit d in Enum.GetValues(typeof(Droit)))
             {
                 ListViewItem lvi = new ListViewItem();
                 // The translation key is built from the numeric value of the right, so value 3

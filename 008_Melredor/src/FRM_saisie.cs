@@ -26,7 +26,7 @@ namespace Melredor
             _invite = invite;
             InitializeComponent();
             TXB_saisie.MaxLength = longueurMax;
-            TXB_saisie.Text = texteInitial ?? "";
+            TXB_saisie.Text = texteInitial;
 
             AppliquerTheme();
             AppliquerTraduction();

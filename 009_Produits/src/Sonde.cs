@@ -15,12 +15,6 @@ namespace Produits
     /// </summary>
     public class Sonde : Produit
     {
-        /// <summary>
-        /// Registres de correction, comme sur le Kistock : pente 500 + 5n, offset 501 + 5n
-        /// </summary>
-        public const int REGISTRE_PENTE_CLIENT = 500;
-        public const int REGISTRE_OFFSET_CLIENT = 501;
-
         private byte _index = 0;
 
         public Sonde()
@@ -110,11 +104,6 @@ namespace Produits
             return retour;
         }
 
-        public override Resultat LireMesuresCorrigeables()
-        {
-            return LireMesuresCorrigeables(0);
-        }
-
         /// <summary>
         /// Lit les mesures corrigeables de la sonde ; elles sont numérotées à la suite des
         /// nNombrePrecedent mesures déjà listées.
@@ -149,11 +138,11 @@ namespace Produits
                         _mesuresCorrigeables[i].Index = mesures[i].index;
                         _mesuresCorrigeables[i].Interne = mesures[i].mesureInterne;
 
-                        if (_protocole.LectureRegistre(_index, Destinations.Module1, REGISTRE_PENTE_CLIENT + mesures[i].index * 5, out valeur, out format) == ResultatsComm.Ok)
+                        if (_protocole.LectureRegistre(_index, Destinations.Module1, Kistock_2015_C220_C320.REGISTRE_PENTE_CLIENT + mesures[i].index * 5, out valeur, out format) == ResultatsComm.Ok)
                             _mesuresCorrigeables[i].Pente = (float)valeur;
                         else
                             retour = Resultat.ErreurProtocole;
-                        if (_protocole.LectureRegistre(_index, Destinations.Module1, REGISTRE_OFFSET_CLIENT + mesures[i].index * 5, out valeur, out format) == ResultatsComm.Ok)
+                        if (_protocole.LectureRegistre(_index, Destinations.Module1, Kistock_2015_C220_C320.REGISTRE_OFFSET_CLIENT + mesures[i].index * 5, out valeur, out format) == ResultatsComm.Ok)
                             _mesuresCorrigeables[i].Offset = (float)valeur;
                         else
                             retour = Resultat.ErreurProtocole;
@@ -178,9 +167,9 @@ namespace Produits
 
                 if (retour == Resultat.Ok)
                 {
-                    if (_protocole.EcritureRegistre(_index, Destinations.Module1, REGISTRE_PENTE_CLIENT + cCorrection.Index * 5, Formats.Reel_32_bits, cCorrection.Pente) != ResultatsComm.Ok)
+                    if (_protocole.EcritureRegistre(_index, Destinations.Module1, Kistock_2015_C220_C320.REGISTRE_PENTE_CLIENT + cCorrection.Index * 5, Formats.Reel_32_bits, cCorrection.Pente) != ResultatsComm.Ok)
                         retour = Resultat.ErreurProtocole;
-                    if (_protocole.EcritureRegistre(_index, Destinations.Module1, REGISTRE_OFFSET_CLIENT + cCorrection.Index * 5, Formats.Reel_32_bits, cCorrection.Offset) != ResultatsComm.Ok)
+                    if (_protocole.EcritureRegistre(_index, Destinations.Module1, Kistock_2015_C220_C320.REGISTRE_OFFSET_CLIENT + cCorrection.Index * 5, Formats.Reel_32_bits, cCorrection.Offset) != ResultatsComm.Ok)
                         retour = Resultat.ErreurProtocole;
                 }
             }

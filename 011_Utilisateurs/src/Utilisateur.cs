@@ -513,8 +513,6 @@ namespace Utilisateurs
 		GestionVoiesCalculees = 1010,
 		GestionAnnotations = 1011,
 		SignerFichier = 1012,
-		// Noms de la fenêtre de configuration
-		DECHARGER_APPAREIL = DechargerAppareil, SU_Configuration = DemarrerArreterCampagne
 	}
 	#endregion
 

@@ -24,15 +24,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Series
     {
-        private readonly Dictionary<string, string> _proprietes = new Dictionary<string, string>();
-
         public List<DataPoint> Points { get; } = new List<DataPoint>();
 
-        /* Attributs personnalisés (PieLabelStyle, PieLineColor...) */
+        /* Attributs personnalisés (PieLabelStyle, PieLineColor...) ignorés : les étiquettes sont
+           toujours dessinées à l'extérieur des parts */
         public string this[string nom]
         {
-            get { string v; return _proprietes.TryGetValue(nom, out v) ? v : null; }
-            set { _proprietes[nom] = value; }
+            set { }
         }
     }
 

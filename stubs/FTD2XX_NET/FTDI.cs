@@ -13,16 +13,12 @@ namespace FTD2XX_NET
     {
         public enum FT_STATUS
         {
-            FT_OK = 0,
-            FT_INVALID_HANDLE,
+            FT_OK,
             FT_DEVICE_NOT_FOUND,
             FT_DEVICE_NOT_OPENED,
             FT_IO_ERROR,
-            FT_INSUFFICIENT_RESOURCES,
-            FT_INVALID_PARAMETER,
-            FT_INVALID_BAUD_RATE,
-            FT_NOT_SUPPORTED = 17,
-            FT_OTHER_ERROR = 18
+            FT_NOT_SUPPORTED,
+            FT_OTHER_ERROR
         }
 
         public class FT_DEVICE_INFO_NODE
@@ -108,10 +104,10 @@ namespace FTD2XX_NET
         public FT_STATUS SetRTS(bool etat) { return Faire(p => p.RtsEnable = etat); }
         public FT_STATUS SetDTR(bool etat) { return Faire(p => p.DtrEnable = etat); }
 
-        /// <summary>Bit 0 purges the receive buffer, bit 1 the transmit buffer.</summary>
+        /// <summary>Vide les tampons de réception et d'émission, quel que soit le masque.</summary>
         public FT_STATUS Purge(uint masque)
         {
-            return Faire(p => { if ((masque & 1) != 0) p.DiscardInBuffer(); if ((masque & 2) != 0) p.DiscardOutBuffer(); });
+            return Faire(p => { p.DiscardInBuffer(); p.DiscardOutBuffer(); });
         }
 
         public FT_STATUS GetRxBytesAvailable(ref uint nb)

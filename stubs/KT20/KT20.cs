@@ -1,5 +1,5 @@
-// Stand-in for the vendor KT20 library (KT20.dll, not available): the KT20 logger as a Kistock of
-// class KT20, with Close() releasing its link. Compiled into the program (it derives from
+// Stand-in for the vendor KT20 library (KT20.dll, not available): the KT20 logger as a Kistock,
+// with Close() releasing its link. Compiled into the program (it derives from
 // Produits.Kistock), not into Stubs, and never as a file named KT20.dll: the program shows its KT20
 // commands only when that file is present, so they stay hidden.
 using Produits;
@@ -8,11 +8,6 @@ namespace KT20
 {
     public class KT20 : Kistock
     {
-        public KT20()
-        {
-            _codeClasse = Classe.KT20;
-        }
-
         /// <summary>Ferme la liaison avec l'appareil</summary>
         public void Close()
         {

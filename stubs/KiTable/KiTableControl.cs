@@ -71,7 +71,7 @@ namespace KiTable
         public int RowSpan { get; private set; }
         public int ColumnSpan { get; private set; }
 
-        public bool Contient(int ligne, int colonne)
+        internal bool Contient(int ligne, int colonne)
         {
             return ligne >= RowIndex && ligne < RowIndex + RowSpan && colonne >= ColumnIndex && colonne < ColumnIndex + ColumnSpan;
         }
@@ -292,7 +292,7 @@ namespace KiTable
             IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         }
 
-        public class RowCollection : IEnumerable<Row>
+        public class RowCollection
         {
             private readonly KiTableControl _table;
             internal RowCollection(KiTableControl table) { _table = table; }
@@ -311,13 +311,6 @@ namespace KiTable
                 return this[i];
             }
             public void Clear() { Base.Clear(); }
-
-            public IEnumerator<Row> GetEnumerator()
-            {
-                for (int i = 0; i < Base.Count; i++)
-                    yield return this[i];
-            }
-            IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         }
 
         public class Cell
@@ -347,9 +340,7 @@ namespace KiTable
             private readonly DataGridViewRow _ligne;
             internal CellCollection(DataGridViewRow ligne) { _ligne = ligne; }
 
-            public int Count { get { return ((DataGridViewRow)_ligne).Cells.Count; } }
             public Cell this[int index] { get { return new Cell(((DataGridViewRow)_ligne).Cells[index]); } }
-            public Cell this[string cle] { get { return new Cell(((DataGridViewRow)_ligne).Cells[cle]); } }
         }
 
         public class GroupedCellCollection

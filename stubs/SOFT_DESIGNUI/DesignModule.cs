@@ -30,5 +30,15 @@ namespace SOFT_DESIGNUI
             chemin.CloseFigure();
             return chemin;
         }
+
+        /// <summary>Remplit la moitié haute d'un dégradé vertical h1→h2 et la moitié basse d'un dégradé b1→b2.</summary>
+        internal static void RemplirDeuxDegrades(Graphics g, int largeur, int hauteur, Color h1, Color h2, Color b1, Color b2)
+        {
+            int mi = hauteur / 2;
+            using (LinearGradientBrush b = new LinearGradientBrush(new Rectangle(0, 0, largeur, mi + 1), h1, h2, LinearGradientMode.Vertical))
+                g.FillRectangle(b, 0, 0, largeur, mi);
+            using (LinearGradientBrush b = new LinearGradientBrush(new Rectangle(0, mi, largeur, hauteur - mi + 1), b1, b2, LinearGradientMode.Vertical))
+                g.FillRectangle(b, 0, mi, largeur, hauteur - mi);
+        }
     }
 }

@@ -61,12 +61,10 @@ namespace System.Data.SqlServerCe
         public SqlCeParameter(string parameterName, SqlDbType dbType)
         {
             ParameterName = parameterName;
-            SqlDbType = dbType;
         }
 
         public string ParameterName { get; set; }
         public object Value { get; set; }
-        public SqlDbType SqlDbType { get; set; }
     }
 
     public class SqlCeCommand

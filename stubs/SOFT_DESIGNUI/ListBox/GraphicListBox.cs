@@ -3,8 +3,6 @@
 // path) on a two-colour gradient; an owner-drawn ListBox does the listing and the selection. The item
 // collection raises SelectedItemChanged and ItemDoubleClick (sender: the item).
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -111,16 +109,13 @@ namespace SOFT_DESIGNUI.ListBox
         public override string ToString() { return Text; }
     }
 
-    public class GraphicListBoxItemCollection : IEnumerable<GraphicListBoxItem>
+    public class GraphicListBoxItemCollection
     {
         private readonly GraphicListBox _proprietaire;
         internal GraphicListBoxItemCollection(GraphicListBox proprietaire) { _proprietaire = proprietaire; }
 
         public event EventHandler SelectedItemChanged;
         public event EventHandler ItemDoubleClick;
-
-        public int Count { get { return _proprietaire.Liste.Items.Count; } }
-        public GraphicListBoxItem this[int index] { get { return (GraphicListBoxItem)_proprietaire.Liste.Items[index]; } }
 
         public GraphicListBoxItem Add(string texte, string sousTexte, Image image)
         {
@@ -140,12 +135,5 @@ namespace SOFT_DESIGNUI.ListBox
             if (ItemDoubleClick != null)
                 ItemDoubleClick(item, EventArgs.Empty);
         }
-
-        public IEnumerator<GraphicListBoxItem> GetEnumerator()
-        {
-            foreach (object o in _proprietaire.Liste.Items)
-                yield return (GraphicListBoxItem)o;
-        }
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the vendor control SOFT_DESIGNUI.MenuToolbar.HoverButtonBand (library not available):
 // a Panel painted with a two-part vertical gradient (top and bottom halves) and a double border.
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace SOFT_DESIGNUI.MenuToolbar
@@ -24,13 +23,7 @@ namespace SOFT_DESIGNUI.MenuToolbar
         {
             if (Width < 2 || Height < 2)
                 return;
-            int mi = Height / 2;
-            Rectangle haut = new Rectangle(0, 0, Width, mi);
-            Rectangle bas = new Rectangle(0, mi, Width, Height - mi);
-            using (LinearGradientBrush b = new LinearGradientBrush(new Rectangle(0, 0, Width, mi + 1), BackColorTop1, BackColorTop2, LinearGradientMode.Vertical))
-                e.Graphics.FillRectangle(b, haut);
-            using (LinearGradientBrush b = new LinearGradientBrush(new Rectangle(0, mi, Width, Height - mi + 1), BackColorBottom1, BackColorBottom2, LinearGradientMode.Vertical))
-                e.Graphics.FillRectangle(b, bas);
+            DesignModule.RemplirDeuxDegrades(e.Graphics, Width, Height, BackColorTop1, BackColorTop2, BackColorBottom1, BackColorBottom2);
             if (BackgroundImage != null)
                 e.Graphics.DrawImage(BackgroundImage, ClientRectangle);
             using (Pen p = new Pen(BorderNormalColor))

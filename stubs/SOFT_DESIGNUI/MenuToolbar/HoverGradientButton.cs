@@ -2,7 +2,6 @@
 // available): a Button painted with a two-part vertical gradient (top and bottom halves) whose
 // colours follow its state (normal, hover, pressed, selected), then its Image and Text; it clicks as a Button.
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace SOFT_DESIGNUI.MenuToolbar
@@ -44,7 +43,7 @@ namespace SOFT_DESIGNUI.MenuToolbar
         }
 
         /* Couleurs (haut1, haut2, bas1, bas2), texte et bordure de l'état courant */
-        protected virtual Color[] CouleursEtat(out Color texte, out bool bordure)
+        private Color[] CouleursEtat(out Color texte, out bool bordure)
         {
             bordure = _survole ? BorderHover : BorderNormal;
             texte = _survole || _appuye ? HoverForeColor : ForeColor;
@@ -75,11 +74,7 @@ namespace SOFT_DESIGNUI.MenuToolbar
             Color texte;
             bool bordure;
             Color[] c = CouleursEtat(out texte, out bordure);
-            int mi = Height / 2;
-            using (LinearGradientBrush b = new LinearGradientBrush(new Rectangle(0, 0, Width, mi + 1), c[0], c[1], LinearGradientMode.Vertical))
-                g.FillRectangle(b, 0, 0, Width, mi);
-            using (LinearGradientBrush b = new LinearGradientBrush(new Rectangle(0, mi, Width, Height - mi + 1), c[2], c[3], LinearGradientMode.Vertical))
-                g.FillRectangle(b, 0, mi, Width, Height - mi);
+            DesignModule.RemplirDeuxDegrades(g, Width, Height, c[0], c[1], c[2], c[3]);
             Rectangle zone = new Rectangle(2, 2, Width - 4, Height - 4);
             TextFormatFlags alignement = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak;
             Image image = Selected && ImageSelected != null ? ImageSelected : Image;
@@ -95,7 +90,7 @@ namespace SOFT_DESIGNUI.MenuToolbar
                 else
                     zone = new Rectangle(2, p.Y + t.Height, Width - 4, Height - p.Y - t.Height - 2);
             }
-            TextRenderer.DrawText(g, Text, Font, zone, Enabled ? texte : SystemColors.GrayText, alignement);
+            TextRenderer.DrawText(g, Text, Font, zone, Enabled ? texte : DisabledColor, alignement);
             if (bordure)
                 using (Pen p = new Pen(ControlPaint.Dark(c[3])))
                     g.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
@@ -124,8 +119,8 @@ namespace SOFT_DESIGNUI.MenuToolbar
         }
 
         /* Réglages du concepteur gardés sans effet sur le dessin : couleurs de bordure intérieure et
-           extérieure, fond d'icône, couleur désactivée, ombre, rendu du texte ; ToolTipActive montre ou
-           non la bulle d'aide */
+           extérieure, fond d'icône, ombre, rendu du texte ; DisabledColor colore le texte d'un bouton
+           désactivé ; ToolTipActive montre ou non la bulle d'aide */
         public Color BorderNormalInColor { get; set; }
         public Color BorderNormalOutColor { get; set; }
         public Color BorderHoverInColor { get; set; }

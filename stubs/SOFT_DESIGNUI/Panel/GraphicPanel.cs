@@ -25,12 +25,12 @@ namespace SOFT_DESIGNUI.Panel
         }
 
         /* Hauteur de la barre de titre (aucune sans texte) */
-        protected int HauteurTitre
+        private int HauteurTitre
         {
             get { return !ShowTitle || string.IsNullOrEmpty(Text) ? 0 : (TitleFont ?? Font).Height + 8; }
         }
 
-        protected GraphicsPath Contour(Rectangle r)
+        private GraphicsPath Contour(Rectangle r)
         {
             return DesignModule.GetRoundedRectangle(r, System.Math.Min((int)(2 * RayonArc), System.Math.Min(r.Width, r.Height)));
         }
