@@ -323,6 +323,8 @@ public class DialoguesTests
         Evenement.AjouterEvenement(new Evenement { Date = DateTime.Today.AddDays(-40), Type = Evenement.TypesEvenements.FichierImprime, Description = "imprimé avant" });
         Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierImprime, "imprimé");
         Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierExporte, "exporté");
+        // Une erreur affichée (sa source n'a pas de valeur) laisse le journal lisible
+        Assert.Equal(new[] { "erreur" }, Repondre(() => OptionsGraphiques.AfficherMessageErreur("erreur", new Exception("x"))));
         using (FRM_evenements frm = new FRM_evenements())
         {
             frm.Show();

@@ -97,8 +97,10 @@ namespace System.Data.SqlServerCe
             SqliteCommand c = new SqliteCommand(_identite.Replace(CommandText, "INTEGER PRIMARY KEY AUTOINCREMENT"), Connection.Sqlite);
             foreach (SqlCeParameter p in Parameters)
             {
+                // Comme SQL Server Compact, un paramètre sans valeur (null, et non DBNull) est refusé
+                if (p.Value == null) throw new InvalidOperationException("A parameter is missing: " + p.ParameterName);
                 object v = p.Value is Enum ? Convert.ChangeType(p.Value, Enum.GetUnderlyingType(p.Value.GetType())) : p.Value;
-                c.Parameters.Add(new SqliteParameter(p.ParameterName, v ?? DBNull.Value));
+                c.Parameters.Add(new SqliteParameter(p.ParameterName, v));
             }
             return c;
         }
