@@ -265,6 +265,13 @@ public class AppareilTests
                     Assert.True(onglet.ModeOnline);
                     Assert.Equal(1, valeurs.Rows.Count);
                     Assert.Single(onglet.FichierCampagnes.Campagnes[0].Voies[0].Valeurs);
+                    // L'échelle affichée couvre le point arrivé et les statistiques le reprennent
+                    ElvaLia.UserChartControl graphique = Ctrl<ElvaLia.UserChartControl>(onglet, "UCC_graphique");
+                    graphique.Refresh();
+                    ElvaLia.Serie serie = graphique.Graphique.ChartSeries[0];
+                    ElvaLia.YAxis echelle = graphique.Graphique.ChartYAxis[serie.Ech];
+                    Assert.InRange(serie.pointsEnregistres[0].p, echelle.ValBasseAxe, echelle.ValHauteAxe);
+                    Assert.Equal(valeurs.Rows[0].Cells[2].Value, Ctrl<KiTable.KiTableControl>(onglet, "KTC_statistiques").Rows[0].Cells[2].Value);
                     Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
                     Assert.False(onglet.ModeOnline);
                 }

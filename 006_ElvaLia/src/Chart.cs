@@ -1090,6 +1090,14 @@ namespace ElvaLia
                     // Recomputes the bounds of every scale, whether the zoom block above ran or
                     // not.
                     this.MajMinMaxEchelle(i);
+
+                    // An unzoomed scale shows its new bounds, as GestionEchelles sets them: the
+                    // first paint reads ValHauteAxe and ValBasseAxe as the window to keep.
+                    if (pChartYAxis[i].zoomY == 1f)
+                    {
+                        pChartYAxis[i].ValHauteAxe = pChartYAxis[i].Max;
+                        pChartYAxis[i].ValBasseAxe = pChartYAxis[i].Min;
+                    }
                 }
                 pictureBox_Chart.Refresh();
             }
