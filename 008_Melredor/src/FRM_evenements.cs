@@ -194,55 +194,55 @@ namespace Melredor
                 Ligne.Cells[3].Value = OptionsRegionales.RecupTraduction("Cat_" + ((byte)evenement.Type).ToString());
                 Ligne.Cells[4].Value = evenement.Description;
 
-                // Pale blue covers a launched campaign and an opened file, white everything else. The
-                // other types once listed here (green, blue, orange) belong to another product and have
-                // no counterpart among TypesEvenements.
+                // Pale green covers the recording, Modbus, mutation, loading, phase, valve,
+                // pump-scheme and planning types listed. Pale blue covers campaign, stand-by and
+                // battery states, pale orange a planning not executed, and white everything else.
                 switch (evenement.Type)
                 {
-//                    case Evenement.TypesEvenements.V800_ModbusDemarrerEnregistrement:
-//                    case Evenement.TypesEvenements.V800_ModbusArreterEnregistrement:
-//                    case Evenement.TypesEvenements.V800_ModbusActiverVoyants:
-//                    case Evenement.TypesEvenements.V800_ModbusEteindreVoyants:
-//                    case Evenement.TypesEvenements.V800_AppliquerMutation:
-//                    case Evenement.TypesEvenements.V800_ProblemeMutation:
-//                    case Evenement.TypesEvenements.V800_ReinitialiserMutation:
-//                    case Evenement.TypesEvenements.V800_InitialisationMutation:
-//                    case Evenement.TypesEvenements.V800_InterrogationMutation:
-//                    case Evenement.TypesEvenements.V800_ArretMutation:
-//                    case Evenement.TypesEvenements.V800_CommandeArretEnregistrement:
-//                    case Evenement.TypesEvenements.V800_ChargementPreconditionnement:
-//                    case Evenement.TypesEvenements.V800_ChargementEnregistrement:
-//                    case Evenement.TypesEvenements.V800_ChargementPilotageValves:
-//                    case Evenement.TypesEvenements.V800_ChargementPhase:
-//                    case Evenement.TypesEvenements.V800_PhasesTerminees:
-//                    case Evenement.TypesEvenements.V800_OuvertureValvesOxymetrie:
-//                    case Evenement.TypesEvenements.V800_SchemaProportionnelbusPompeInitialisee:
-//                    case Evenement.TypesEvenements.V800_SchemaProportionnelbusPompeDemarree:
-//                    case Evenement.TypesEvenements.V800_SchemaProportionnelbusPompeArretee:
-//                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeDemarree:
-//                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeArretee:
-//                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeInitialisee:
-//                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeACycle:
-//                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeLCycle:
-//                    case Evenement.TypesEvenements.StartArretEnregistrement:
-//                    case Evenement.TypesEvenements.StopArretEnregistrement:
-//                    case Evenement.TypesEvenements.V800_ExecuterPlanification:
-//                    case Evenement.TypesEvenements.V800_ChoixProtocole:
-//                    case Evenement.TypesEvenements.V800_DebutPeriodeSansAcquisition:
-//                    case Evenement.TypesEvenements.V800_FinPeriodeSansAcquisition:
-//                    case Evenement.TypesEvenements.V800_ListeMemorisationModifiee:
-//                        Ligne.DefaultCellStyle.BackColor = Color.FromArgb(220, 255, 220);
-//                        break;
-                    case Evenement.TypesEvenements.CampagneLance:
-                    case Evenement.TypesEvenements.FichierOuvert:
-//                    case Evenement.TypesEvenements.V800_StandByActif:
-//                    case Evenement.TypesEvenements.V800_PileFaible:
-//                    case Evenement.TypesEvenements.V800_PileHorsTension:
+                    case Evenement.TypesEvenements.V800_ModbusDemarrerEnregistrement:
+                    case Evenement.TypesEvenements.V800_ModbusArreterEnregistrement:
+                    case Evenement.TypesEvenements.V800_ModbusActiverVoyants:
+                    case Evenement.TypesEvenements.V800_ModbusEteindreVoyants:
+                    case Evenement.TypesEvenements.V800_AppliquerMutation:
+                    case Evenement.TypesEvenements.V800_ProblemeMutation:
+                    case Evenement.TypesEvenements.V800_ReinitialiserMutation:
+                    case Evenement.TypesEvenements.V800_InitialisationMutation:
+                    case Evenement.TypesEvenements.V800_InterrogationMutation:
+                    case Evenement.TypesEvenements.V800_ArretMutation:
+                    case Evenement.TypesEvenements.V800_CommandeArretEnregistrement:
+                    case Evenement.TypesEvenements.V800_ChargementPreconditionnement:
+                    case Evenement.TypesEvenements.V800_ChargementEnregistrement:
+                    case Evenement.TypesEvenements.V800_ChargementPilotageValves:
+                    case Evenement.TypesEvenements.V800_ChargementPhase:
+                    case Evenement.TypesEvenements.V800_PhasesTerminees:
+                    case Evenement.TypesEvenements.V800_OuvertureValvesOxymetrie:
+                    case Evenement.TypesEvenements.V800_SchemaProportionnelbusPompeInitialisee:
+                    case Evenement.TypesEvenements.V800_SchemaProportionnelbusPompeDemarree:
+                    case Evenement.TypesEvenements.V800_SchemaProportionnelbusPompeArretee:
+                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeDemarree:
+                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeArretee:
+                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeInitialisee:
+                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeACycle:
+                    case Evenement.TypesEvenements.V800_SchemaTRSbusPompeLCycle:
+                    case Evenement.TypesEvenements.StartArretEnregistrement:
+                    case Evenement.TypesEvenements.StopArretEnregistrement:
+                    case Evenement.TypesEvenements.V800_ExecuterPlanification:
+                    case Evenement.TypesEvenements.V800_ChoixProtocole:
+                    case Evenement.TypesEvenements.V800_DebutPeriodeSansAcquisition:
+                    case Evenement.TypesEvenements.V800_FinPeriodeSansAcquisition:
+                    case Evenement.TypesEvenements.V800_ListeMemorisationModifiee:
+                        Ligne.DefaultCellStyle.BackColor = Color.FromArgb(220, 255, 220);
+                        break;
+                    case Evenement.TypesEvenements.NouvelleCampagne:
+                    case Evenement.TypesEvenements.OuvertureCampagne:
+                    case Evenement.TypesEvenements.V800_StandByActif:
+                    case Evenement.TypesEvenements.V800_PileFaible:
+                    case Evenement.TypesEvenements.V800_PileHorsTension:
                         Ligne.DefaultCellStyle.BackColor = Color.FromArgb(220, 220, 255);
                         break;
-//                    case Evenement.TypesEvenements.V800_PlanificationNonExecutee:
-//                        Ligne.DefaultCellStyle.BackColor = Color.FromArgb(255, 220, 200);
-//                        break;
+                    case Evenement.TypesEvenements.V800_PlanificationNonExecutee:
+                        Ligne.DefaultCellStyle.BackColor = Color.FromArgb(255, 220, 200);
+                        break;
                     default:
                         Ligne.DefaultCellStyle.BackColor = Color.White;
                         break;

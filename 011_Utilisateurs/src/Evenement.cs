@@ -527,6 +527,20 @@ namespace Utilisateurs
             /// Erreur produite
             /// </summary>
             Erreur = 150,
+            // Noms employés par le journal des événements (FRM_evenements) : alias quand un type existant dit la même chose,
+            // sinon une valeur propre jusqu'à 255 (la catégorie "Cat_" lit le type comme un octet)
+            NouvelleCampagne = CampagneLance, OuvertureCampagne = FichierOuvert,
+            V800_ModbusDemarrerEnregistrement = 160, V800_ModbusArreterEnregistrement = 161, V800_ModbusActiverVoyants = 162, V800_ModbusEteindreVoyants = 163,
+            V800_AppliquerMutation = 164, V800_ProblemeMutation = 165, V800_ReinitialiserMutation = 166, V800_InitialisationMutation = 167,
+            V800_InterrogationMutation = 168, V800_ArretMutation = 169, V800_CommandeArretEnregistrement = 170,
+            V800_ChargementPreconditionnement = 171, V800_ChargementEnregistrement = 172, V800_ChargementPilotageValves = 173,
+            V800_ChargementPhase = 174, V800_PhasesTerminees = 175, V800_OuvertureValvesOxymetrie = 176,
+            V800_SchemaProportionnelbusPompeInitialisee = 177, V800_SchemaProportionnelbusPompeDemarree = 178, V800_SchemaProportionnelbusPompeArretee = 179,
+            V800_SchemaTRSbusPompeDemarree = 180, V800_SchemaTRSbusPompeArretee = 181, V800_SchemaTRSbusPompeInitialisee = 182,
+            V800_SchemaTRSbusPompeACycle = 183, V800_SchemaTRSbusPompeLCycle = 184, StartArretEnregistrement = 185, StopArretEnregistrement = 186,
+            V800_ExecuterPlanification = 187, V800_ChoixProtocole = 188, V800_DebutPeriodeSansAcquisition = 189, V800_FinPeriodeSansAcquisition = 190,
+            V800_ListeMemorisationModifiee = 191, V800_StandByActif = 192, V800_PileFaible = 193, V800_PileHorsTension = 194,
+            V800_PlanificationNonExecutee = 195,
         }
 
         /// <summary>
