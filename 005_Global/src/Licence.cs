@@ -24,6 +24,7 @@ namespace Global
             Lite        = (byte)0,
             Standard    = (byte)1,
             CFR         = (byte)2,
+            Developpeur = (byte)3,      // valeur propre : aucune clé (VerifierCleLicence), aucun démarrage ni paramètre ne la donne
             Aucune      = (byte)255,
             // Noms des fenêtres de configuration : démonstration / étudiant / commune = Lite (voir sans modifier),
             // Client1 = Standard, ProSerial = CFR, Client2 / aucune = Aucune (masqué)

@@ -140,6 +140,7 @@ namespace Melredor
             {
                 case Global.Licence.TypesLicence.Demonstration:
                 case Global.Licence.TypesLicence.Administrateur:
+                case Global.Licence.TypesLicence.Developpeur:
                     FLP_menu.Enabled = true;
                     SC_clienOperateur.Enabled = true;
                     BTN_selectionnerFiche.Enabled = true;
