@@ -282,7 +282,7 @@ namespace Melredor
             {
                 // Read-only use. The tool panels stay visible but disabled, and the file and
                 // export menu items are disabled rather than hidden, so the menu layout is the
-                // same as in Expert.
+                // same as in Standard and CFR.
                 case Licence.TypesLicence.Lite:
                     this.signerLeFichierToolStripMenuItem.Visible = false;
                     this.UCC_graphique.LightVersion = true;
@@ -307,7 +307,7 @@ namespace Melredor
                     this.graphiqueVersImageToolStripMenuItem.Enabled = false;
                     break;
 
-                // Expert and ExpertSigneurDeFichiers differ only in whether the signing item is
+                // Standard and CFR differ only in whether the signing item is
                 // visible. Keep the two branches in step when adding a control.
                 case Licence.TypesLicence.Standard:
                     this.signerLeFichierToolStripMenuItem.Visible = false;

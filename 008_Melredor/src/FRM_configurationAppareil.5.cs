@@ -544,7 +544,7 @@ namespace Melredor
                     this.TXB_dateFin.Text = _appareilConnecte.Campagne.DateFin.ToString();
                 }
             }
-            // Devices of class Datalogger show "---" instead of a stored point count.
+            // KT20 devices show "---" instead of a stored point count.
             if (!(_appareilConnecte.CodeClasse == Produits.Classe.KT20))
             {
                 this.TXB_nbEnregistrementEtat.Text = _appareilConnecte.Campagne.NbPoints.ToString() + " " + Global.OptionsRegionales.RecupTraduction("Trad_BelneVia_Points");

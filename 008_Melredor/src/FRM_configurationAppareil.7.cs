@@ -567,8 +567,8 @@ namespace Melredor
 					}
 				}
 			}
-			// On C50 and C160 classes the display option stays disabled, overriding the choice
-			// made above.
+			// On class 50 and class 70/120 devices the display option stays disabled, overriding the
+			// choice made above.
 			if (this._appareilConnecte.CodeClasse == Produits.Classe.Classe50 || this._appareilConnecte.CodeClasse == Produits.Classe.Classe70_120)
 			{
 				this.CHB_afficherVoie.Enabled = false;
