@@ -220,6 +220,32 @@ public class AppareilTests
         });
     }
 
+    // Classe 220 : la plage de la sonde interne (code 1) vient de la base GLOBAL ; écrire la
+    // configuration sans toucher aux seuils garde l'alarme de l'appareil.
+    [Fact]
+    public void Classe220_EcritureSansToucherAuxSeuils_GardeLAlarme()
+    {
+        SansSimulateurPartage(true, () =>
+        {
+            Kistock k = Kistock.RechercherAppareils().Single();
+            Assert.Equal(Resultat.Ok, k.LireConfiguration());
+            k.Campagne.Voies[0].SeuilBas.Activer = k.Campagne.Voies[0].SeuilHaut.Activer = true;
+            Assert.Equal(Resultat.Ok, k.EcrireConfiguration());
+            using (FRM_main f = new FRM_main())
+            {
+                f.Show();
+                FRM_configurationAppareil c = Configurer(f);
+                Clic(c, "BTN_configuration");
+                Clic(c, "BTN_suivant");
+                Clic(c, "BTN_suivant");
+                Repondre(() => Clic(c, "BTN_suivant"));
+                Assert.True(c.IsDisposed);
+            }
+            Assert.Equal(Resultat.Ok, k.LireConfiguration());
+            Assert.True(k.Campagne.Voies[0].SeuilBas.Activer);
+        });
+    }
+
     // Le simulateur partagé (classe 50) laisse la place, le temps de l'action, à un C220 sur
     // /dev/ttyUSB91 (à aucun appareil sans c220), puis est relancé.
     static void SansSimulateurPartage(bool c220, Action action)

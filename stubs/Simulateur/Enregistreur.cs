@@ -56,8 +56,10 @@ namespace Simulateur
             }
             Version = Classe == 50 ? 1.07f : 2.0f;
             Voies.Add(new Voie { TypeMesure = 5, Unite = 0x10, Min = -40, Max = 70, Centre = 20, Amplitude = 5 });
-            if (Code == 0x61020380 || Classe == 320)
+            if (Code == 0x61020380)
                 Voies.Add(new Voie { TypeMesure = 4, Unite = 0x20, TypeSonde = 2, Min = 0, Max = 100, Centre = 50, Amplitude = 10 });
+            if (Classe == 320)                                                  // sonde de pression (code 2) en Pa
+                Voies.Add(new Voie { TypeMesure = 0, Unite = 0x39, TypeSonde = 2, Min = -1000, Max = 1000, Centre = 50, Amplitude = 10 });
             for (int i = 0; i < Voies.Count; i++)
             {
                 Registres[RegistrePente(i)] = 1f;
