@@ -246,6 +246,25 @@ public class AppareilTests
         });
     }
 
+    // Classe 220 : une campagne arrêtée depuis la fenêtre de configuration se décharge.
+    [Fact]
+    public void Classe220_CampagneArreteeDepuisLaConfiguration_SeDecharge()
+    {
+        SansSimulateurPartage(true, () =>
+        {
+            LancerCampagneDepuis(2.5);
+            using (FRM_main f = new FRM_main())
+            {
+                f.Show();
+                FRM_configurationAppareil c = Configurer(f);
+                Assert.Single(Repondre(() => Clic(c, "BTN_lancerArreter")));
+                Assert.Empty(Repondre(() => Clic(c, "BTN_Decharger")));
+                FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;
+                Assert.InRange(onglet.FichierCampagnes.Campagnes[0].Voies[0].Valeurs.Length, 3, 4);
+            }
+        });
+    }
+
     // Le simulateur partagé (classe 50) laisse la place, le temps de l'action, à un C220 sur
     // /dev/ttyUSB91 (à aucun appareil sans c220), puis est relancé.
     static void SansSimulateurPartage(bool c220, Action action)
@@ -367,20 +386,26 @@ public class AppareilTests
         finally { OptionsGenerales.Licence.Type = Licence.TypesLicence.Lite; }
     }
 
+    // Campagne classe 220 lancée, départ programmé `minutes` plus tôt, un point par minute
+    static void LancerCampagneDepuis(double minutes)
+    {
+        Kistock k = Kistock.RechercherAppareils().Single();
+        Assert.Equal(Resultat.Ok, k.LireConfiguration());
+        k.Campagne.ConditionDepart = Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Date;
+        k.Campagne.DateDepart = DateTime.Now.AddMinutes(-minutes);
+        k.Campagne.IntervalleEnregistrement = 60;
+        k.Campagne.Voies[0].Enregistrer = true;
+        Assert.Equal(Resultat.Ok, k.EcrireConfiguration());
+        Assert.Equal(Resultat.Ok, k.LancerCampagne());
+    }
+
     // Classe 220 : le déchargement depuis la fenêtre principale ouvre sa campagne en onglet.
     [Fact]
     public void Decharger_Classe220_OuvreLaCampagneEnOngletAvecSesPoints()
     {
         SansSimulateurPartage(true, () =>
         {
-            Kistock k = Kistock.RechercherAppareils().Single();
-            Assert.Equal(Resultat.Ok, k.LireConfiguration());
-            k.Campagne.ConditionDepart = Protocoles.Norneren.Module_Kistock2015.ConditionDepart.Date;
-            k.Campagne.DateDepart = DateTime.Now.AddMinutes(-5.5);
-            k.Campagne.IntervalleEnregistrement = 60;
-            k.Campagne.Voies[0].Enregistrer = true;
-            Assert.Equal(Resultat.Ok, k.EcrireConfiguration());
-            Assert.Equal(Resultat.Ok, k.LancerCampagne());
+            LancerCampagneDepuis(5.5);
             using (FRM_main f = new FRM_main())
             {
                 f.Show();

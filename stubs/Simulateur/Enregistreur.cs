@@ -23,7 +23,8 @@ namespace Simulateur
     class Enregistreur
     {
         // Etat de campagne renvoyé par la lecture d'entête (valeurs de Module_Kistock2015.EtatCampagne)
-        public const byte ARRETEE = 0, EN_COURS = 1, TERMINEE = 2;
+        // AUCUNE (classe 220/320) : aucune campagne écrite ni démarrée depuis la mise sous tension
+        public const byte ARRETEE = 0, EN_COURS = 1, TERMINEE = 2, AUCUNE = 0xFF;
 
         public int Classe, Code;
         public string Designation;
@@ -38,7 +39,7 @@ namespace Simulateur
         public byte[] NomCampagne = new byte[0], Commentaire = new byte[0];
 
         // Campagne
-        public bool Lancee, Arretee;
+        public bool Lancee, Arretee, Vierge = true;
         public DateTime FinCampagne;
         public TimeSpan EcartHorloge;
         public Dictionary<int, float> Registres = new Dictionary<int, float>();
@@ -79,7 +80,8 @@ namespace Simulateur
         {
             get
             {
-                if (!Lancee || Arretee) return ARRETEE;
+                if (!Lancee) return Vierge && Classe != 50 ? AUCUNE : ARRETEE;
+                if (Arretee) return ARRETEE;
                 return NbPointAEnregistrer > 0 && NbPoints >= NbPointAEnregistrer ? TERMINEE : EN_COURS;
             }
         }

@@ -364,7 +364,7 @@ namespace Simulateur
                     v.Conversion = Coupe(t, debut, i - debut);
                 }
             }
-            a.Lancee = false;
+            a.Lancee = a.Vierge = false;
             return Reponse(t, (byte)0);
         }
 

@@ -297,7 +297,8 @@ namespace Protocoles.Norneren
 			Terminer = 2,
 			Arretée = Arreter, Terminée = Terminer,
 			NonConfigure = Arreter, Arretee = Arreter, Lancee = EnCours, EN_COURS = EnCours, Terminee = Terminer,
-			Aucune = Arreter, Demarree = EnCours, Activee = EnCours, EnAttente = 3 // programmée, pas encore démarrée
+			Demarree = EnCours, Activee = EnCours, EnAttente = 3, // programmée, pas encore démarrée
+			Aucune = 0xFF // aucune campagne : l'appareil n'en a jamais démarré (mémoire vierge)
 		}
 
 		/// <summary>
