@@ -23,7 +23,8 @@ namespace Simulateur
     class Enregistreur
     {
         // Etat de campagne renvoyé par la lecture d'entête (valeurs de Module_Kistock2015.EtatCampagne)
-        public const byte ARRETEE = 0, EN_COURS = 1, TERMINEE = 2;
+        // AUCUNE (classe 220/320) : aucune campagne écrite ni démarrée depuis la mise sous tension
+        public const byte ARRETEE = 0, EN_COURS = 1, TERMINEE = 2, AUCUNE = 0xFF;
 
         public int Classe, Code;
         public string Designation;
@@ -38,7 +39,7 @@ namespace Simulateur
         public byte[] NomCampagne = new byte[0], Commentaire = new byte[0];
 
         // Campagne
-        public bool Lancee, Arretee;
+        public bool Lancee, Arretee, Vierge = true;
         public DateTime FinCampagne;
         public TimeSpan EcartHorloge;
         public Dictionary<int, float> Registres = new Dictionary<int, float>();
@@ -56,8 +57,10 @@ namespace Simulateur
             }
             Version = Classe == 50 ? 1.07f : 2.0f;
             Voies.Add(new Voie { TypeMesure = 5, Unite = 0x10, Min = -40, Max = 70, Centre = 20, Amplitude = 5 });
-            if (Code == 0x61020380 || Classe == 320)
+            if (Code == 0x61020380)
                 Voies.Add(new Voie { TypeMesure = 4, Unite = 0x20, TypeSonde = 2, Min = 0, Max = 100, Centre = 50, Amplitude = 10 });
+            if (Classe == 320)                                                  // sonde de pression (code 2) en Pa
+                Voies.Add(new Voie { TypeMesure = 0, Unite = 0x39, TypeSonde = 2, Min = -1000, Max = 1000, Centre = 50, Amplitude = 10 });
             for (int i = 0; i < Voies.Count; i++)
             {
                 Registres[RegistrePente(i)] = 1f;
@@ -77,7 +80,8 @@ namespace Simulateur
         {
             get
             {
-                if (!Lancee || Arretee) return ARRETEE;
+                if (!Lancee) return Vierge && Classe != 50 ? AUCUNE : ARRETEE;
+                if (Arretee) return ARRETEE;
                 return NbPointAEnregistrer > 0 && NbPoints >= NbPointAEnregistrer ? TERMINEE : EN_COURS;
             }
         }
