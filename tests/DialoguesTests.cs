@@ -125,13 +125,14 @@ public class DialoguesTests
     [Fact]
     public void OuvrirCampagne_FichierDuDossierDeDonneesChoisiDansLArbre()
     {
-        Fichier(Path.Combine(OptionsGenerales.CheminDossierDonnees, "salle." + OptionsGenerales.ExtensionFichier));
+        // un nœud par sous-dossier, puis le fichier
+        Fichier(Path.Combine(Directory.CreateDirectory(Path.Combine(OptionsGenerales.CheminDossierDonnees, "Chambres")).FullName, "chambres." + OptionsGenerales.ExtensionFichier));
         using (FRM_ouvrirCampagne frm = new FRM_ouvrirCampagne())
         {
             frm.Show();
             TreeView arbre = Ctrl<TreeView>(frm, "TV_fichiers");
             Assert.All(Noeuds(arbre.Nodes), n => Assert.True(arbre.ImageList.Images.ContainsKey(n.ImageKey)));
-            arbre.SelectedNode = Noeuds(arbre.Nodes).Single(n => n.Text.EndsWith("salle." + OptionsGenerales.ExtensionFichier));
+            arbre.SelectedNode = Noeuds(arbre.Nodes).Single(n => n.Text == "chambres." + OptionsGenerales.ExtensionFichier && n.Parent.Text == "Chambres");
             Clic(frm, "BTN_ouvrir");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal("Salle de classe", frm.FichierSelectionner.Campagnes.Single().Commentaire);

@@ -711,7 +711,7 @@ namespace Melredor
             foreach (String fichier in Directory.GetFiles(Global.OptionsGenerales.CheminDossierDonnees, "*." + Global.OptionsGenerales.ExtensionFichier, SearchOption.AllDirectories))
             {
                 //On sépare les chemins des fichiers
-                String[] dossiers = fichier.Replace(Global.OptionsGenerales.CheminDossierDonnees + "\\", "").Split('\\');
+                String[] dossiers = fichier.Replace('/', '\\').Replace(Global.OptionsGenerales.CheminDossierDonnees.Replace('/', '\\') + "\\", "").Split('\\');
 
                 //On part de la racine
                 noeudActuel = noeudRacine;
