@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Campagnes;
 using Global;
@@ -70,6 +71,14 @@ public class DemarrageTests
             Commande(() => onglets.SelectedForm.Close(), DialogResult.No);
             Assert.Equal(0, onglets.TabCount);
             Assert.True(Controle(f, "MenuPrincipal").Visible);
+
+            // Le fichier ouvert est en tête des fichiers récents ; rouvert de cette liste, il n'y est qu'une fois
+            ListBox recents = (ListBox)Controle(f, "GLB_fichierRecent").Controls[0];
+            recents.SelectedIndex = 0;
+            Assert.Equal(chemin, ((SOFT_DESIGNUI.ListBox.GraphicListBoxItem)recents.SelectedItem).SubText);
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(recents, new object[] { EventArgs.Empty });
+            Assert.Equal(1, onglets.TabCount);
+            Assert.Single(Parametres.LireParametre<string>("FichiersRecents").Split('|'), chemin);
         }
     }
 

@@ -1,6 +1,7 @@
 #region USING
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Produits;
 using Campagnes;
@@ -192,6 +193,13 @@ namespace Melredor
             MTC_campagnes.TabPages[frmCampagne].Disposed += new EventHandler(MTC_campagnes_TabRemoved);
             MTC_campagnes.TabPages[frmCampagne].MouseClick += new MouseEventHandler(this.MTC_campagnes_MouseClick);
             Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierOuvert, fichier.CheminFichier ?? fichier.NomCampagnes);
+            // Fichier ouvert (boîte d'ouverture, arbre, ligne de commande) : en tête des fichiers récents, sans doublon
+            if (File.Exists(fichier.CheminFichier))
+            {
+                Parametres.ModifierParametre("FichiersRecents", string.Join("|", new[] { fichier.CheminFichier }.Concat(Parametres.LireParametre<string>("FichiersRecents").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries)).Distinct()));
+                Parametres.Enregistrer();
+                ChargerFichiersRecent();
+            }
             ChangerEtatFenetre(EtatsFenetre.VisualisationCampagne);
         }
 
