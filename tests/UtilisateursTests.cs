@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using Melredor;
 using Utilisateurs;
 using Xunit;
 
@@ -21,19 +22,22 @@ public class UtilisateursTests
         Assert.DoesNotContain(Groupe.RecupListeGroupes(), x => x.Code == g.Code);
     }
 
+    // La fenêtre principale oublie l'utilisateur déconnecté : la commande suivante demandera l'identification
     [Fact]
     public void DeconnexionAutomatique_ApresDelaiSansSaisie()
     {
-        Utilisateur u = Utilisateur.RecupUtilisateur("admin");
+        using FRM_main f = new FRM_main();
+        Utilisateur u = Utilisateur.UtilisateurConnecte = Utilisateur.RecupUtilisateur("admin");
         bool connecte = false;
         EventHandler h = (s, e) => connecte = true;
         Utilisateur.ConnexionUtilisateur += h;
         u.Connecter("admin", 0); // délai nul : la déconnexion peut précéder le retour de Connecter
         Utilisateur.ConnexionUtilisateur -= h;
         Assert.True(connecte);
-        for (int i = 0; i < 50 && u.EstConnecte; i++)
+        for (int i = 0; i < 50 && Utilisateur.UtilisateurConnecte != null; i++)
             Thread.Sleep(100);
         Assert.False(u.EstConnecte);
+        Assert.Null(Utilisateur.UtilisateurConnecte);
     }
 
     // Ajout et liste : DialoguesTests (journal filtré)

@@ -483,6 +483,7 @@ namespace Melredor
 
         private void Utilisateur_DeconnexionUtilisateur(object sender, EventArgs e)
         {
+            Utilisateur.UtilisateurConnecte = null;
             AfficherUtilisateur(OptionsRegionales.RecupTraduction("Trad_nonConnect"));
         }
 
