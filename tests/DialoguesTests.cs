@@ -204,11 +204,28 @@ public class DialoguesTests
             CTRL_Contact fiche = Tous(Ctrl<Control>(frm, "FLP_clients")).OfType<CTRL_Contact>().Single(c => c.Selected);
             Assert.Contains(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID && c.Nom == "");
             Ctrl<TextBox>(frm, "TXB_nom").Text = "Durand";
-            frm.ValidateChildren();
+            frm.ActiveControl = Ctrl<TextBox>(frm, "TXB_nom");
+            frm.ActiveControl = Ctrl<TextBox>(frm, "TXB_societe"); // la saisie quittée s'enregistre
             Assert.Contains(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID && c.Nom == "Durand");
             Repondre(() => Clic(fiche, "BTN_supprimer"));
             Assert.True(fiche.IsDisposed);
             Assert.DoesNotContain(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID);
+        }
+    }
+
+    // Onglet Opérateurs (détails effacés) puis Fermer : la fiche client choisie garde ses données
+    [Fact]
+    public void Contacts_ClientChoisiPuisOngletOperateursEtFermer_FicheIntacte()
+    {
+        Contact.AjouterContact(new Contact(0, "Bernard", "Hôtel", "", "", "", "", Contact.Types_Contact.Client));
+        using (FRM_contacts frm = new FRM_contacts())
+        {
+            frm.Show();
+            CTRL_Contact fiche = Tous(frm).OfType<CTRL_Contact>().First(c => c.Contact.Nom == "Bernard");
+            Souris(fiche);
+            Clic(frm, "BTN_operateur");
+            Clic(frm, "BTN_fermer");
+            Assert.Contains(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID && c.Nom == "Bernard" && c.Societe == "Hôtel");
         }
     }
 

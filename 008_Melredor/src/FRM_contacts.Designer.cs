@@ -20,6 +20,15 @@ namespace Melredor
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// La fermeture valide le seul contrôle actif, comme sous Windows : Mono valide tous les champs,
+        /// qui enregistreraient les détails effacés dans la fiche sélectionnée.
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return this.Validate();
+        }
+
         #region Code généré par le Concepteur Windows Form
 
         /// <summary>
