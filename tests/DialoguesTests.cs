@@ -125,13 +125,14 @@ public class DialoguesTests
     [Fact]
     public void OuvrirCampagne_FichierDuDossierDeDonneesChoisiDansLArbre()
     {
-        Fichier(Path.Combine(OptionsGenerales.CheminDossierDonnees, "salle." + OptionsGenerales.ExtensionFichier));
+        // un nœud par sous-dossier, puis le fichier
+        Fichier(Path.Combine(Directory.CreateDirectory(Path.Combine(OptionsGenerales.CheminDossierDonnees, "Chambres")).FullName, "chambres." + OptionsGenerales.ExtensionFichier));
         using (FRM_ouvrirCampagne frm = new FRM_ouvrirCampagne())
         {
             frm.Show();
             TreeView arbre = Ctrl<TreeView>(frm, "TV_fichiers");
             Assert.All(Noeuds(arbre.Nodes), n => Assert.True(arbre.ImageList.Images.ContainsKey(n.ImageKey)));
-            arbre.SelectedNode = Noeuds(arbre.Nodes).Single(n => n.Text.EndsWith("salle." + OptionsGenerales.ExtensionFichier));
+            arbre.SelectedNode = Noeuds(arbre.Nodes).Single(n => n.Text == "chambres." + OptionsGenerales.ExtensionFichier && n.Parent.Text == "Chambres");
             Clic(frm, "BTN_ouvrir");
             Assert.Equal(DialogResult.OK, frm.DialogResult);
             Assert.Equal("Salle de classe", frm.FichierSelectionner.Campagnes.Single().Commentaire);
@@ -203,11 +204,28 @@ public class DialoguesTests
             CTRL_Contact fiche = Tous(Ctrl<Control>(frm, "FLP_clients")).OfType<CTRL_Contact>().Single(c => c.Selected);
             Assert.Contains(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID && c.Nom == "");
             Ctrl<TextBox>(frm, "TXB_nom").Text = "Durand";
-            frm.ValidateChildren();
+            frm.ActiveControl = Ctrl<TextBox>(frm, "TXB_nom");
+            frm.ActiveControl = Ctrl<TextBox>(frm, "TXB_societe"); // la saisie quittée s'enregistre
             Assert.Contains(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID && c.Nom == "Durand");
             Repondre(() => Clic(fiche, "BTN_supprimer"));
             Assert.True(fiche.IsDisposed);
             Assert.DoesNotContain(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID);
+        }
+    }
+
+    // Onglet Opérateurs (détails effacés) puis Fermer : la fiche client choisie garde ses données
+    [Fact]
+    public void Contacts_ClientChoisiPuisOngletOperateursEtFermer_FicheIntacte()
+    {
+        Contact.AjouterContact(new Contact(0, "Bernard", "Hôtel", "", "", "", "", Contact.Types_Contact.Client));
+        using (FRM_contacts frm = new FRM_contacts())
+        {
+            frm.Show();
+            CTRL_Contact fiche = Tous(frm).OfType<CTRL_Contact>().First(c => c.Contact.Nom == "Bernard");
+            Souris(fiche);
+            Clic(frm, "BTN_operateur");
+            Clic(frm, "BTN_fermer");
+            Assert.Contains(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID && c.Nom == "Bernard" && c.Societe == "Hôtel");
         }
     }
 
