@@ -220,11 +220,12 @@ public class AppareilTests
         });
     }
 
+    static readonly string sim = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Simulateur/");
+
     // Le simulateur partagé (classe 50) laisse la place, le temps de l'action, à un C220 sur
     // /dev/ttyUSB91 (à aucun appareil sans c220), puis est relancé.
     static void SansSimulateurPartage(bool c220, Action action)
     {
-        string sim = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Simulateur/");
         Process.Start(sim + "arret.sh").WaitForExit();
         Process socat = null, autre = null;
         if (c220)
@@ -240,6 +241,28 @@ public class AppareilTests
             if (c220) { autre.Kill(); socat.Kill(); File.Delete("/dev/ttyUSB91"); File.Delete(sim + "bin/pty_c220"); }
             Process.Start(new ProcessStartInfo("bash", "-c \"" + sim + "demarrer.sh C50 >/dev/null\"") { UseShellExecute = false }).WaitForExit();
         }
+    }
+
+    // Mise à jour du micrologiciel depuis un paquet local : le chargeur de l'appareil reçoit le
+    // fichier du paquet par paquets (1024 octets), puis l'appareil revient au programme normal.
+    [Fact]
+    public void MiseAJourManuelle_LAppareilRecoitLeMicrologicielDuPaquet()
+    {
+        byte[] micrologiciel = new byte[2500];
+        new Random().NextBytes(micrologiciel);
+        File.Delete(sim + "bin/micrologiciel.bin");
+        using (FRM_main f = new FRM_main())
+        {
+            f.Show();
+            FRM_configurationAppareil c = Configurer(f);
+            Clic(c, "BTN_majAppareil");
+            Ctrl<RadioButton>(c, "RB_manuel").Checked = true;
+            Ctrl<TextBox>(c, "TXB_cheminFichier").Text = ConfigurationAppareilTests.Zip("KT50", micrologiciel);
+            ConfigurationAppareilTests.Clic(c, "BTN_lancerMiseJour");
+        }
+        // L'image n'est gardée qu'au retour au programme normal, envoyé après le dernier paquet écrit
+        Assert.Equal(micrologiciel, File.ReadAllBytes(sim + "bin/micrologiciel.bin"));
+        Assert.Equal(Resultat.Ok, Kistock.RechercherAppareils().Single().LireConfiguration());
     }
 
     // Online (classe 220, licence Standard) : la recherche doit trouver l'appareil, le simulateur

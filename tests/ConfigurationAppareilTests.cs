@@ -35,7 +35,7 @@ public class ConfigurationAppareilTests
     static T Ctrl<T>(Control f, string nom) where T : Control { return (T)f.Controls.Find(nom, true)[0]; }
 
     // Clic d'un bouton ; les boîtes de message ouvertes pendant le clic sont acceptées et leurs textes rendus
-    static string[] Clic(Control f, string bouton)
+    internal static string[] Clic(Control f, string bouton)
     {
         var messages = new System.Collections.Generic.List<string>();
         using (Timer t = new Timer { Interval = 50 })
@@ -80,16 +80,17 @@ public class ConfigurationAppareilTests
         }
     }
 
-    static string Zip(string designation)
+    // Paquet de mise à jour : versions, micrologiciel de la navette (upgrade.bin) et de l'enregistreur (<désignation>.bin)
+    internal static string Zip(string designation, byte[] micrologiciel = null)
     {
         string zip = Path.Combine(Environnement.Racine, designation + Guid.NewGuid().ToString("N") + ".zip");
         using (ZipOutputStream z = new ZipOutputStream(File.Create(zip)))
         {
-            foreach (var e in new[] { Tuple.Create("versions.txt", designation + "\r\nv1.10;b0200;non;non\r\n"), Tuple.Create("upgrade.bin", "MAJ") })
+            foreach (var e in new[] { Tuple.Create("versions.txt", Encoding.ASCII.GetBytes(designation + "\r\nv1.10;b0200;non;non\r\n")),
+                Tuple.Create("upgrade.bin", Encoding.ASCII.GetBytes("MAJ")), Tuple.Create(designation + ".bin", micrologiciel ?? new byte[0]) })
             {
                 z.PutNextEntry(new ZipEntry(e.Item1));
-                byte[] b = Encoding.ASCII.GetBytes(e.Item2);
-                z.Write(b, 0, b.Length);
+                z.Write(e.Item2, 0, e.Item2.Length);
             }
         }
         return zip;

@@ -1,5 +1,7 @@
 // Stand-in d'un enregistreur de données (appareil série) pour les essais :
 // lit les trames Norneren sur un pseudo-terminal et y répond comme l'appareil.
+// Mise à jour du micrologiciel : l'image reçue par le chargeur (bootloader) est gardée dans
+// bin/micrologiciel.bin au retour au programme normal.
 // Usage : mono Simulateur.exe <pty> [C50|KH50|C220|C320]
 using System;
 using System.Collections.Generic;
@@ -74,6 +76,8 @@ namespace Simulateur
             bool c50 = _appareil.Classe == 50;
             try
             {
+                if (_bootloader || t[3] == 0xF1)
+                    return Bootloader(t);
                 switch (t[3])
                 {
                     case 0xC0: return Identification(t);
@@ -525,6 +529,81 @@ namespace Simulateur
                 d.AddRange(Float(_appareil.Mesure(n, _appareil.Horloge)));
             }
             return Reponse(t, d);
+        }
+
+        #endregion
+
+        #region Bootloader
+
+        // Mémoire flash du programme : NB_SECTEURS secteurs à partir de FLASH_DEPART (zéros : le programme en place)
+        const int FLASH_DEPART = 0x2000, TAILLE_SECTEUR = 1024, NB_SECTEURS = 256, TAILLE_BUFFER = 1056;
+        const int FLASH_FIN = FLASH_DEPART + NB_SECTEURS * TAILLE_SECTEUR - 1;
+        static byte[] _flash = new byte[NB_SECTEURS * TAILLE_SECTEUR];
+        static bool _bootloader;
+        static int _finEcrite;
+
+        /// <summary> F1 bascule entre programme et chargeur ; le chargeur seul répond aux autres trames F2..F6 </summary>
+        static byte[] Bootloader(byte[] t)
+        {
+            switch (t[3])
+            {
+                case 0xF1: return Redemarrer(t);
+                case 0xF2: return Reponse(t, (byte)0);     // synchronisation
+                case 0xF3: return Effacer(t);
+                case 0xF5: return EcrireFlash(t);
+                case 0xF6: return InfosBootloader(t);
+            }
+            return Erreur(t, 0x03);
+        }
+
+        /// <summary> F1 : redémarrage dans le chargeur, ou dans le programme en gardant l'image écrite </summary>
+        static byte[] Redemarrer(byte[] t)
+        {
+            if (_bootloader && _finEcrite > 0)
+                File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "micrologiciel.bin"), Coupe(_flash, 0, _finEcrite));
+            _bootloader = !_bootloader;
+            _finEcrite = 0;
+            return Reponse(t);
+        }
+
+        /// <summary> F6 : version, nom du processeur (20), secteurs, taille d'un secteur, adresses de début et de fin, taille du tampon </summary>
+        static byte[] InfosBootloader(byte[] t)
+        {
+            List<byte> d = new List<byte>(Float(1.0f));
+            d.AddRange(Fixe(Encoding.ASCII.GetBytes("Simulateur"), 20));
+            d.AddRange(Int32BE(NB_SECTEURS));
+            d.AddRange(Int32BE(TAILLE_SECTEUR));
+            d.AddRange(Int32BE(FLASH_DEPART));
+            d.AddRange(Int32BE(FLASH_FIN));
+            d.AddRange(UInt16BE(TAILLE_BUFFER));
+            return Reponse(t, d);
+        }
+
+        /// <summary> F3 : [5..8] début, [9..12] fin ; réponse 0, 1 mauvaise adresse </summary>
+        static byte[] Effacer(byte[] t)
+        {
+            int debut = LireInt32(t, 5), fin = LireInt32(t, 9);
+            if (debut < FLASH_DEPART || fin > FLASH_FIN || debut > fin)
+                return Reponse(t, (byte)1);
+            for (int a = debut; a <= fin; a++)
+                _flash[a - FLASH_DEPART] = 0xFF;
+            return Reponse(t, (byte)0);
+        }
+
+        /// <summary> F5 : [5..8] adresse, [9..10] longueur, [11..] données ; réponse 0, 1 écriture impossible (hors flash ou non effacée) </summary>
+        static byte[] EcrireFlash(byte[] t)
+        {
+            int adresse = LireInt32(t, 5), n = t[9] * 256 + t[10];
+            if (t.Length != 13 + n)
+                return Erreur(t, 0x02);                 // Erreur_Longueur
+            if (adresse < FLASH_DEPART || adresse + n - 1 > FLASH_FIN)
+                return Reponse(t, (byte)1);
+            for (int i = 0; i < n; i++)
+                if (_flash[adresse - FLASH_DEPART + i] != 0xFF)
+                    return Reponse(t, (byte)1);
+            Array.Copy(t, 11, _flash, adresse - FLASH_DEPART, n);
+            _finEcrite = Math.Max(_finEcrite, adresse - FLASH_DEPART + n);
+            return Reponse(t, (byte)0);
         }
 
         #endregion
