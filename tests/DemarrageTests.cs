@@ -115,6 +115,10 @@ public class DemarrageTests
             Assert.Equal("fr", Parametres.LireParametre<string>("Langue"));
             anglais.PerformClick();
             Assert.Equal("File", Menu(f, "fichierToolStripMenuItem").Text);
+            // L'anglais (Royaume-Uni), langue par défaut, a un texte pour chaque menu et bouton
+            langues.DropDownItems.Cast<ToolStripItem>().First(i => "en-gb".Equals(i.Tag)).PerformClick();
+            Assert.DoesNotContain(Menus(f.MainMenuStrip.Items), i => i.Text == "");
+            Assert.DoesNotContain(Controle(f, "PNL_boutons").Controls.OfType<SOFT_DESIGNUI.MenuToolbar.HoverGradientButton>(), b => b.ToolTipText == "");
             Parametres.ModifierParametre("Langue", avant);
             OptionsRegionales.InitialiserOptionsRegionales();
         }
