@@ -165,8 +165,8 @@ namespace Melredor
             ElvaLia.Traductions.trad_BelneVia_EchelleUnique = OptionsRegionales.RecupTraduction("Trad_BelneVia_EchelleUnique");
             ElvaLia.Traductions.trad_BelneVia_Tooltip_UniteVoieCalculeePart1 = OptionsRegionales.RecupTraduction("Trad_BelneVia_Tooltip_UniteVoieCalculeePart1");
             ElvaLia.Traductions.trad_BelneVia_Tooltip_UniteVoieCalculeePart2 = OptionsRegionales.RecupTraduction("Trad_BelneVia_Tooltip_UniteVoieCalculeePart2");
-            ElvaLia.Traductions.trad_BelneVia_styleHachure = OptionsRegionales.RecupTraduction("Trad_afficherHachure");
-            ElvaLia.Traductions.trad_BelneVia_afficherHachure = OptionsRegionales.RecupTraduction("Trad_BelneVia_Style") + " : ";
+            ElvaLia.Traductions.trad_BelneVia_styleHachure = OptionsRegionales.RecupTraduction("Trad_BelneVia_Style") + " : ";
+            ElvaLia.Traductions.trad_BelneVia_afficherHachure = OptionsRegionales.RecupTraduction("Trad_afficherHachure");
             ElvaLia.Traductions.trad_BelneVia_Annee_Minuscule = OptionsRegionales.RecupTraduction("Trad_BelneVia_Annee_Minuscule");
             ElvaLia.Traductions.trad_BelneVia_Mois_Minuscule = OptionsRegionales.RecupTraduction("Trad_BelneVia_Mois_Minuscule");
             ElvaLia.Traductions.trad_BelneVia_Jours_Minuscule = OptionsRegionales.RecupTraduction("Trad_BelneVia_Jours_Minuscule");
