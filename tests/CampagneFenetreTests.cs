@@ -44,7 +44,7 @@ public class CampagneFenetreTests : IDisposable
     }
 
     // Licence du test, avec le dossier de données, les paramètres et la base de son dossier partagé
-    static void Licence_(Licence.TypesLicence type)
+    internal static void Licence_(Licence.TypesLicence type)
     {
         OptionsGenerales.Licence.Type = type;
         Directory.CreateDirectory(OptionsGenerales.CheminDossierDonnees);
@@ -52,20 +52,20 @@ public class CampagneFenetreTests : IDisposable
         if (!File.Exists(OptionsGenerales.CheminBaseUtilisateurs)) Environnement.CreerBase(OptionsGenerales.CheminDossierBases).Dispose();
     }
 
-    FRM_campagne Ouvrir()
+    internal static FRM_campagne Ouvrir(string chemin)
     {
-        FRM_campagne frm = new FRM_campagne(new FichierCampagnes(_chemin));
+        FRM_campagne frm = new FRM_campagne(new FichierCampagnes(chemin));
         frm.Show();
         Application.DoEvents();
         return frm;
     }
 
-    static T Champ<T>(object o, string nom)
+    internal static T Champ<T>(object o, string nom)
     {
         return (T)o.GetType().GetField(nom, NP).GetValue(o);
     }
 
-    static void Menu(FRM_campagne frm, string nom)
+    internal static void Menu(FRM_campagne frm, string nom)
     {
         Champ<ToolStripMenuItem>(frm, nom + "ToolStripMenuItem").PerformClick();
     }
@@ -74,7 +74,7 @@ public class CampagneFenetreTests : IDisposable
     // leurs textes rendus ; les autres prennent, dans l'ordre, la réponse suivante : un chemin pour
     // un dialogue de fichier, null pour fermer (annuler) un dialogue, ou une action sur la fenêtre
     // de ce type. Une fenêtre sans réponse est fermée et rendue ("!" et son type).
-    static List<string> Repondre(System.Action corps, params object[] reponses)
+    internal static List<string> Repondre(System.Action corps, params object[] reponses)
     {
         List<string> messages = new List<string>();
         Queue<object> file = new Queue<object>(reponses);
@@ -135,7 +135,7 @@ public class CampagneFenetreTests : IDisposable
     [Fact]
     public void Ouvrir_GraphiqueTableauArbreStatistiquesEtAlarmesRemplis()
     {
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             Assert.Equal(288, Champ<DataGridView>(frm, "DGV_valeurs").Rows.Count);
             Assert.Equal(288, Champ<ElvaLia.UserChartControl>(frm, "UCC_graphique").Graphique.ChartSeries.Single().pointsEnregistres.Count);
@@ -161,7 +161,7 @@ public class CampagneFenetreTests : IDisposable
     {
         Licence_(Licence.TypesLicence.Standard);
         string periode = _chemin + "_part.kfk", sous = _chemin + "_sous.kfk";
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             Champ<ElvaLia.UserChartControl>(frm, "UCC_graphique").Graphique.RecadrerTemps(Depart, Depart.AddDays(1));
             Repondre(() => Menu(frm, "enregistrerPériode"), periode);
@@ -188,7 +188,7 @@ public class CampagneFenetreTests : IDisposable
     {
         Licence_(Licence.TypesLicence.Standard);
         string csv = _chemin + ".csv", jpeg = _chemin + ".jpeg", pdf = _chemin + ".pdf";
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             List<string> messages = Repondre(() =>
             {
@@ -212,7 +212,7 @@ public class CampagneFenetreTests : IDisposable
     public void Imprimer_ChoixDesPagesPuisImpression_EtApercu()
     {
         Licence_(Licence.TypesLicence.Standard);
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             System.Drawing.Printing.PrintDocument document = null;
             Assert.Empty(Repondre(() => Menu(frm, "imprimer"),
@@ -232,7 +232,7 @@ public class CampagneFenetreTests : IDisposable
     public void VoieCalculee_AjouterModifierSupprimer()
     {
         Licence_(Licence.TypesLicence.Standard);
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             DataGridView valeurs = Champ<DataGridView>(frm, "DGV_valeurs");
             Action<FRM_fonctionsCalculer> formule(string texte) => f =>
@@ -266,12 +266,17 @@ public class CampagneFenetreTests : IDisposable
     public void Note_OutilNotePuisClicSurLeGraphique()
     {
         Licence_(Licence.TypesLicence.Standard);
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             Champ<Button>(frm, "BTN_note").PerformClick();
             ElvaLia.Chart g = Champ<ElvaLia.UserChartControl>(frm, "UCC_graphique").Graphique;
-            // Clic de l'outil note sur le point de 9 h de la voie 1
-            Repondre(() => typeof(ElvaLia.Chart).GetMethod("AjouterNote", NP).Invoke(g, new object[] { Depart.AddHours(1), 0 }),
+            // Clic de l'outil note sur le point de 9 h (406 ppm) de la voie 1, là où le graphique le trace
+            RectangleF zone;
+            using (Graphics gr = g.pictureBox_Chart.CreateGraphics()) zone = g.GraphRegion.GetBounds(gr);
+            ElvaLia.YAxis ech = g.ChartYAxis[g.ChartSeries[0].Ech];
+            int x = (int)Math.Round(zone.Left + Depart.AddHours(1).Subtract(g.DebutDePeriode).TotalSeconds * zone.Width * g.ChartXAxis.zoomX / g.PeriodeEnSecondes - g.ChartXAxis.originX);
+            int y = (int)Math.Round(zone.Top + zone.Height * ech.zoomY + (ech.Min - 406) * ech.pasH - ech.decalageY - ech.originY);
+            Repondre(() => ElvaLiaTests.Souris(g, "OnMouseDown", x, y),
                 (Action<Form>)(f => { f.Controls.OfType<TextBox>().Single().Text = "Aération"; f.DialogResult = DialogResult.OK; }));
             Annotation note = frm.FichierCampagnes.Campagnes[0].Voies[0].NotesGraphiques.Single();
             Assert.Equal("Aération", note.Texte);
@@ -285,7 +290,7 @@ public class CampagneFenetreTests : IDisposable
     public void Signer_LicenceCFR_IdentificationPuisSignature()
     {
         Licence_(Licence.TypesLicence.CFR);
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             Assert.True(Champ<ToolStripMenuItem>(frm, "signerLeFichierToolStripMenuItem").Available);
             Repondre(() => Menu(frm, "signerLeFichier"),
@@ -302,7 +307,7 @@ public class CampagneFenetreTests : IDisposable
     public void IndiceConfinement_PlageDePresenceChoisie_StatistiquesSurLaPlage()
     {
         Licence_(Licence.TypesLicence.Standard);
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             Assert.True(Champ<Control>(frm, "BTN_indiceConfinement").Visible);
             KiTable.KiTableControl indice = Champ<KiTable.KiTableControl>(frm, "KTC_indiceConfinement");
@@ -327,7 +332,7 @@ public class CampagneFenetreTests : IDisposable
         Licence_(Licence.TypesLicence.CFR);
         string nom = "lecteur" + Guid.NewGuid().ToString("N").Substring(0, 8);
         Utilisateur.CreerUtilisateur(nom, "L", "Lecteur", "mdp", Groupe.CreerGroupe(nom, "", new List<Droit> { Droit.OuvrirFichier }));
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             List<string> messages = Repondre(() => Menu(frm, "enregistrerSous"), Identification(nom, "mdp"));
             Assert.StartsWith(OptionsRegionales.RecupTraduction("Trad_pasAutorise"), Assert.Single(messages));
@@ -339,7 +344,7 @@ public class CampagneFenetreTests : IDisposable
     public void Ouvrir_SansLicence_GraphiqueAllegeEtMenusDeFichierMasques()
     {
         Licence_(Licence.TypesLicence.Aucune);
-        using (FRM_campagne frm = Ouvrir())
+        using (FRM_campagne frm = Ouvrir(_chemin))
         {
             Assert.True(Champ<ElvaLia.UserChartControl>(frm, "UCC_graphique").LightVersion);
             Assert.False(Champ<ToolStripMenuItem>(frm, "enregistrerToolStripMenuItem").Available);

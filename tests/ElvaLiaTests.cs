@@ -34,10 +34,24 @@ public class ElvaLiaTests : IDisposable
     public void Dispose() { fenetre.Dispose(); }
 
     // Appelle un gestionnaire protégé de la zone de dessin (OnMouseDown…), comme le ferait la souris.
-    void Souris(string evt, int x, int y, MouseButtons b = MouseButtons.Left)
+    internal static void Souris(Chart g, string evt, int x, int y, MouseButtons b = MouseButtons.Left)
     {
         typeof(Control).GetMethod(evt, BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(G.pictureBox_Chart, new object[] { new MouseEventArgs(b, 1, x, y, 0) });
+            .Invoke(g.pictureBox_Chart, new object[] { new MouseEventArgs(b, 1, x, y, 0) });
+    }
+
+    // Clic droit sur le graphique : son menu contextuel s'ouvre, se referme comme Mono le referme
+    // avant un clic (ContextMenu.Hide, interne ; demandé par BeginInvoke, la boucle du menu ne
+    // faisant pas battre les Timer), puis l'élément de ces positions est cliqué (2 propriétés des
+    // voies, 3 des échelles, 4 axe des temps, 5 arrière-plan ; les libellés viennent des traductions).
+    void MenuContextuel(params int[] positions)
+    {
+        G.pictureBox_Chart.BeginInvoke((MethodInvoker)(() => typeof(ContextMenu).GetMethod("Hide", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(G.ContextMenuGraph, null)));
+        Souris(G, "OnMouseDown", 400, 250, MouseButtons.Right);
+        Menu m = G.ContextMenuGraph;
+        foreach (int p in positions)
+            m = m.MenuItems[p];
+        ((MenuItem)m).PerformClick();
     }
 
     // Répond à la prochaine fenêtre modale ouverte : remplit ses contrôles puis clique sur le bouton nommé.
@@ -95,15 +109,15 @@ public class ElvaLiaTests : IDisposable
         TimeSpan Largeur() => G.DerniereDateVisible - G.PremiereDateVisible;
         TimeSpan avant = Largeur();
         G.SelectTool(GraphicModule.GraphTools.ZoomIn);
-        Souris("OnMouseDown", 400, 250); Souris("OnMouseUp", 400, 250);
+        Souris(G, "OnMouseDown", 400, 250); Souris(G, "OnMouseUp", 400, 250);
         TimeSpan zoome = Largeur();
         Assert.True(zoome < avant);
         DateTime debut = G.PremiereDateVisible;
         G.SelectTool(GraphicModule.GraphTools.DRAG);
-        Souris("OnMouseDown", 400, 250); Souris("OnMouseMove", 300, 250); Souris("OnMouseUp", 300, 250);
+        Souris(G, "OnMouseDown", 400, 250); Souris(G, "OnMouseMove", 300, 250); Souris(G, "OnMouseUp", 300, 250);
         Assert.True(G.PremiereDateVisible > debut);
         G.SelectTool(GraphicModule.GraphTools.ZoomOut);
-        Souris("OnMouseDown", 400, 250); Souris("OnMouseUp", 400, 250);
+        Souris(G, "OnMouseDown", 400, 250); Souris(G, "OnMouseUp", 400, 250);
         Assert.True(Largeur() > zoome);
         G.RecadrerTemps(T0.AddHours(2), T0.AddHours(4));
         Assert.Equal(T0.AddHours(2), G.PremiereDateVisible, TimeSpan.FromMinutes(2));
@@ -119,7 +133,7 @@ public class ElvaLiaTests : IDisposable
         {
             G.SelectTool(GraphicModule.GraphTools.STICKER);
             Repondre<InputBox>(f => Ctl<TextBox>(f, "textBox_Saisie").Text = texte, ok ? "Button_OK" : "Button_Cancel");
-            Souris("OnMouseDown", 300, 3);
+            Souris(G, "OnMouseDown", 300, 3);
         }
         Clic("annulée", false);
         Assert.Empty(G.Annotations);
@@ -136,24 +150,24 @@ public class ElvaLiaTests : IDisposable
     {
         Serie s = G.ChartSeries[0];
         Repondre<SerieProperties_Frm>(f => { Ctl<TextBox>(f, "TextBox_Nom").Text = "Ext"; Ctl<ComboBox>(f, "ComboBox_Style").SelectedIndex = 2; Ctl<NumericUpDown>(f, "NUD_LimiteHaute").Value = 26; });
-        G.EventHandlerSerie(new SOFT_DESIGNUI.MenuToolbar.CustomMenuItem { Tag = 0L }, EventArgs.Empty);
+        MenuContextuel(2, 0);
         Assert.Equal("Ext", s.NomVoie); Assert.Equal(2, s.LineStyle); Assert.Equal(26f, s.LimitH);
         Repondre<SerieProperties_Frm>(f => Ctl<TextBox>(f, "TextBox_Nom").Text = "Annulé", "Button_Cancel");
-        G.EventHandlerSerie(new SOFT_DESIGNUI.MenuToolbar.CustomMenuItem { Tag = 0L }, EventArgs.Empty);
+        MenuContextuel(2, 0);
         Assert.Equal("Ext", s.NomVoie);
 
         YAxis ech = G.ChartYAxis[s.Ech];
         Repondre<EchelleProperties_Frm>(f => { Ctl<NumericUpDown>(f, "NumericUpDown_Min").Value = 22; Ctl<NumericUpDown>(f, "NumericUpDown_Max").Value = 26; Ctl<CheckBox>(f, "CheckBox_Grid").Checked = false; });
-        G.AfficherProprietesEchelle(new ChartEventArgs(s.Ech));
+        MenuContextuel(3, 0);
         Assert.Equal((ech.Max - ech.Min) / 4, ech.zoomY, 3); Assert.False(ech.GridLines);
 
         Repondre<TimeProperties_Frm>(f => { Ctl<RadioButton>(f, "RadioButton_TempsRel").Checked = true; Ctl<CheckBox>(f, "CheckBox_Grid").Checked = false;
             Ctl<DateTimePicker>(f, "DateTimePicker_From").Value = T0.AddHours(2); Ctl<DateTimePicker>(f, "DateTimePicker_To").Value = T0.AddHours(4); });
-        G.EventHandlerTempsLieux(null, EventArgs.Empty);
+        MenuContextuel(4);
         Assert.True(G.ChartXAxis.TempsRelatif); Assert.False(G.ChartXAxis.GridLines); Assert.Equal(60000 / 7200.0, G.ChartXAxis.zoomX, 3);
 
         Repondre<BackgroundProperties_Frm>(f => { Ctl<Button>(f, "Button_BackColor1").BackColor = Color.Blue; Ctl<ComboBox>(f, "ComboBox_Degrade").SelectedIndex = 2; Ctl<CheckBox>(f, "CheckBox_afficherPlages").Checked = true; });
-        G.EventHandlerView(null, EventArgs.Empty);
+        MenuContextuel(5);
         Assert.Equal(Color.Blue.ToArgb(), G.BackGroundColor1.ToArgb()); Assert.Equal(GraphicModule.sensDegrade.Diagonal, G.OrientationDegrade); Assert.True(G.ShowPlageTemps);
     }
 }

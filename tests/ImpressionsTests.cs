@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
@@ -9,6 +8,7 @@ using Campagnes;
 using ElvaLia;
 using Global;
 using Impressions;
+using Melredor;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Content;
 using PdfSharp.Pdf.Content.Objects;
@@ -22,27 +22,21 @@ public class ImpressionsTests : IDisposable
 {
     static readonly DateTime Depart = new DateTime(2026, 1, 5, 8, 0, 0);
     readonly string _dossier = Path.Combine(Environnement.Racine, "impressions");
-    readonly Form _fenetre = new Form { ClientSize = new Size(800, 500) };
-    readonly UserChartControl _ucc = new UserChartControl { Dock = DockStyle.Fill };
-    DataGridView _valeurs;
 
     public ImpressionsTests()
     {
         Environnement.Preparer();
         Directory.CreateDirectory(_dossier);
-        _fenetre.Controls.Add(_ucc);
-        _fenetre.Show();
     }
 
     public void Dispose()
     {
-        _fenetre.Dispose();
         OptionsGenerales.Licence.Type = Licence.TypesLicence.Lite;
     }
 
-    // Une campagne de nbVoies voies enregistrée puis relue du disque, reliée au graphique et au
-    // tableau de valeurs comme le fait FRM_campagne (série dans Voie.Tag).
-    FichierCampagnes Charger(string nom, Unites unite, Func<int, float> valeur, int nbVoies = 1)
+    // Une campagne de nbVoies voies enregistrée sur le disque puis ouverte dans sa fenêtre (FRM_campagne),
+    // qui la relie au graphique et au tableau de valeurs.
+    FRM_campagne Ouvrir(string nom, Unites unite, Func<int, float> valeur, int nbVoies = 1)
     {
         Campagne c = new Campagne { Nom = nom, CodeAppareil = 12345, IntervalleEnregistrement = 60, DateDepart = Depart };
         for (int n = 1; n <= nbVoies; n++)
@@ -57,38 +51,26 @@ public class ImpressionsTests : IDisposable
         }
         string chemin = Path.Combine(_dossier, nom + ".kfk");
         Assert.True(new FichierCampagnes(c).EnregistrerCampagnes(chemin));
-
-        FichierCampagnes f = new FichierCampagnes(chemin);
-        _valeurs = new DataGridView { AllowUserToAddRows = false };
-        _valeurs.Columns.Add("Index", "Index");
-        _valeurs.Columns.Add("Date", "Date");
-        foreach (Voie voie in f.Campagnes[0].Voies)
-        {
-            Serie s = new Serie(voie.IndexVoie) { NomVoie = voie.NomModifier, CouleurVoie = Color.Blue, IsVisible = true, LineWidth = 1,
-                IsCO2 = voie.Unite.TypeMesure == TypeMesure.CO2, LimitH = voie.SeuilHaut.Valeur, ShowLimitH = true,
-                Unite = (int)voie.UniteModifier.Code, TexteUnite = voie.UniteModifier.Designation, Datasource = voie };
-            voie.Couleur = Color.Blue;
-            voie.Tag = s;
-            _valeurs.Columns.Add(voie.NomCompletSansNumCampagne, voie.NomCompletSansNumCampagne);
-            foreach (Campagnes.Point p in voie.Valeurs)
-                s.pointsEnregistres.Add(new GraphicModule.PointMesure { d = p.DateHeure, p = p.Valeur });
-            _ucc.Graphique.ChartSeries.Add(s);
-        }
-        for (int i = 0; i < f.Campagnes[0].NbPoints; i++)
-            _valeurs.Rows.Add(new object[] { i, Depart.AddMinutes(i) }.Concat(f.Campagnes[0].Voies.Select(v => v.FormateValeur(v.Valeurs[i].Valeur))).ToArray());
-        _ucc.InitialisationGraphique();
-        return f;
+        return CampagneFenetreTests.Ouvrir(chemin);
     }
 
-    Document Rapport(FichierCampagnes f)
+    // Choix des pages : les cases nommées cochées (le rapport, coché d'avance, seulement s'il est nommé), puis Valider.
+    static Action<FRM_choixPageImpressions> Pages(params string[] cases)
     {
-        Document d = new Document(f);
-        d.PagesModeles.Add(new PageRapport(d, f));
-        d.PagesModeles.Add(new PageAlarmes(d, f));
-        d.PagesModeles.Add(new PageGraphique(d, f, _ucc.Graphique));
-        d.PagesModeles.Add(new PageTableauValeurs(d, f, _valeurs));
-        d.PagesModeles.Add(new PageActionsSignatures(d, f) { ImprimerSignature = false, ImprimerActions = true });
-        return d;
+        return c =>
+        {
+            c.RapportCampagne = false;
+            foreach (string nom in cases) CampagneFenetreTests.Champ<CheckBox>(c, nom).Checked = true;
+            c.DialogResult = DialogResult.OK;
+        };
+    }
+
+    // Rapport exporté en PDF par le menu de la fenêtre, avec les pages choisies ; texte de ses pages.
+    static string[] ExporterPdf(FRM_campagne frm, string chemin, params string[] cases)
+    {
+        Assert.Equal(new[] { OptionsRegionales.RecupTraduction("Trad_exportReussi") },
+            CampagneFenetreTests.Repondre(() => CampagneFenetreTests.Menu(frm, "rapportDeCampagneVersPDF"), Pages(cases), chemin));
+        return LirePdf(chemin, out _);
     }
 
     // Texte des pages (chaînes des flux de contenu) et format de chaque page.
@@ -105,23 +87,23 @@ public class ImpressionsTests : IDisposable
         else if (o is CSequence q) foreach (CObject e in q) Texte(e, sb);
     }
 
+    static readonly string[] Toutes = { "CHB_rapportCampagne", "CHB_alarmes", "CHB_graphique", "CHB_tableauValeurs", "CHB_actions" };
+
     [Fact]
     public void ExportPDF_RapportGraphiqueTableauAlarmesActions()
     {
-        FichierCampagnes f = Charger("Chambre froide", Unites.C, i => 20 + i % 7);
-        Document d = Rapport(f);
-        string chemin = Path.Combine(_dossier, "rapport.pdf");
-
-        Assert.True(d.ExportPDF(chemin));
-
-        string[] pages = LirePdf(chemin, out _);
-        Assert.Equal(7, pages.Length);
-        Assert.Equal(d.NombrePages, pages.Length);
-        Assert.Contains("Chambre froide", pages[0]);
-        Assert.Contains(((Serie)f.Campagnes[0].Voies[0].Tag).ValMoy.ToString("0.0"), pages[0]);
-        Assert.Contains("1/" + pages.Length, pages[0]);
-        Assert.Contains(f.Actions[0].recupTypeActionTraduction(), pages.Last());
-        Assert.Contains(Evenement.RecupListeEvenements(), e => e.Type == Evenement.TypesEvenements.FichierExporte && e.Description == f.CheminFichier);
+        CampagneFenetreTests.Licence_(Licence.TypesLicence.Standard);
+        using (FRM_campagne frm = Ouvrir("Chambre froide", Unites.C, i => 20 + i % 7))
+        {
+            string[] pages = ExporterPdf(frm, Path.Combine(_dossier, "rapport.pdf"), Toutes);
+            FichierCampagnes f = frm.FichierCampagnes;
+            Assert.Equal(7, pages.Length);
+            Assert.Contains("Chambre froide", pages[0]);
+            Assert.Contains(((Serie)f.Campagnes[0].Voies[0].Tag).ValMoy.ToString("0.0"), pages[0]);
+            Assert.Contains("1/" + pages.Length, pages[0]);
+            Assert.Contains(f.Actions[0].recupTypeActionTraduction(), pages.Last());
+            Assert.Contains(Evenement.RecupListeEvenements(), e => e.Type == Evenement.TypesEvenements.FichierExporte && e.Description == f.CheminFichier);
+        }
     }
 
     // Six voies ne tiennent pas en largeur : le tableau passe sur deux bandes de colonnes, les
@@ -129,33 +111,31 @@ public class ImpressionsTests : IDisposable
     [Fact]
     public void ExportPDF_TableauTropLargeSurDeuxBandesDeColonnes()
     {
-        FichierCampagnes f = Charger("Large", Unites.C, i => i, 6);
-        Document d = new Document(f);
-        d.PagesModeles.Add(new PageTableauValeurs(d, f, _valeurs));
-        string chemin = Path.Combine(_dossier, "large.pdf");
-
-        Assert.True(d.ExportPDF(chemin));
-
-        string[] pages = LirePdf(chemin, out _);
-        Assert.Equal(4, pages.Length);
-        Assert.Equal(d.NombrePages, pages.Length);
-        Assert.DoesNotContain("Sonde 6", pages[0]);
-        Assert.Contains("Sonde 6", pages[1]);
-        Assert.Contains("|Date|", pages[1]);
+        CampagneFenetreTests.Licence_(Licence.TypesLicence.Standard);
+        using (FRM_campagne frm = Ouvrir("Large", Unites.C, i => i, 6))
+        {
+            string[] pages = ExporterPdf(frm, Path.Combine(_dossier, "large.pdf"), "CHB_tableauValeurs");
+            Assert.Equal(4, pages.Length);
+            Assert.Contains("1/4", pages[0]);
+            Assert.DoesNotContain("Sonde 6", pages[0]);
+            Assert.Contains("Sonde 6", pages[1]);
+            Assert.Contains("|" + CampagneFenetreTests.Champ<DataGridView>(frm, "DGV_valeurs").Columns[1].HeaderText + "|", pages[1]);
+        }
     }
 
+    // Impression par le menu, l'imprimante choisie remplacée par un aperçu qui compte les pages.
     [Fact]
-    public void Imprimer_ApercuMemeNombreDePagesQueLePdf()
+    public void Imprimer_MemeNombreDePagesQueLePdf()
     {
-        FichierCampagnes f = Charger("Apercu", Unites.C, i => 20 + i % 7);
-        Document pdf = Rapport(f);
-        Assert.True(pdf.ExportPDF(Path.Combine(_dossier, "apercu.pdf")));
-
-        Document d = Rapport(f);
-        PreviewPrintController apercu = new PreviewPrintController();
-        d.DocumentImpression.PrintController = apercu;
-        Assert.True(d.Imprimer());
-        Assert.Equal(pdf.NombrePages, apercu.GetPreviewPageInfo().Length);
+        CampagneFenetreTests.Licence_(Licence.TypesLicence.Standard);
+        using (FRM_campagne frm = Ouvrir("Apercu", Unites.C, i => 20 + i % 7))
+        {
+            string[] pdf = ExporterPdf(frm, Path.Combine(_dossier, "apercu.pdf"), Toutes);
+            PreviewPrintController apercu = new PreviewPrintController();
+            Assert.Empty(CampagneFenetreTests.Repondre(() => CampagneFenetreTests.Menu(frm, "imprimer"), Pages(Toutes),
+                (Action<Form>)(f => { CampagneFenetreTests.Champ<PrintDialog>(f, "owner").Document.PrintController = apercu; f.DialogResult = DialogResult.OK; })));
+            Assert.Equal(pdf.Length, apercu.GetPreviewPageInfo().Length);
+        }
     }
 
     [Fact]
@@ -179,22 +159,20 @@ public class ImpressionsTests : IDisposable
     [Fact]
     public void IndiceConfinement_PageSelonLaLicence()
     {
-        FichierCampagnes f = Charger("Bureau", Unites.ppm, i => 600 + 50 * i);
-        Document d = new Document(f);
-        PageIndiceConfinement page = new PageIndiceConfinement(d, f);
+        // Licence Lite : le choix des pages n'offre pas l'indice de confinement
+        bool offert = true;
+        using (FRM_campagne frm = Ouvrir("Bureau", Unites.ppm, i => 600 + 50 * i))
+            Assert.Empty(CampagneFenetreTests.Repondre(() => CampagneFenetreTests.Menu(frm, "rapportDeCampagneVersPDF"),
+                (Action<FRM_choixPageImpressions>)(c => { offert = CampagneFenetreTests.Champ<CheckBox>(c, "CHB_indiceConfinement").Enabled; c.DialogResult = DialogResult.Cancel; })));
+        Assert.False(offert);
 
-        Assert.False(f.IndiceConfinementPossible);
-        Assert.Equal(0, page.CalculerNombrePagesReels());
-
-        OptionsGenerales.Licence.Type = Licence.TypesLicence.CFR;
-        Assert.True(f.IndiceConfinementPossible);
-        d.PagesModeles.Add(page);
-        string chemin = Path.Combine(_dossier, "confinement.pdf");
-        Assert.True(d.ExportPDF(chemin));
-
-        string[] pages = LirePdf(chemin, out PdfDocument pdf);
-        Assert.Single(pages);
-        Assert.Contains("Bureau", pages[0]);
-        Assert.Contains(((Serie)f.Campagnes[0].Voies[0].Tag).ICONE.ToString("0.00"), pages[0]);
+        CampagneFenetreTests.Licence_(Licence.TypesLicence.Standard);
+        using (FRM_campagne frm = Ouvrir("Bureau", Unites.ppm, i => 600 + 50 * i))
+        {
+            string[] pages = ExporterPdf(frm, Path.Combine(_dossier, "confinement.pdf"), "CHB_indiceConfinement");
+            Assert.Single(pages);
+            Assert.Contains("Bureau", pages[0]);
+            Assert.Contains(((Serie)frm.FichierCampagnes.Campagnes[0].Voies[0].Tag).ICONE.ToString("0.00"), pages[0]);
+        }
     }
 }

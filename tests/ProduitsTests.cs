@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Campagnes;
-using Communications;
 using Produits;
 using Xunit;
 using N = Protocoles.Norneren.Module;
@@ -49,47 +48,18 @@ public class ProduitsTests
         Assert.True(float.IsNaN(new Sonde(19).PlageMesure(new Unite(N.Unites.HR)).Maximum));
     }
 
-    /// <summary>Enregistreur simulé sur le lien : répond dans l'ordre avec les réponses données.</summary>
-    class Lien : Communication
-    {
-        public System.Collections.Generic.Queue<byte[]> Reponses = new System.Collections.Generic.Queue<byte[]>();
-        public override bool Ouvrir() => true;
-        public override bool EstOuverte => true;
-        public override bool PurgeBuffers() => true;
-        public override bool EnvoyerTrame(byte[] trame) => true;
-        public override byte[] LireReponse() => Reponses.Count > 0 ? Reponses.Dequeue() : new byte[0];
-    }
-
-    class C220 : Kistock_2015_C220_C320
-    {
-        public C220(Lien lien) : base(null) { _communication = lien; _protocole = new Protocoles.Norneren.Protocole_Kistock2015(ref _communication); }
-    }
-
-    /// <summary>Trame Norneren : longueur sur [0..1], somme 16 bits en fin.</summary>
-    static byte[] Reponse(byte commande, params byte[] donnees)
-    {
-        byte[] t = new byte[] { 0, 0, 0, commande, 0 }.Concat(donnees).Concat(new byte[2]).ToArray();
-        t[1] = (byte)t.Length;
-        int somme = t.Take(t.Length - 2).Sum(b => b);
-        t[t.Length - 2] = (byte)(somme >> 8); t[t.Length - 1] = (byte)somme;
-        return t;
-    }
-
     static readonly byte[] NumSerie = { (byte)'K', (byte)'T', 12, 0, 34, 0x39, 0x30, 0x00 };
 
-    // Le C220 du simulateur est identifié par les tests d'AppareilTests ; une autre classe est refusée
+    // La recherche des appareils essaie la classe 50 avant la classe 220 : l'identification d'un
+    // C220/C320 est appelée comme la recherche l'appelle, sur le port de l'enregistreur de classe 50
+    // du simulateur (le C220 du simulateur est identifié par les tests d'AppareilTests).
     [Fact]
     public void Identifier_C220_C320_RefuseUneAutreClasse()
     {
-        int code = (int)ModeleAppareil.Kistock2015_C50_KT;
-        Lien lien = new Lien();
-        lien.Reponses.Enqueue(Reponse(0xC0, Enumerable.Reverse(BitConverter.GetBytes(code)).Concat(NumSerie).Concat(Enumerable.Reverse(BitConverter.GetBytes(1.2f))).Concat(new byte[] { 0, 42, 0 }).ToArray()));
-        lien.Reponses.Enqueue(Reponse(0xC7, 5, (byte)'K', (byte)'T', (byte)'2', (byte)'2', (byte)'0'));
-        C220 k = new C220(lien);
+        Kistock_2015_C220_C320 k = new Kistock_2015_C220_C320(Environment.GetEnvironmentVariable("SIMULATEUR_PORT"));
         Assert.Equal(Resultat.AppareilNonCompatible, k.Identifier());
-        Assert.Equal(code, k.Code);
-        Assert.Equal("KT 12.34.12345", k.NumeroSerie);
-        Assert.Equal("KT220", k.Designation);
+        Assert.Equal((int)ModeleAppareil.Kistock2015_C50_KT, k.Code);
+        Assert.Equal("KT50", k.Designation);
     }
 
     [Fact]
