@@ -20,7 +20,7 @@ public class DemarrageTests
     static IEnumerable<ToolStripMenuItem> Menus(ToolStripItemCollection items) { return items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Menus(i.DropDownItems))); }
 
     // Lance une commande ; les fenêtres modales qui s'ouvrent sont notées puis fermées avec la réponse (la première est rendue).
-    static Form Commande(System.Action commande, DialogResult reponse = DialogResult.Cancel)
+    internal static Form Commande(System.Action commande, DialogResult reponse = DialogResult.Cancel)
     {
         Form premiere = null;
         EventHandler fermer = (s, e) =>

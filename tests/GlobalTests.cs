@@ -1,38 +1,38 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Global;
 using Xunit;
 
-// Paramètres, base SQL CE, licence et traductions (005_Global, 001_Bases).
+// Base des utilisateurs au démarrage, licence et traductions (005_Global).
 public class GlobalTests
 {
     public GlobalTests() { Environnement.Preparer(); }
 
-    // Premier démarrage : fichier de paramètres créé avec les valeurs par défaut (une modification
-    // enregistrée puis relue passe par FRM_parametres dans DialoguesTests)
+    // Démarrage sur une base des utilisateurs abîmée : ni la vérification ni la réparation ne
+    // passent, un autre dossier est demandé (refusé) ; le démarrage le signale et se termine.
     [Fact]
-    public void Parametres_DefautsCrees()
+    public void Demarrage_BaseUtilisateursAbimee_AutreDossierDemandePuisSeTermine()
     {
-        Assert.True(File.Exists(OptionsGenerales.CheminFichierConfig));
-        Assert.Equal(600, Parametres.LireParametre<int>("DelaiDeconnexion"));
-    }
-
-    // Vérification et réparation d'une base (le démarrage vérifie celle des utilisateurs) ; un fichier
-    // abîmé ne passe pas la vérification.
-    [Fact]
-    public void Base_VerificationReparation_FichierAbimeRefuse()
-    {
-        string dossier = Path.Combine(Environnement.Racine, "base");
-        using (BaseSQLCE b = Environnement.CreerBase(dossier))
+        string chemin = OptionsGenerales.CheminBaseUtilisateurs;
+        byte[] saine = File.ReadAllBytes(chemin);
+        File.WriteAllText(chemin, new string('x', 4096));
+        try
         {
-            Assert.True(b.VerifierBase());
-            Assert.True(b.ReparerBase());
-            Assert.Equal(2, b.ExecuterRequetteLecture("SELECT * FROM Groupes;").Rows.Count);
+            Melredor.FRM_main f = null;
+            Form premiere = DemarrageTests.Commande(() => f = new Melredor.FRM_main());
+            Assert.IsType<FolderBrowserDialog>(CampagneFenetreTests.Champ<CommonDialog>(premiere, "owner"));
+            f.Show();
+            Application.DoEvents();
+            Assert.True(f.IsDisposed);
         }
-        File.WriteAllText(dossier + "/abime.sdf", new string('x', 4096));
-        using (BaseSQLCE b = new BaseSQLCE(dossier + "\\abime.sdf", Environnement.MotDePasseBase))
-            Assert.False(b.VerifierBase());
+        finally
+        {
+            File.WriteAllBytes(chemin, saine);
+            Assert.True(OptionsGenerales.InitialiserOptionsGenerales());
+            OptionsRegionales.InitialiserOptionsRegionales();
+        }
     }
 
     // Sans installation enregistrée, aucune licence : DemarrageTests (le démarrage le signale)

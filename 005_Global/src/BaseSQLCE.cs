@@ -222,16 +222,16 @@ namespace Global
                     // exception.
                     bResultat = VerifierBase();
                 }
+                // After a repair the connection is left open on return, unlike the query methods
+                // which leave it closed; a file that cannot be opened leaves it closed.
+                if (_connection.State != ConnectionState.Open)
+                {
+                    _connection.Open();
+                }
             }
             catch (Exception ex)
             {
                 bResultat = false;
-            }
-            // The connection is left open on return, unlike the query methods which leave it
-            // closed.
-            if (_connection.State != ConnectionState.Open)
-            {
-                _connection.Open();
             }
             return bResultat;
         }
