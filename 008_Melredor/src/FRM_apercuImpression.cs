@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 using Campagnes;
 using Global;
@@ -8,13 +7,12 @@ namespace Melredor
 {
     /// <summary>
     /// Aperçu avant impression du fichier de campagnes : à l'ouverture, choix des pages (comme pour
-    /// l'impression), puis aperçu page par page et impression. La page du graphique prend le
-    /// graphique de la fenêtre propriétaire (FRM_campagne).
+    /// l'impression), puis aperçu page par page et impression. Les pages sont assemblées par la
+    /// fenêtre propriétaire (FRM_campagne), comme pour l'impression.
     /// </summary>
     public class FRM_apercuImpression : Form
     {
         private readonly FichierCampagnes _fichierCampagnes;
-        private readonly DataGridView _tableauValeurs;
         private Impressions.Document _impression;
 
         private PrintPreviewControl PPC_apercu;
@@ -22,10 +20,9 @@ namespace Melredor
         private Button BTN_imprimer;
         private NumericUpDown NUD_page;
 
-        public FRM_apercuImpression(FichierCampagnes fichierCampagnes, DataGridView tableauValeurs)
+        public FRM_apercuImpression(FichierCampagnes fichierCampagnes)
         {
             _fichierCampagnes = fichierCampagnes;
-            _tableauValeurs = tableauValeurs;
             InitializeComponent();
             this.Icon = OptionsGraphiques.RecupIcone();
             this.Text = OptionsRegionales.RecupTraduction("Trad_ApercuImpression");
@@ -43,27 +40,8 @@ namespace Melredor
                     Close();
                     return;
                 }
-                _impression = new Impressions.Document(_fichierCampagnes);
+                _impression = ((FRM_campagne)Owner).CreerImpression(choix);
                 _impression.ApercuComplet = true;
-                string cheminImage = Parametres.LireParametre<string>("ImageImpression");
-                _impression.ImageEntete = File.Exists(cheminImage) ? System.Drawing.Image.FromFile(cheminImage) : OptionsGraphiques.RecupImage("autres", "logo_impression");
-                if (choix.RapportCampagne)
-                    _impression.PagesModeles.Add(new Impressions.PageRapport(_impression, _fichierCampagnes));
-                if (choix.Alarmes)
-                    _impression.PagesModeles.Add(new Impressions.PageAlarmes(_impression, _fichierCampagnes));
-                if (choix.Graphique)
-                    _impression.PagesModeles.Add(new Impressions.PageGraphique(_impression, _fichierCampagnes, ((FRM_campagne)Owner).UCC_graphique.Graphique));
-                if (choix.TableauValeurs)
-                    _impression.PagesModeles.Add(new Impressions.PageTableauValeurs(_impression, _fichierCampagnes, _tableauValeurs));
-                if (choix.IndiceConfinement)
-                    _impression.PagesModeles.Add(new Impressions.PageIndiceConfinement(_impression, _fichierCampagnes));
-                if (choix.Signatures || choix.Actions)
-                {
-                    Impressions.PageActionsSignatures pageGestion = new Impressions.PageActionsSignatures(_impression, _fichierCampagnes);
-                    pageGestion.ImprimerSignature = choix.Signatures;
-                    pageGestion.ImprimerActions = choix.Actions;
-                    _impression.PagesModeles.Add(pageGestion);
-                }
             }
             PPC_apercu.Document = _impression.DocumentImpression;
         }

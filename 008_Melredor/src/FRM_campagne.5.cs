@@ -786,7 +786,7 @@ namespace Melredor
         {
             if (Utilisateur.ActionAutorisee(Droit.Imprimer, true, true))
             {
-                using (var frm = new FRM_apercuImpression(_fichierCampagnes, DGV_valeurs))
+                using (var frm = new FRM_apercuImpression(_fichierCampagnes))
                 {
                     // Owned by this form so the preview stays above it.
                     frm.Owner = this;
