@@ -228,6 +228,54 @@ public class CampagneFenetreTests : IDisposable
         }
     }
 
+    // Aperçu des pages choisies (rapport, tableau), puis impression depuis l'aperçu : le travail reçu par
+    // CUPS porte le texte du rapport
+    [Fact]
+    public void Apercu_PagesChoisiesPuisImpressionDepuisLApercu()
+    {
+        Licence_(Licence.TypesLicence.Standard);
+        File.Delete(Environnement.Impression);
+        using (FRM_campagne frm = Ouvrir())
+        {
+            System.Drawing.Printing.PreviewPageInfo[] pages = null;
+            Impressions.Document document = null;
+            Assert.Empty(Repondre(() => Menu(frm, "aperçuAvantImpression"),
+                (Action<FRM_choixPageImpressions>)(c => { c.TableauValeurs = true; c.DialogResult = DialogResult.OK; }),
+                (Action<FRM_apercuImpression>)(a =>
+                {
+                    PrintPreviewControl apercu = Champ<PrintPreviewControl>(a, "PPC_apercu");
+                    apercu.Refresh();
+                    pages = Champ<System.Drawing.Printing.PreviewPageInfo[]>(apercu, "page_infos");
+                    document = Champ<Impressions.Document>(a, "_impression");
+                    Champ<Button>(a, "BTN_imprimer").PerformClick();
+                    a.Close();
+                }),
+                (Action<Form>)(f => ((Button)f.AcceptButton).PerformClick())));
+            Assert.Equal(new[] { typeof(Impressions.PageRapport), typeof(Impressions.PageTableauValeurs) }, document.PagesModeles.Select(p => p.GetType()));
+            Assert.Equal(document.NombrePages, pages.Length);
+            // La page est le papier entier, marges comprises
+            Assert.Equal(document.DocumentImpression.DefaultPageSettings.PaperSize.Width, document.TaillePage.Width);
+        }
+        string texte = Environnement.TexteImprime();
+        Assert.Contains("Salle", texte);
+        Assert.Contains("687", texte);
+    }
+
+    // Fichier > Imprimer : le travail reçu par CUPS porte le texte du rapport et du tableau
+    [Fact]
+    public void Imprimer_TravailRecuAvecLeTexteDuRapport()
+    {
+        Licence_(Licence.TypesLicence.Standard);
+        File.Delete(Environnement.Impression);
+        using (FRM_campagne frm = Ouvrir())
+            Assert.Empty(Repondre(() => Menu(frm, "imprimer"),
+                (Action<FRM_choixPageImpressions>)(c => { c.TableauValeurs = true; c.DialogResult = DialogResult.OK; }),
+                (Action<Form>)(f => ((Button)f.AcceptButton).PerformClick())));
+        string texte = Environnement.TexteImprime();
+        Assert.Contains("Salle", texte);
+        Assert.Contains("687", texte);
+    }
+
     [Fact]
     public void VoieCalculee_AjouterModifierSupprimer()
     {

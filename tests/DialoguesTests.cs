@@ -337,6 +337,34 @@ public class DialoguesTests
         }
     }
 
+    // Imprimer le journal : choix de l'imprimante, aperçu, puis le bouton Imprimer de l'aperçu (le premier
+    // de sa barre) ; le travail reçu par CUPS porte les lignes du journal
+    [Fact]
+    public void Journal_ImpressionDepuisLApercu_TravailAvecLesEvenements()
+    {
+        string description = "journal " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.FichierExporte, description);
+        File.Delete(Environnement.Impression);
+        int pages = 0;
+        using (FRM_evenements frm = new FRM_evenements())
+        {
+            frm.Show();
+            Repondre(() => Clic(frm, "BTN_imprimer"),
+                Etape<Form>(f => ((Button)f.AcceptButton).PerformClick()),
+                Etape<PrintPreviewDialog>(a =>
+                {
+                    a.PrintPreviewControl.Refresh();
+                    pages = ((System.Drawing.Printing.PreviewPageInfo[])typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(a.PrintPreviewControl)).Length;
+                    ToolBar barre = a.Controls.OfType<ToolBar>().Single();
+                    typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(barre, new object[] { new ToolBarButtonClickEventArgs(barre.Buttons[0]) });
+                    a.Close();
+                }));
+        }
+        Assert.True(pages > 0);
+        string texte = Environnement.TexteImprime();
+        Assert.Contains(description, texte);
+    }
+
     [Fact]
     public void Licence_CleFausseRefuseeSansChangerLaLicence()
     {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -50,6 +51,26 @@ static class Environnement
         EventHandler nettoyer = (s, e) => copies.ForEach(c => { if (File.Exists(c)) File.Delete(c); else if (Directory.Exists(c)) Directory.Delete(c, true); });
         AppDomain.CurrentDomain.ProcessExit += nettoyer;
         AppDomain.CurrentDomain.DomainUnload += nettoyer;
+    }
+
+    // La file « Melredor » de .ci/run écrit chaque travail qu'elle reçoit (PostScript) dans ce fichier
+    public const string Impression = "/tmp/melredor-impression.ps";
+
+    // Texte du dernier travail, une fois traité par CUPS (file vide), lu par ps2ascii
+    public static string TexteImprime()
+    {
+        for (int i = 0; i < 100 && Sortie("lpstat", "-o Melredor") != ""; i++) System.Threading.Thread.Sleep(100);
+        return Sortie("ps2ascii", Impression);
+    }
+
+    static string Sortie(string programme, string arguments)
+    {
+        using (Process p = Process.Start(new ProcessStartInfo(programme, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+        {
+            string texte = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return texte;
+        }
     }
 
     public static void Installer()

@@ -152,6 +152,7 @@ public class ImpressionsTests : IDisposable
         Assert.True(pdf.ExportPDF(Path.Combine(_dossier, "apercu.pdf")));
 
         Document d = Rapport(f);
+        d.ApercuComplet = true;
         PreviewPrintController apercu = new PreviewPrintController();
         d.DocumentImpression.PrintController = apercu;
         Assert.True(d.Imprimer());

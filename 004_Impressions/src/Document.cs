@@ -234,6 +234,22 @@ namespace Impressions
         }
 
 
+        /// <summary>
+        /// Surface de mesure de l'imprimante. Mono n'implémente pas CreateMeasurementGraphics :
+        /// une image la remplace, qui mesure dans la même unité que le graphique de l'impression.
+        /// </summary>
+        internal KiGraphics CreerGraphiqueMesure()
+        {
+            try
+            {
+                return new KiGraphics(this._documentImpression.PrinterSettings.CreateMeasurementGraphics());
+            }
+            catch (NotImplementedException)
+            {
+                return new KiGraphics(Graphics.FromImage(new Bitmap(1, 1)));
+            }
+        }
+
         #region Evenements documentPrinter
 
         /// <summary>
@@ -253,7 +269,9 @@ namespace Impressions
 
             else
             {
-                this._typeImpression = e.PrintAction;
+                // Only printing and preview come here, never the PDF export; on Mono
+                // e.PrintAction reads PrintToFile for every job, so the controller tells a preview.
+                this._typeImpression = this._documentImpression.PrintController.IsPreview ? PrintAction.PrintToPreview : PrintAction.PrintToPrinter;
             }
 
             // Counters are reset at every print so that a second call to Print or a preview
@@ -269,7 +287,8 @@ namespace Impressions
             {
                 if (this.PagesModeles.Count > 0)
                 {
-                    this._taillePage = this._documentImpression.DefaultPageSettings.Bounds;
+                    // The page is the paper, as Bounds gives it on Windows; Mono's Bounds leaves out the margins.
+                    this._taillePage = new Rectangle(0, 0, this._documentImpression.DefaultPageSettings.PaperSize.Width, this._documentImpression.DefaultPageSettings.PaperSize.Height);
 
                     this._taillePageSansMarge = new Rectangle(this._margesUtilisateur,
                                                               this._margesUtilisateur,
@@ -291,7 +310,7 @@ namespace Impressions
 
                     if (this.TypeImpression == PrintAction.PrintToPreview)
                     {
-                        KiPrint.KiGraphics gDocument = new KiPrint.KiGraphics(this._documentImpression.PrinterSettings.CreateMeasurementGraphics());
+                        KiPrint.KiGraphics gDocument = this.CreerGraphiqueMesure();
                         bool nePrendRienEnChargePourLaSuite = true;
 
                         // The loop runs while model pages remain or the last Dessiner call asked
@@ -360,6 +379,13 @@ namespace Impressions
             // model while skipping pages for the preview.
             if (this._indexPageModeleEnCour < this.PagesModeles.Count && this._indexPageModeleEnCour > -1)
             {
+                // Pages are laid out in hundredths of an inch, a printer's Display unit, given to the
+                // printer as points: Mono's PostScript job scales shapes but not text in Display.
+                if (!this._documentImpression.PrintController.IsPreview)
+                {
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.Transform = new Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+                }
                 KiPrint.KiGraphics gDocument = new KiPrint.KiGraphics(e.Graphics);
                 Page dessin = this.PagesModeles[this._indexPageModeleEnCour];
                 bool plusDePages = false;

@@ -130,7 +130,7 @@ namespace Impressions
             }
             else
             {
-                gGraphicsPage = new KiGraphics(_documentParent.DocumentImpression.PrinterSettings.CreateMeasurementGraphics());
+                gGraphicsPage = _documentParent.CreerGraphiqueMesure();
             }
 
             InitialiserTableaux();

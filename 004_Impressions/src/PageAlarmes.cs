@@ -110,7 +110,7 @@ namespace Impressions
             }
             else
             {
-                gGr = new KiPrint.KiGraphics(_documentParent.DocumentImpression.PrinterSettings.CreateMeasurementGraphics());
+                gGr = _documentParent.CreerGraphiqueMesure();
             }
 
             #region Calcul nombre pages

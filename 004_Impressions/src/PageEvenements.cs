@@ -217,7 +217,7 @@ namespace Impressions
 			}
 			else
 			{
-				gGraphicsPage = new KiGraphics(_documentParent.DocumentImpression.PrinterSettings.CreateMeasurementGraphics());
+				gGraphicsPage = _documentParent.CreerGraphiqueMesure();
 			}
 
 			// Counting draws every page on a throwaway surface, which moves the table indexes;

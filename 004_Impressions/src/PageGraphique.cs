@@ -137,7 +137,7 @@ namespace Impressions
             }
             else
             {
-                gGraphicsPage = new KiGraphics(_documentParent.DocumentImpression.PrinterSettings.CreateMeasurementGraphics());
+                gGraphicsPage = _documentParent.CreerGraphiqueMesure();
             }
 
             ReinitialiserIndex();

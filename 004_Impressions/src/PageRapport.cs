@@ -141,7 +141,7 @@ namespace Impressions
             }
             else
             {
-                gGraphics = new KiGraphics(_documentParent.DocumentImpression.PrinterSettings.CreateMeasurementGraphics());
+                gGraphics = _documentParent.CreerGraphiqueMesure();
             }
 
             // Only the zone and channel indexes are saved and restored. The campaign index comes

@@ -152,7 +152,7 @@ namespace Impressions
             }
             else
             {            
-               gPageEssai = new KiGraphics(_documentParent.DocumentImpression.PrinterSettings.CreateMeasurementGraphics());
+               gPageEssai = _documentParent.CreerGraphiqueMesure();
             }
 
             // Re-creates both tools, so the indices saved just below are those of fresh tools.

@@ -58,7 +58,11 @@ namespace Melredor
                 print.AllowPrintToFile = false;
                 print.Document = _impression.DocumentImpression;
                 if (print.ShowDialog(this) == DialogResult.OK)
+                {
+                    // Mono's preview leaves its own controller on the document: printing needs the printer's.
+                    _impression.DocumentImpression.PrintController = new System.Drawing.Printing.StandardPrintController();
                     _impression.Imprimer();
+                }
             }
         }
 

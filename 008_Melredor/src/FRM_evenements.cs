@@ -395,6 +395,22 @@ namespace Melredor
                     {
                         apercu.Document = documentImprimer.DocumentImpression;
                         apercu.ShowIcon = false;
+                        // Mono's preview dialog (the one with a tool bar) would print through the
+                        // controller the print dialog left on the document, and gives its Print button
+                        // (the first of the bar) no action: the preview gets a plain controller and the
+                        // button prints, as on Windows.
+                        foreach (ToolBar barre in apercu.Controls.OfType<ToolBar>())
+                        {
+                            documentImprimer.DocumentImpression.PrintController = new System.Drawing.Printing.StandardPrintController();
+                            barre.ButtonClick += (s, ev) =>
+                            {
+                                if (ev.Button == barre.Buttons[0])
+                                {
+                                    documentImprimer.DocumentImpression.PrintController = new System.Drawing.Printing.StandardPrintController();
+                                    documentImprimer.DocumentImpression.Print();
+                                }
+                            };
+                        }
                         apercu.ShowDialog();
                     }
                 }
