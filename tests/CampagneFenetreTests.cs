@@ -208,24 +208,52 @@ public class CampagneFenetreTests : IDisposable
         Assert.Equal("%PDF", new string(File.ReadAllBytes(pdf).Take(4).Select(b => (char)b).ToArray()));
     }
 
+    // Aperçu des pages choisies (rapport, tableau), puis impression depuis l'aperçu : le travail reçu par
+    // CUPS porte le texte du rapport
     [Fact]
-    public void Imprimer_ChoixDesPagesPuisImpression_EtApercu()
+    public void Apercu_PagesChoisiesPuisImpressionDepuisLApercu()
     {
         Licence_(Licence.TypesLicence.Standard);
+        File.Delete(Environnement.Impression);
         using (FRM_campagne frm = Ouvrir(_chemin))
         {
-            System.Drawing.Printing.PrintDocument document = null;
-            Assert.Empty(Repondre(() => Menu(frm, "imprimer"),
-                (Action<FRM_choixPageImpressions>)(c => { Assert.True(c.RapportCampagne); c.TableauValeurs = true; c.DialogResult = DialogResult.OK; }),
-                (Action<Form>)(f => { document = ((PrintDialog)f.GetType().GetField("owner", NP).GetValue(f)).Document; f.DialogResult = DialogResult.Cancel; })));
-            Assert.NotNull(document);
-
-            PrintPreviewControl apercu = null;
+            System.Drawing.Printing.PreviewPageInfo[] pages = null;
+            Impressions.Document document = null;
             Assert.Empty(Repondre(() => Menu(frm, "aperçuAvantImpression"),
-                (Action<FRM_choixPageImpressions>)(c => c.DialogResult = DialogResult.OK),
-                (Action<FRM_apercuImpression>)(a => { apercu = Champ<PrintPreviewControl>(a, "PPC_apercu"); a.Close(); })));
-            Assert.NotNull(apercu.Document);
+                (Action<FRM_choixPageImpressions>)(c => { c.TableauValeurs = true; c.DialogResult = DialogResult.OK; }),
+                (Action<FRM_apercuImpression>)(a =>
+                {
+                    PrintPreviewControl apercu = Champ<PrintPreviewControl>(a, "PPC_apercu");
+                    apercu.Refresh();
+                    pages = Champ<System.Drawing.Printing.PreviewPageInfo[]>(apercu, "page_infos");
+                    document = Champ<Impressions.Document>(a, "_impression");
+                    Champ<Button>(a, "BTN_imprimer").PerformClick();
+                    a.Close();
+                }),
+                (Action<Form>)(f => ((Button)f.AcceptButton).PerformClick())));
+            Assert.Equal(new[] { typeof(Impressions.PageRapport), typeof(Impressions.PageTableauValeurs) }, document.PagesModeles.Select(p => p.GetType()));
+            Assert.Equal(document.NombrePages, pages.Length);
+            // La page est le papier entier, marges comprises
+            Assert.Equal(document.DocumentImpression.DefaultPageSettings.PaperSize.Width, document.TaillePage.Width);
         }
+        string texte = Environnement.TexteImprime();
+        Assert.Contains("Salle", texte);
+        Assert.Contains("687", texte);
+    }
+
+    // Fichier > Imprimer : le travail reçu par CUPS porte le texte du rapport et du tableau
+    [Fact]
+    public void Imprimer_TravailRecuAvecLeTexteDuRapport()
+    {
+        Licence_(Licence.TypesLicence.Standard);
+        File.Delete(Environnement.Impression);
+        using (FRM_campagne frm = Ouvrir(_chemin))
+            Assert.Empty(Repondre(() => Menu(frm, "imprimer"),
+                (Action<FRM_choixPageImpressions>)(c => { c.TableauValeurs = true; c.DialogResult = DialogResult.OK; }),
+                (Action<Form>)(f => ((Button)f.AcceptButton).PerformClick())));
+        string texte = Environnement.TexteImprime();
+        Assert.Contains("Salle", texte);
+        Assert.Contains("687", texte);
     }
 
     [Fact]
