@@ -241,7 +241,6 @@ public class CampagneFenetreTests : IDisposable
         Assert.Contains("687", texte);
     }
 
-    // Fichier > Imprimer : le travail reçu par CUPS porte le texte du rapport et du tableau
     [Fact]
     public void Imprimer_TravailRecuAvecLeTexteDuRapport()
     {

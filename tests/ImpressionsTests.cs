@@ -123,18 +123,19 @@ public class ImpressionsTests : IDisposable
         }
     }
 
-    // Impression par le menu, l'imprimante choisie remplacée par un aperçu qui compte les pages.
+    // Impression par le menu : le travail reçu par CUPS porte le texte du rapport et a autant de pages que le PDF.
     [Fact]
     public void Imprimer_MemeNombreDePagesQueLePdf()
     {
         CampagneFenetreTests.Licence_(Licence.TypesLicence.Standard);
+        File.Delete(Environnement.Impression);
         using (FRM_campagne frm = Ouvrir("Apercu", Unites.C, i => 20 + i % 7))
         {
             string[] pdf = ExporterPdf(frm, Path.Combine(_dossier, "apercu.pdf"), Toutes);
-            PreviewPrintController apercu = new PreviewPrintController();
             Assert.Empty(CampagneFenetreTests.Repondre(() => CampagneFenetreTests.Menu(frm, "imprimer"), Pages(Toutes),
-                (Action<Form>)(f => { CampagneFenetreTests.Champ<PrintDialog>(f, "owner").Document.PrintController = apercu; f.DialogResult = DialogResult.OK; })));
-            Assert.Equal(pdf.Length, apercu.GetPreviewPageInfo().Length);
+                (Action<Form>)(f => ((Button)f.AcceptButton).PerformClick())));
+            Assert.Contains("Sonde 1", Environnement.TexteImprime());
+            Assert.Equal(pdf.Length, File.ReadLines(Environnement.Impression).Count(l => l.StartsWith("%%Page:")));
         }
     }
 
