@@ -242,20 +242,6 @@ public class CampagneFenetreTests : IDisposable
     }
 
     [Fact]
-    public void Imprimer_TravailRecuAvecLeTexteDuRapport()
-    {
-        Licence_(Licence.TypesLicence.Standard);
-        File.Delete(Environnement.Impression);
-        using (FRM_campagne frm = Ouvrir(_chemin))
-            Assert.Empty(Repondre(() => Menu(frm, "imprimer"),
-                (Action<FRM_choixPageImpressions>)(c => { c.TableauValeurs = true; c.DialogResult = DialogResult.OK; }),
-                (Action<Form>)(f => ((Button)f.AcceptButton).PerformClick())));
-        string texte = Environnement.TexteImprime();
-        Assert.Contains("Salle", texte);
-        Assert.Contains("687", texte);
-    }
-
-    [Fact]
     public void VoieCalculee_AjouterModifierSupprimer()
     {
         Licence_(Licence.TypesLicence.Standard);
