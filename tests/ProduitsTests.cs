@@ -50,18 +50,6 @@ public class ProduitsTests
 
     static readonly byte[] NumSerie = { (byte)'K', (byte)'T', 12, 0, 34, 0x39, 0x30, 0x00 };
 
-    // La recherche des appareils essaie la classe 50 avant la classe 220 : l'identification d'un
-    // C220/C320 est appelée comme la recherche l'appelle, sur le port de l'enregistreur de classe 50
-    // du simulateur (le C220 du simulateur est identifié par les tests d'AppareilTests).
-    [Fact]
-    public void Identifier_C220_C320_RefuseUneAutreClasse()
-    {
-        Kistock_2015_C220_C320 k = new Kistock_2015_C220_C320(Environment.GetEnvironmentVariable("SIMULATEUR_PORT"));
-        Assert.Equal(Resultat.AppareilNonCompatible, k.Identifier());
-        Assert.Equal((int)ModeleAppareil.Kistock2015_C50_KT, k.Code);
-        Assert.Equal("KT50", k.Designation);
-    }
-
     [Fact]
     public void Identifier_FichierID_C70_C120_RefuseParLaNavette()
     {

@@ -234,9 +234,12 @@ namespace Impressions
         }
 
 
+        private readonly Bitmap _imageMesure = new Bitmap(1, 1);
+
         /// <summary>
         /// Surface de mesure de l'imprimante. Mono n'implémente pas CreateMeasurementGraphics :
-        /// une image la remplace, qui mesure dans la même unité que le graphique de l'impression.
+        /// une image la remplace (gardée par le document : libgdiplus libère ses pixels avec elle),
+        /// qui mesure dans la même unité que le graphique de l'impression.
         /// </summary>
         internal KiGraphics CreerGraphiqueMesure()
         {
@@ -246,7 +249,7 @@ namespace Impressions
             }
             catch (NotImplementedException)
             {
-                return new KiGraphics(Graphics.FromImage(new Bitmap(1, 1)));
+                return new KiGraphics(Graphics.FromImage(_imageMesure));
             }
         }
 
