@@ -80,7 +80,80 @@ namespace Melredor
                             // been confirmed; cancelling either one exports nothing.
                             if (choix.ShowDialog() == DialogResult.OK && sfdVersPDF.ShowDialog() == DialogResult.OK)
                             {
-                                Impressions.Document Impression = CreerImpression(choix);
+                                Impressions.Document Impression = new Impressions.Document(_fichierCampagnes);
+                                string cheminImage = Parametres.LireParametre<string>("ImageImpression");
+
+                                Impressions.PageActionsSignatures pageGestion = null;
+
+                                // A configured header image is used only if the file exists;
+                                // File.Exists returns false for a null or empty path, so the
+                                // built-in logo is the fallback in every other case.
+                                if (File.Exists(cheminImage))
+                                {
+                                    // On récupère l'image dans le fichier voulu.
+                                    Impression.ImageEntete = Image.FromFile(cheminImage);
+                                }
+                                else
+                                {
+                                    Impression.ImageEntete = Global.OptionsGraphiques.RecupImage("autres", "logo_impression");
+                                }
+
+                                // Pages are appended in a fixed order (report, alarms, chart,
+                                // table, containment index), whatever order the options were
+                                // ticked in.
+                                if (choix.RapportCampagne)
+                                {
+                                    Impressions.Page pageRapport = new Impressions.PageRapport(Impression, FichierCampagnes);
+                                    Impression.PagesModeles.Add(pageRapport);
+                                }
+                                if (choix.Alarmes)
+                                {
+                                    Impressions.Page pageAlarmes = new Impressions.PageAlarmes(Impression, FichierCampagnes);
+                                    Impression.PagesModeles.Add(pageAlarmes);
+                                }
+                                if (choix.Graphique)
+                                {
+                                    Impressions.Page pageGraph = new Impressions.PageGraphique(Impression, FichierCampagnes, UCC_graphique.Graphique);
+                                    Impression.PagesModeles.Add(pageGraph);
+                                }
+                                if (choix.TableauValeurs)
+                                {
+                                    Impressions.Page pageTab = new Impressions.PageTableauValeurs(Impression, FichierCampagnes, DGV_valeurs);
+                                    Impression.PagesModeles.Add(pageTab);
+                                }
+                                if (choix.IndiceConfinement)
+                                {
+                                    Impressions.PageIndiceConfinement pageTab = new Impressions.PageIndiceConfinement(Impression, FichierCampagnes);
+                                    Impression.PagesModeles.Add(pageTab);
+                                }
+                                // Signatures and actions share one page object; the Signatures
+                                // branch creates it with actions off, and the Actions branch
+                                // either creates it with signatures off or switches actions on.
+                                if (choix.Signatures)
+                                {
+                                    pageGestion = new Impressions.PageActionsSignatures(Impression, FichierCampagnes);
+                                    pageGestion.ImprimerSignature = true;
+                                    pageGestion.ImprimerActions = false;
+                                }
+                                if (choix.Actions)
+                                {
+                                    if (pageGestion == null)
+                                    {
+                                        pageGestion = new Impressions.PageActionsSignatures(Impression, FichierCampagnes);
+                                        pageGestion.ImprimerSignature = false;
+                                        pageGestion.ImprimerActions = true;
+                                    }
+                                    else
+                                    {
+                                        pageGestion.ImprimerActions = true;
+                                    }
+                                }
+                                // The shared signatures/actions page is added once, after every
+                                // other page, so it is listed last.
+                                if (pageGestion != null)
+                                {
+                                    Impression.PagesModeles.Add(pageGestion);
+                                }
                                 // A false return from ExportPDF is turned into an exception, so it
                                 // reaches the same catch and error message as any other failure.
                                 if (Impression.ExportPDF(sfdVersPDF.FileName))
