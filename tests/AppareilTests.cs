@@ -311,7 +311,8 @@ public class AppareilTests
     }
 
     // Online (classe 220, licence Standard) : la recherche doit trouver l'appareil, le simulateur
-    // partagé (classe 50) laisse donc la place à un C220.
+    // partagé (classe 50) laisse donc la place à un C220. Sa campagne en cours tient déjà des
+    // points : la fenêtre online ne montre que ceux qu'elle lit.
     [Fact]
     public void ModeOnline_LesPointsArriventDansLaFenetreDeCampagne()
     {
@@ -325,6 +326,11 @@ public class AppareilTests
                     Application.DoEvents();
                     OptionsGenerales.Licence.Type = Licence.TypesLicence.Standard;
                     BaseGlobal();
+                    Kistock k = Kistock.RechercherAppareils().Single();
+                    Assert.Equal(Resultat.Ok, k.LireConfiguration());
+                    Assert.Equal(Resultat.Ok, k.LancerCampagne());
+                    Assert.Equal(Resultat.Ok, k.LireConfiguration());
+                    Assert.NotEqual(0u, k.Campagne.NbPoints);
                     f.ChangerEtatFenetre(FRM_main.EtatsFenetre.Accueil);
                     Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
                     FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;

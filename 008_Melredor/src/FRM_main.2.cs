@@ -374,6 +374,9 @@ namespace Melredor
                     if (_fenetreOnline == null)
                     {
                         _appareilConnecte.LireConfiguration();
+                        // The header counts the points stored in the logger, but none of their
+                        // values are read: the online window holds only the points it reads.
+                        _appareilConnecte.Campagne.NbPoints = 0;
                         _fenetreOnline = new FRM_campagne(_appareilConnecte);
                         _fenetreOnline.FormClosed += new FormClosedEventHandler(_fenetreOnline_FormClosed);
 
