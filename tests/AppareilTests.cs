@@ -326,11 +326,7 @@ public class AppareilTests
                     Application.DoEvents();
                     OptionsGenerales.Licence.Type = Licence.TypesLicence.Standard;
                     BaseGlobal();
-                    Kistock k = Kistock.RechercherAppareils().Single();
-                    Assert.Equal(Resultat.Ok, k.LireConfiguration());
-                    Assert.Equal(Resultat.Ok, k.LancerCampagne());
-                    Assert.Equal(Resultat.Ok, k.LireConfiguration());
-                    Assert.NotEqual(0u, k.Campagne.NbPoints);
+                    LancerCampagneDepuis(2.5);
                     f.ChangerEtatFenetre(FRM_main.EtatsFenetre.Accueil);
                     Assert.Empty(Repondre(() => Clic(f, "BTN_online")));
                     FRM_campagne onglet = (FRM_campagne)Ctrl<MdiTabControl.TabControl>(f, "MTC_campagnes").SelectedForm;
