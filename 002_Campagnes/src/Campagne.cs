@@ -665,6 +665,8 @@ namespace Campagnes
             }
             foreach (XmlNode nVoie in nListeVoie)
             {
+                if (vVoieCourante >= Voies.Count)
+                    break;
                 Voie vVoie = Voies[vVoieCourante];
                 vVoie.Nom = LireBaliseXml<string>(nVoie, "Nom");
                 vVoie.CodeAppareil = LireBaliseXml<Int32>(nVoie, "CodeAppareil");
