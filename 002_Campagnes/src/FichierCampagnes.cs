@@ -263,7 +263,7 @@ namespace Campagnes
             //Chargement du fichier en test ZIP
             if (File.Exists(fFichier))
             {
-                using (FileStream fs = new FileStream(fFichier, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                using (FileStream fs = new FileStream(fFichier, FileMode.Open, FileAccess.Read, FileShare.None))
                 {
                     //Charger en format étendu ZIP
                     if (VerifierZipFormat(fs))
@@ -374,7 +374,7 @@ namespace Campagnes
                                     campagne.CodeAppareil = tabEntierTemporaire[1] * 256 + tabEntierTemporaire[2];
                                     campagne.DesignationAppareil = "";
                                     campagne.NumeroSerieAppareil = ((tabEntierTemporaire[3] * 65536) +
-                                        (tabEntierTemporaire[4] * 256) + (tabEntierTemporaire[3])).ToString("00000000").Insert(2, ".").Insert(5, ".");
+                                        (tabEntierTemporaire[4] * 256) + (tabEntierTemporaire[5])).ToString("00000000").Insert(2, ".").Insert(5, ".");
                                     campagne.DateDepart = new DateTime(2000 + tabEntierTemporaire[33], tabEntierTemporaire[32], tabEntierTemporaire[31], tabEntierTemporaire[34],tabEntierTemporaire[35], tabEntierTemporaire[36]);
 
                                     switch (tabEntierTemporaire[15])
@@ -744,6 +744,7 @@ namespace Campagnes
                                 leBinaryReader.ReadBytes(80);
                                 _campagnes[i] = campagne;
                             }
+                            resultat = true;
                         }
                     }
                 }
@@ -1794,7 +1795,7 @@ namespace Campagnes
                         InfosIdentification infos = new InfosIdentification();
                         versionFormat = lectureFichier.ReadByte();
                         infos.codeProduit = lectureFichier.ReadInt32();
-                        lectureFichier.ReadBytes(10);
+                        infos.designation = Encoding.Default.GetString(lectureFichier.ReadBytes(10)).TrimEnd('\0');
                         infos.numeroSerie = Convertion.BytesToNewNumSerie(lectureFichier.ReadBytes(8));
                         infos.versionSoft = lectureFichier.ReadSingle();
                         infos.build = lectureFichier.ReadUInt16();
