@@ -414,13 +414,18 @@ namespace Communications
                     FT_Status = FT_Write_Bytes(FT_Handle, ref OutputBuffer[0], dwNumBytesToSend, ref dwNumBytesSent);
                     dwNumBytesToSend = 0;
 
-                    // This busy-polls until the echo arrives or the driver reports an error.
+                    // This polls until the echo arrives, the driver reports an error or the 5 s
+                    // read timeout set above elapses.
+                    int debutSync = Environment.TickCount;
                     do
                     {
                         FT_Status = FT_GetQueueStatus(FT_Handle, ref dwNumInputBuffer);
+                        if (dwNumInputBuffer == 0)
+                            Thread.Sleep(1);
                     }
-                    while ((dwNumInputBuffer == 0) && (FT_Status == FT_OK));
+                    while ((dwNumInputBuffer == 0) && (FT_Status == FT_OK) && (Environment.TickCount - debutSync < 5000));
                     FT_Status = FT_Read_Bytes(FT_Handle, ref InputBuffer[0], dwNumInputBuffer, ref dwNumBytesRead);
+                    booStatus = false;
 
                     // This scans for the 0xFA 0xAA pair anywhere in what was read, so stray bytes
                     // before the echo do not stop the match. The bound of dwNumBytesRead - 1 keeps
@@ -642,6 +647,7 @@ namespace Communications
                 value[i] = Lire1Octet(true);// Lecture des octets du registre avec ack
             }
             value[value.Length - 1] = Lire1Octet(false); // Lecture du dernier octet du registre sans ack
+            ConfigurationStop();
             return value;
         }
 
