@@ -140,7 +140,10 @@ namespace Communications
             {   
               // A closed socket cannot connect again, so a fresh TcpClient replaces it, with the
               // same reuse option and the timeouts saved above.
-              _client.Client.Shutdown(SocketShutdown.Both);  
+              try
+              { _client.Client.Shutdown(SocketShutdown.Both); }
+              catch (SocketException)
+              { }
               _client.Client.Close(); 
               _client = new TcpClient();
               _client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
