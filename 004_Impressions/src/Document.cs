@@ -181,14 +181,13 @@ namespace Impressions
                     while (pEncore)
                     {
                         PdfPage page = new PdfPage(document);
-                        KiGraphics gr = new KiGraphics(XGraphics.FromPdfPage(page));
-
-                        // Orientation is set before the model draws, but the XGraphics has already
-                        // been created from the page.
+                        // Orientation is set before the XGraphics is created from the page and
+                        // before the model draws.
                         if (p.Paysage)
                         {
                             page.Orientation = PdfSharp.PageOrientation.Landscape;
                         }
+                        KiGraphics gr = new KiGraphics(XGraphics.FromPdfPage(page));
 
                         p.Dessiner(gr, ref pEncore);
                         document.AddPage(page);
