@@ -349,6 +349,11 @@ namespace Impressions
 
                 _indexVoieEnCours++;
 
+                if (!nNouvellePageNecessaire && _indexVoieEnCours >= _fichierCampagnes.Campagnes[_indexCampagneEnCours].Voies.Count + _fichierCampagnes.Campagnes[_indexCampagneEnCours].VoiesCalculer.Count && _indexCampagneEnCours + 1 < _fichierCampagnes.Campagnes.Length)
+                {
+                    nNouvellePageNecessaire = true;
+                }
+
                 if (nNouvellePageNecessaire)
                 {
                     break;
