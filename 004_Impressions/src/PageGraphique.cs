@@ -408,7 +408,7 @@ namespace Impressions
                     // A device with no visible channel is skipped by moving the index on, so that
                     // the following device is matched. A device whose index is not yet reached is
                     // left untouched.
-                    if (!HasVisibleSeries(campagne)) _indexAppareil++;
+                    if (_indexAppareil == nbAppareil && !HasVisibleSeries(campagne)) _indexAppareil++;
                 }
                 nbAppareil++;
             }
