@@ -789,9 +789,13 @@ namespace Impressions
                     // channels but never inside one.
                     VerifierTailleProchaineZone(ref nNouvellePageNecessaire);
                 }
+                else if (_indexVoieEnCours == FichierCampagnes.Campagnes[_indexCampagneEnCours].Voies.Count + FichierCampagnes.Campagnes[_indexCampagneEnCours].VoiesCalculer.Count - 1)
+                {
+                    VerifierTailleProchaineZone(ref nNouvellePageNecessaire);
+                }
 
                 // The index advances even for channels with Enregistrer false. Those channels are
-                // skipped without drawing anything and without a page check.
+                // skipped without drawing anything, and only the last one of a campaign runs the page check.
                 _indexVoieEnCours++;
 
                 // Vérifier si une nouvelle page est nécessaire
