@@ -199,18 +199,19 @@ namespace Impressions
                     
                     if (nouvellePageNecessaireDetails)
                     {
-                        // Walk through the column bands of the second row band without counting
-                        // them, so the line index advances by one full page of rows.
+                        // Walk through the column bands of the second row band, so the line index
+                        // advances by one full page of rows.
                         while (_outilsDessinTableauValeurs.indexDtColumn != 0)
                         {
                             Dessiner(gPageEssai, ref nouvellePageNecessaireDetails);
+                            rslt++;
                         }
 
                         // Nombre de ligne d'une page
                         nbLignesParPage = _outilsDessinTableauValeurs.indexDtLine - nbVoiesMax;
-                        // Guards the division below. If nothing advanced, the page count counted
-                        // so far is kept.
-                        if (nbLignesParPage != 0)
+                        // Guards the division below. If nothing advanced, or the table ended in
+                        // this row band, the page count counted so far is kept.
+                        if (nbLignesParPage > 0)
                         {
                             // Calcul du nombre de pages en théorie
                             rslt = Convert.ToInt32(Math.Ceiling((double)((float)(_tableauValeurs.Rows.Count - nbVoiesMax) / (float)nbLignesParPage ))) + 1;
@@ -323,7 +324,7 @@ namespace Impressions
                     {
                         Serie serieTemp = v.Tag as Serie;
 
-                        tTabStats.Columns.Add(v.NomCompletSansNumCampagne, v.NomCompletSansNumCampagne);
+                        int indexColonne = tTabStats.Columns.Add(v.NomCompletSansNumCampagne, v.NomCompletSansNumCampagne);
 
                         if (_documentParent.TypeImpression == PrintAction.PrintToFile)
                         {
@@ -334,31 +335,31 @@ namespace Impressions
                             _outilsDessinTableauStatistiques.largeursColonnes.Add(100);
                         }
 
-                        tTabStats.Columns[v.NomCompletSansNumCampagne].HeaderCell.Style.ForeColor = v.Couleur;
+                        tTabStats.Columns[indexColonne].HeaderCell.Style.ForeColor = v.Couleur;
 
                         // Without a series, the cells stay null and display the NullValue "---".
                         if (serieTemp != null)
                         {
-                            tTabStats.Rows[0].Cells[v.NomCompletSansNumCampagne].Value = v.FormateValeur(serieTemp.ValMin);
-                            tTabStats.Rows[1].Cells[v.NomCompletSansNumCampagne].Value = v.FormateValeur(serieTemp.ValMax);
+                            tTabStats.Rows[0].Cells[indexColonne].Value = v.FormateValeur(serieTemp.ValMin);
+                            tTabStats.Rows[1].Cells[indexColonne].Value = v.FormateValeur(serieTemp.ValMax);
 
                             // NaN and 98765.43 are both displayed as "---".
                             if (float.IsNaN(serieTemp.ValMoy) == false && serieTemp.ValMoy != 98765.43f)
                             {
-                                tTabStats.Rows[2].Cells[v.NomCompletSansNumCampagne].Value = serieTemp.ValMoy.ToString(format);
+                                tTabStats.Rows[2].Cells[indexColonne].Value = serieTemp.ValMoy.ToString(format);
                             }
                             else
                             {
-                                tTabStats.Rows[2].Cells[v.NomCompletSansNumCampagne].Value = "---";
+                                tTabStats.Rows[2].Cells[indexColonne].Value = "---";
                             }
 
                             if (float.IsNaN(serieTemp.EcartType) == false && serieTemp.EcartType != 98765.43f)
                             {
-                                tTabStats.Rows[3].Cells[v.NomCompletSansNumCampagne].Value = serieTemp.EcartType.ToString(format);
+                                tTabStats.Rows[3].Cells[indexColonne].Value = serieTemp.EcartType.ToString(format);
                             }
                             else
                             {
-                                tTabStats.Rows[3].Cells[v.NomCompletSansNumCampagne].Value = "---";
+                                tTabStats.Rows[3].Cells[indexColonne].Value = "---";
                             }
 
                             if (addMKT == true)
@@ -367,11 +368,11 @@ namespace Impressions
                                 // calculation as possible.
                                 if (float.IsNaN(serieTemp.ValMKT) == false && serieTemp.ValMKT != 98765.43f && serieTemp.CalculPossibleMKT == true)
                                 {
-                                    tTabStats.Rows[4].Cells[v.NomCompletSansNumCampagne].Value = serieTemp.ValMKT.ToString(format);
+                                    tTabStats.Rows[4].Cells[indexColonne].Value = serieTemp.ValMKT.ToString(format);
                                 }
                                 else
                                 {
-                                    tTabStats.Rows[4].Cells[v.NomCompletSansNumCampagne].Value = "---";
+                                    tTabStats.Rows[4].Cells[indexColonne].Value = "---";
                                 }
                             }
                         }
