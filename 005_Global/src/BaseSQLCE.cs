@@ -126,9 +126,10 @@ namespace Global
                     {
                         command.Parameters.AddRange(pParametres);
                     }
-                    // ExecuteNonQuery returns -1 for statements such as DDL, so only those report
-                    // false here; 0 rows affected still counts as success.
-                    bInsertRealise = Convert.ToBoolean(command.ExecuteNonQuery() >= 0);
+                    // ExecuteNonQuery returns -1 for statements such as DDL; any statement that
+                    // runs without an exception counts as success, including 0 rows affected.
+                    command.ExecuteNonQuery();
+                    bInsertRealise = true;
 
                 }
             }
