@@ -173,6 +173,11 @@ namespace Global
             {
                 components.Dispose();
             }
+            if (disposing && _timerActualisation != null)
+            {
+                _timerActualisation.Dispose();
+                _timerActualisation = null;
+            }
             base.Dispose(disposing);
         }
 
