@@ -375,10 +375,9 @@ namespace Global
                             // Si la base n'est pas correcte on la répare
                             if (!bVerifierBase)
                             {
-                                // The repair result is stored in bResultat, but bVerifierBase is
-                                // not updated, so the folder prompt below appears even after a
-                                // successful repair.
-                                bResultat = baseMelredor.ReparerBase();
+                                // The repair result is stored in bResultat and bVerifierBase, so
+                                // the folder prompt below appears only when the repair fails.
+                                bResultat = bVerifierBase = baseMelredor.ReparerBase();
                             }
 
                             // Si la base est toujours incorrecte, (Disque corrompu ?) 
