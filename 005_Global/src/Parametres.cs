@@ -47,7 +47,7 @@ namespace Global
 
                 //ajoute les paramètres manquants avec leur valeur par défaut
                 if (!ContientParametre("TempoRedem")) AjouterParametre("TempoRedem", 1200);
-                if (!ContientParametre("Langue")) AjouterParametre("Langue", OptionsRegionales.CultureActuelle.Name);
+                if (!ContientParametre("Langue")) AjouterParametre("Langue", OptionsRegionales.CultureActuelle.TwoLetterISOLanguageName);
                 if (!ContientParametre("UtiliserDossierCampagnePerso")) AjouterParametre("UtiliserDossierCampagnePerso", false);
                 if (!ContientParametre("CheminDossierCampagnePerso")) AjouterParametre("CheminDossierCampagnePerso", OptionsGenerales.CheminDossierDonnees);
                 if (!ContientParametre("UtiliserBaseMELREDORPerso")) AjouterParametre("UtiliserBaseMELREDORPerso", false);
