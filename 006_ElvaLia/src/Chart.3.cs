@@ -285,7 +285,7 @@ namespace ElvaLia
                 Font rubikCr2 = new Font("Arial", (float)8, FontStyle.Regular);
 
                 //Valider ou modifier l'intervalle de temps selon la largeur du graphe et les labels
-                if (((xAxeFin / 10) <= 30) && (pChartXAxis.TimeIntervalle != 1))
+                if (((xAxeFin / 10) <= 30) && (pChartXAxis.TimeIntervalle != 1) && (pChartXAxis.TimeIntervalle * 2 <= 3600 * 24 * 15))
                 {
                     pChartXAxis.TimeIntervalle = pChartXAxis.TimeIntervalle * 2;
                 }
@@ -641,9 +641,8 @@ namespace ElvaLia
                 int echelle = 1;
                 // The major-tick step keeps labelled ticks at least 20 px apart. Example: 800 px
                 // with 100 slots is 8 px each, so every 3rd tick is labelled. If intervalleFin
-                // equals intervalleDebut, the division by zero gives 0, and the modulo tests below
-                // throw.
-                echelle = (int)Math.Ceiling((double)(20 / (xAxeFin / (intervalleFin - intervalleDebut))));
+                // equals intervalleDebut, the step is kept at 1 so that every tick is labelled.
+                echelle = Math.Max(1, (int)Math.Ceiling((double)(20 / (xAxeFin / (intervalleFin - intervalleDebut)))));
                 for (int i = intervalleDebut - 1; i <= intervalleFin; i++)
                 {
                     float intervallePixel2 = 0;
