@@ -500,7 +500,7 @@ namespace ElvaLia
             }
             else
             {
-                echRegions = null;
+                echRegions = new Region[0];
             }
 
             // La dernière piece d'échelle
