@@ -539,7 +539,7 @@ namespace ElvaLia
                serie.pValMKT_t = serie.pValMKT_t * 1.8F - 459.67F; // kelvins → °F
          }
 
-         if (calculStatsPlages)
+         if (calculStatsPlages && serie.pNbVal_p > 0)
          {
             serie.pValMKT_p = Convert.ToSingle(b / e / (-1.0D * Math.Log((double)(sombrut_p / (double)(serie.NbVal_p))))); // j ustifié par approx de l'exp en O(x²) avec un intervalle entre mesures inférieur ou égal à 15mn
 
