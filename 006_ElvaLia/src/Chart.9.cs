@@ -259,7 +259,7 @@ namespace ElvaLia
                     this.pChartXAxis.zoomX = this.pChartXAxis.zoomX * (GraphRegion.GetBounds(g).Width / rectCadreZoomGraph.Width);
                     // The new origin is chosen so that the frame centre, rescaled by the zoom
                     // ratio, ends up at the centre of the plot.
-                    this.pChartXAxis.originX = this.pChartXAxis.originX * (this.pChartXAxis.zoomX / zoomXInit) + ((rectCadreZoomGraph.X - GraphRegion.GetBounds(g).Left + rectCadreZoomGraph.Width / 2) * (this.pChartXAxis.zoomX / zoomXInit) - GraphRegion.GetBounds(g).Width / 2);
+                    this.pChartXAxis.originX = this.pChartXAxis.originX * (this.pChartXAxis.zoomX / zoomXInit) + ((rectCadreZoomGraph.X - pictureBox_Chart.Left - GraphRegion.GetBounds(g).Left + rectCadreZoomGraph.Width / 2) * (this.pChartXAxis.zoomX / zoomXInit) - GraphRegion.GetBounds(g).Width / 2);
 
                     for (int i = 0; i <= selectedEchelles.Count - 1; i++)
                     {
@@ -270,8 +270,8 @@ namespace ElvaLia
                             float zoomYInit = this.pChartYAxis[selectedEchelles[i]].zoomY;
                             this.pChartYAxis[selectedEchelles[i]].zoomY = this.pChartYAxis[selectedEchelles[i]].zoomY * (GraphRegion.GetBounds(g).Height / rectCadreZoomGraph.Height);
                             // rectCadreZoomGraph.Y had pictureBox_Chart.Top added at press time,
-                            // but only GraphRegion.Top is subtracted here.
-                            this.pChartYAxis[selectedEchelles[i]].originY = this.pChartYAxis[selectedEchelles[i]].originY * (this.pChartYAxis[selectedEchelles[i]].zoomY / zoomYInit) + ((rectCadreZoomGraph.Y - GraphRegion.GetBounds(g).Top + rectCadreZoomGraph.Height / 2) * (this.pChartYAxis[selectedEchelles[i]].zoomY / zoomYInit) - GraphRegion.GetBounds(g).Height / 2);
+                            // so it is removed here along with GraphRegion.Top.
+                            this.pChartYAxis[selectedEchelles[i]].originY = this.pChartYAxis[selectedEchelles[i]].originY * (this.pChartYAxis[selectedEchelles[i]].zoomY / zoomYInit) + ((rectCadreZoomGraph.Y - pictureBox_Chart.Top - GraphRegion.GetBounds(g).Top + rectCadreZoomGraph.Height / 2) * (this.pChartYAxis[selectedEchelles[i]].zoomY / zoomYInit) - GraphRegion.GetBounds(g).Height / 2);
                         }
                     }
                 }
@@ -537,9 +537,9 @@ namespace ElvaLia
                         }
                         else
                         {
-                            // Unlike the other branches, the clipped left edge does not add
+                            // Like the other branches, the clipped left edge adds
                             // pictureBox_Chart.Left.
-                            rectCadreZoomGraph.X = (int)GraphRegion.GetBounds(g).Left;
+                            rectCadreZoomGraph.X = (int)(pictureBox_Chart.Left + GraphRegion.GetBounds(g).Left);
                             rectCadreZoomGraph.Width = (int)(zoomStartX - GraphRegion.GetBounds(g).Left);
                         }
                     }
