@@ -329,11 +329,11 @@ namespace ElvaLia
 
         private void Button_Max_Click(object sender, EventArgs e)
         {
-            this.NumericUpDown_Max.Value = (decimal)this.echelleAxe.Max;
+            this.NumericUpDown_Max.Value = Math.Max(this.NumericUpDown_Max.Minimum, Math.Min(this.NumericUpDown_Max.Maximum, (decimal)this.echelleAxe.Max));
         }
         private void Button_Min_Click(object sender, EventArgs e)
         {
-            this.NumericUpDown_Min.Value = (decimal)this.echelleAxe.Min;
+            this.NumericUpDown_Min.Value = Math.Max(this.NumericUpDown_Min.Minimum, Math.Min(this.NumericUpDown_Min.Maximum, (decimal)this.echelleAxe.Min));
         }
         #endregion
 
