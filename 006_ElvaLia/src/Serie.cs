@@ -456,7 +456,7 @@ namespace ElvaLia
             {
                 // If the first and last points are both inside the window, every point is visible
                 // and no scan is needed. This assumes the list is sorted by date, which the
-                // Datasource setter gets by selecting rows ordered by acquisition_date.
+                // Datasource setter gets by selecting rows ordered by the DataMemberDate column.
                 if (pointsEnregistres[0].d >= dateDebutGraphique && pointsEnregistres[0].d <= dateFinGraphique
                     && pointsEnregistres[pointsEnregistres.Count - 1].d >= dateDebutGraphique && pointsEnregistres[pointsEnregistres.Count - 1].d <= dateFinGraphique)
                 {
@@ -563,10 +563,10 @@ namespace ElvaLia
                 DataRow[] r = new DataRow[0];
                 try
                 {
-                    // Rows are always sorted on the column named acquisition_date, whatever
-                    // DataMemberDate holds. The date of each point is still read from
+                    // Rows are sorted on the DataMemberDate column, or on acquisition_date
+                    // when DataMemberDate is empty. The date of each point is read from
                     // DataMemberDate.
-                    r = d.Select("", "acquisition_date");
+                    r = d.Select("", string.IsNullOrEmpty(dataMemberDate) ? "acquisition_date" : dataMemberDate);
                 }  
                 catch (Exception)
                 {
