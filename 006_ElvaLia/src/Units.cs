@@ -439,7 +439,7 @@ namespace ElvaLia
             // This is a temperature difference, so there is no offset. For example, a Δ of 10 °C
             // becomes a Δ of 18 °F.
             tab[(int)Units.UnitesGenerales.Delta_T_C, (int)Units.UnitesGenerales.Delta_T_F] = new PointF(1.8F, 0);
-            tab[(int)Units.UnitesGenerales.Delta_T_F, (int)Units.UnitesGenerales.Delta_T_C] = new PointF(0, 0);
+            tab[(int)Units.UnitesGenerales.Delta_T_F, (int)Units.UnitesGenerales.Delta_T_C] = new PointF(0.55555556F, 0);
 
             // Dew-point and wet-bulb temperatures use the same affine factors as plain °C and °F,
             // but only within their own pair.
@@ -780,7 +780,7 @@ namespace ElvaLia
             // array.
             if (libreSaisie)
                 libelle = freeUnit;
-            else if (!string.IsNullOrEmpty(tradUnites[(int)unit]))
+            else if ((int)unit >= 0 && (int)unit < tradUnites.Length && !string.IsNullOrEmpty(tradUnites[(int)unit]))
                 libelle = tradUnites[(int)unit];
 
             return libelle;
