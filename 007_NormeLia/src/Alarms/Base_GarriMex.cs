@@ -824,9 +824,9 @@ namespace NormeLia.Alarms
         /// </summary>
         protected void timerAlarme_Tick(object sender, EventArgs e)
         {
-            // While EnAlarme is true this branch does not read AlarmeDesactivee, so an active
-            // alarm keeps flashing on ticks even when it is deactivated.
-            if (EnAlarme)
+            // A deactivated alarm always wins, as in the EnAlarme setter: the else branch then
+            // sets inactif.
+            if (EnAlarme && !AlarmeDesactivee)
             {
                 if(_alarmeClignotante)
                 {
