@@ -91,6 +91,7 @@ namespace NormeLia.Alarms
                   {
                         this.rectTitre = new RectangleF(0, 0, this.Width - 1, 0);
                   }
+                  g.Dispose();
 
                   // The lamp is a square sized to the smaller of the full width and the height
                   // left under the title. When width is the larger, the square is centred
