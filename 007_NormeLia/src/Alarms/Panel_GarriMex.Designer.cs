@@ -61,6 +61,7 @@ namespace NormeLia.Alarms
             float ecart, largeurInc;
             Graphics gr = this.CreateGraphics();
             float titreHeight = gr.MeasureString(TexteTitre, PoliceTitre, Width - 1).Height;
+            gr.Dispose();
 
             if (AfficherTitre && !string.IsNullOrEmpty(TexteTitre))
                 rectTitre = new RectangleF(0, 0, Width - 1, titreHeight + 4);
