@@ -996,8 +996,8 @@ namespace NormeLia
         }
         protected void timerAlarme_Tick(object sender, EventArgs e)
         {
-            // In alarm, this branch sets the light state without looking at AlarmeDesactivee.
-            if (EnAlarme)
+            // In alarm and not deactivated, this branch sets the light state.
+            if (EnAlarme && !AlarmeDesactivee)
             {
                 if(VoyantClignotant)
                 {
