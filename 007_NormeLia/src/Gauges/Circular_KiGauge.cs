@@ -216,6 +216,7 @@ namespace NormeLia.Gauges
             float Cote = this.Width - 1;
             Graphics jGr = this.CreateGraphics();
             float HauteurTitre = jGr.MeasureString(this.TexteTitre, this.PoliceTitre, this.Width - 1).Height;
+            jGr.Dispose();
             if (AfficherTitre && !string.IsNullOrEmpty(this.TexteTitre))
             { rectTitre = new RectangleF(0, 0, this.Width - 1, HauteurTitre + 4); }
             else
