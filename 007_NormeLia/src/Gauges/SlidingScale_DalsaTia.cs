@@ -1046,6 +1046,7 @@ namespace NormeLia.Gauges
             float jQuartHauteur = 0;
             Graphics tabGraph = CreateGraphics();
             float hauteurTitre = tabGraph.MeasureString(TexteTitre, PoliceTitre, Width - 1).Height;
+            tabGraph.Dispose();
 
             if (AfficherTitre == true && String.IsNullOrEmpty(TexteTitre) == false)
             {
