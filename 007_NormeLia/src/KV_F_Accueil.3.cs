@@ -88,11 +88,11 @@ namespace NormeLia {
 				ObjGauge._angleDepart = jaugeCirculaireEnCours.AngleDepart;
 				ObjGauge._decoupeCirculaire = (int)jaugeCirculaireEnCours.StyleDecoupage;
 				tailleOrigine = jaugeCirculaireEnCours.Size;
-				// A negative start angle is moved by subtracting it from 270, so -30 becomes 300.
+				// A negative start angle is moved to its positive equivalent by adding 360, so -30 becomes 330.
 				// This happens after the copy at 68, so ObjGauge._angleDepart keeps the angle as
 				// received, while the gauge itself and NUD_Angle get the adjusted one.
 				if (jaugeCirculaireEnCours.AngleDepart < 0)
-					jaugeCirculaireEnCours.AngleDepart = 270 - jaugeCirculaireEnCours.AngleDepart;
+					jaugeCirculaireEnCours.AngleDepart = 360 + jaugeCirculaireEnCours.AngleDepart;
 				// NumericUpDown.Value throws ArgumentOutOfRangeException outside the control's
 				// Minimum..Maximum. The same holds for every NUD assignment below.
 				NUD_Angle.Value = (decimal)jaugeCirculaireEnCours.AngleDepart;
