@@ -32,7 +32,8 @@ namespace NormeLia
             CMB_ChoixPolice.Text = maFont.FontFamily.Name;
             // Only Regular, Bold and Italic are listed, in value order, so the index equals the
             // FontStyle value for those three.
-            CMB_Style.SelectedIndex = Convert.ToInt32 (maFont.Style);
+            int indexStyle = Convert.ToInt32 (maFont.Style & (FontStyle.Bold | FontStyle.Italic));
+            CMB_Style.SelectedIndex = indexStyle < CMB_Style.Items.Count ? indexStyle : (int)FontStyle.Bold;
             NUD_Taille.Value = (decimal)maFont.Size;
 
             CMB_Style.Enabled = withStyle;
