@@ -586,7 +586,7 @@ namespace Melredor
                                 }
                                 else if (dateTimeCourrante == dateTimePointees) // On complète la ligne déjà présente pour cette date
                                 {
-									DataRow dr = dt.Rows[j];
+									DataRow dr = HurPasDansLOrdre ? dtDesordre.Rows[k] : dt.Rows[j];
 									PointMesure point = new PointMesure();
 									int colonneCourante = nbIndHorodHorsOrdre + 2;
 									if (HurPasDansLOrdre)
