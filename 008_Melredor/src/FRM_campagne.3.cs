@@ -219,7 +219,7 @@ namespace Melredor
                     // The table is repainted after each channel, so columns fill in one by one.
                     KTC_statistiques.Refresh();
                     // This looks for the node already bound to this channel through its Tag.
-                    foreach (TreeNode treeNodeVoie in TV_voies.Nodes)
+                    foreach (TreeNode treeNodeVoie in TV_voies.Nodes.Cast<TreeNode>().ToList())
                     {
                         if (treeNodeVoie.Tag == voie)
                         {
@@ -230,8 +230,8 @@ namespace Melredor
                             treeNodeVoie.Remove();
                     }
                     // A new node gets children keyed Min, Max, Moy, Ect and, when MKT is shown,
-                    // MKT. The lookups below use those keys. The MKT child exists only if MKT was
-                    // shown when the node was created.
+                    // MKT. The lookups below use those keys. The MKT child is also added to an
+                    // existing node when MKT is shown.
                     if (noeudStats == null)
                     {
                         noeudStats = TV_voies.Nodes.Add(voie.NomCompletSansNumCampagne);
@@ -244,6 +244,8 @@ namespace Melredor
                         if (afficherMkt)
                             noeudStats.Nodes.Add("MKT", Global.OptionsRegionales.RecupTraduction("Trad_MKT", "")).ForeColor = voie.Couleur;
                     }
+                    if (afficherMkt && !noeudStats.Nodes.ContainsKey("MKT"))
+                        noeudStats.Nodes.Add("MKT", Global.OptionsRegionales.RecupTraduction("Trad_MKT", "")).ForeColor = voie.Couleur;
                     // The Tag is set so that the next refresh finds this node instead of adding
                     // another.
                     noeudStats.Tag = voie;
