@@ -121,8 +121,8 @@ namespace Melredor
                             newRow[1] = point.DateHeure;
                             newRow[indexValeur + 2] = _appareilConnecte.Campagne.Voies[i].FormateValeur(val);
                             serie.pointsEnregistres.Add(pm);
-                            indexValeur += 1;
                         }
+                        indexValeur += 1;
                     }
                 }
                 // Visible points are recomputed before statistics and the redraw, so the new point
@@ -239,7 +239,7 @@ namespace Melredor
                             }
                         }
 
-                        if (System.IO.File.Exists(FichierCampagnes.CheminFichier))
+                        if (!string.IsNullOrEmpty(FichierCampagnes.CheminFichier))
                         {
                             if (FichierCampagnes.EnregistrerCampagnes())
                             {
@@ -323,8 +323,8 @@ namespace Melredor
             // the search inside a block.
             int nbBloc = (int)Math.Ceiling((double)DGV_valeurs.Rows.Count / sizeBloc);
             int indexPremier = 0;
-            int indexMini = 0;
-            int indexMaxi = 0;
+            int indexMini = Math.Max(0, (nbBloc - 1) * sizeBloc);
+            int indexMaxi = DGV_valeurs.Rows.Count;
 
             // Dates are parsed back from the cell text with the current culture, so the match
             // depends on how that column is formatted.
