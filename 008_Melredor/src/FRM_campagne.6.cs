@@ -499,7 +499,7 @@ namespace Melredor
                 // The menu item's Tag holds the channel, as set when the Fonctions menu was
                 // opened.
                 Voie voieAcFaire = (sender as ToolStripMenuItem).Tag as Voie;
-                using (FRM_fonctionsCalculer calcul = new FRM_fonctionsCalculer(FichierCampagnes.Campagnes[0], voieAcFaire))
+                using (FRM_fonctionsCalculer calcul = new FRM_fonctionsCalculer(FichierCampagnes.Campagnes[voieAcFaire.NumeroCampagne - 1], voieAcFaire))
                 {
                     if (calcul.ShowDialog() == DialogResult.OK)
                     {
