@@ -617,7 +617,7 @@ namespace Melredor
                 this.TXB_intervalleMesureEtat.Text = "1 " + Global.OptionsRegionales.RecupTraduction("Trad_BelneVia_Minutes_Minuscule");
                 this.TXB_intervalleMesureRecap.Text = "1 " + Global.OptionsRegionales.RecupTraduction("Trad_BelneVia_Minutes_Minuscule");
             }
-            if (intervalleMesure % 3600 == 0)
+            else if (intervalleMesure % 3600 == 0)
             {
                 // Integer division by 3600 is floored at 1 so the spin box never shows 0 hours.
                 this.ChangeValeurNUD(NUD_intervalleMesure, Math.Max(1, Convert.ToDecimal(intervalleMesure / 3600)));
