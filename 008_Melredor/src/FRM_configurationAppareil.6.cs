@@ -318,7 +318,7 @@ namespace Melredor
             }
 
             // A channel with probe code 0 is always shown as not recorded.
-            if (VoieEnCours.CodeSonde == 0)
+            if (VoieEnCours != null && VoieEnCours.CodeSonde == 0)
             {
                 CHB_enregistrerVoie.Checked = false;
             }
@@ -532,7 +532,7 @@ namespace Melredor
                 KiTable.Row ligneVoieRecap = KTC_voiesRecap.Rows[i];
 
                 // recup la plage de mesure de la voie
-                if (voie.Unite.TypeMesure == Protocoles.Norneren.Module.TypeMesure.Humidite || i == VoieEnCours.IndexVoie)
+                if (voie.Unite.TypeMesure == Protocoles.Norneren.Module.TypeMesure.Humidite || (VoieEnCours != null && i == VoieEnCours.IndexVoie))
                 {
                     plageMesure = sonde.PlageMesure(voie.Unite);
                 }
@@ -621,7 +621,7 @@ namespace Melredor
                 // MAJ des plages de mesures
                 if (plageMesure != null)
                 {
-                    if (!float.IsNaN(plageMesure.Minimum) && !float.IsNaN(plageMesure.Maximum) && VoieEnCours.CodeSonde > 0)
+                    if (!float.IsNaN(plageMesure.Minimum) && !float.IsNaN(plageMesure.Maximum) && voie.CodeSonde > 0)
                     {
                         ligneVoie.Cells[5].Value = plageMesure.Minimum.ToString() + "/" + plageMesure.Maximum.ToString();
                         ligneVoieRecap.Cells[5].Value = plageMesure.Minimum.ToString() + "/" + plageMesure.Maximum.ToString();
