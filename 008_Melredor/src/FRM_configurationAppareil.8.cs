@@ -588,11 +588,13 @@ namespace Melredor
                     NUD_intervalleMesure.Value = 5;
                 }
 
-                // The measurement interval is stepped down by one in its current unit whenever it
-                // exceeds the recording interval in seconds.
+                // The measurement interval is pulled back to the same unit and value as the
+                // recording interval whenever it exceeds the recording interval in seconds.
                 if (_appareilConnecte.Campagne.IntervalleMesure > _appareilConnecte.Campagne.IntervalleEnregistrement)
                 {
-                    NUD_intervalleMesure.Value -= 1;
+                    CMB_uniteIntervalleMesure.SelectedIndex = CMB_uniteIntervalleEnregistrment.SelectedIndex;
+                    NUD_intervalleMesure.Value = NUD_intervalleEnregistrement.Value;
+                    itemUnite = (ListItem)CMB_uniteIntervalleMesure.SelectedItem;
                 }
                 TXB_intervalleMesureEtat.Text = NUD_intervalleMesure.Value + " " + itemUnite.Label;
                 TXB_intervalleMesureRecap.Text = NUD_intervalleMesure.Value + " " + itemUnite.Label;
