@@ -472,7 +472,7 @@ namespace Melredor
             // The result holds one point per recorded channel, in channel order. index only moves
             // forward for channels with Enregistrer set. With channels 0 and 2 recorded and 1 not,
             // row 0 uses rep[0], row 1 shows "---" and row 2 uses rep[1].
-            Campagnes.Point[] rep = e.Result as Campagnes.Point[];
+            Campagnes.Point[] rep = (e.Cancelled || e.Error != null) ? null : e.Result as Campagnes.Point[];
             int index = 0;
             // A cancelled or failed read leaves the previous values in the grid.
             if (!e.Cancelled && e.Error == null)
@@ -819,9 +819,9 @@ namespace Melredor
                 }
 
                 float nouveauSeuil = Convert.ToSingle(DUD_seuilHaut.SelectedItem.ToString());
+                _appareilConnecte.Campagne.Voies[0].SeuilHaut.Valeur = nouveauSeuil;
                 float kg1 = _appareilConnecte.Campagne.Voies[0].SeuilBas.Valeur;
                 float kg2 = _appareilConnecte.Campagne.Voies[0].SeuilHaut.Valeur;
-                _appareilConnecte.Campagne.Voies[0].SeuilHaut.Valeur = nouveauSeuil;
 
                 if (KTC_voies.Rows.Count > 0)
                 {
@@ -853,9 +853,9 @@ namespace Melredor
                 }
 
                 float nouveauSeuil = Convert.ToSingle(DUD_seuilBas.SelectedItem.ToString());
+                _appareilConnecte.Campagne.Voies[0].SeuilBas.Valeur = nouveauSeuil;
                 float kg1 = _appareilConnecte.Campagne.Voies[0].SeuilBas.Valeur;
                 float kg2 = _appareilConnecte.Campagne.Voies[0].SeuilHaut.Valeur;
-                _appareilConnecte.Campagne.Voies[0].SeuilBas.Valeur = nouveauSeuil;
 
                 if (KTC_voies.Rows.Count > 0)
                 {
