@@ -28,7 +28,7 @@ namespace Melredor
 
         /// <summary>
         /// This is the card whose fields were last edited, kept so a save can refresh its display.
-        /// It is set only in TXB_TextChanged.
+        /// It is set when a card is clicked and in TXB_TextChanged.
         /// </summary>
         private CTRL_Contact currentControl;
 
@@ -211,7 +211,7 @@ namespace Melredor
                 _contactSelectionner.Fax = TXB_fax.Text;
                 _contactSelectionner.Mail = TXB_mail.Text;
                 _contactSelectionner.Enregistrer();
-                // Only the card found by the last text change is refreshed.
+                // Only the card held in currentControl is refreshed.
                 if (currentControl != null)
                 {
                     currentControl.Contact = _contactSelectionner;
@@ -312,6 +312,9 @@ namespace Melredor
                     }
                     EffacerDetailsContact();
                     PNL_detailsContact.Enabled = false;
+                    // Cleared after EffacerDetailsContact: its TextChanged still reads _contactSelectionner
+                    _contactSelectionner = null;
+                    currentControl = null;
                 }
             }
         }
@@ -427,6 +430,7 @@ namespace Melredor
 
                 // recupere le contact associé au control et affiche les infos
                 _contactSelectionner = ctrlWMouseEvent.Contact;
+                currentControl = ctrlWMouseEvent;
                 if (_contactSelectionner != null)
                 {
                     // While this flag is set, TXB_TextChanged ignores the text set below, so
