@@ -110,7 +110,8 @@ namespace Melredor
                         }
                         else
                         {
-                            _dateFin = campagne.Voies[0].Valeurs[campagne.Voies[0].Valeurs.Length - 1].DateHeure;
+                            if (campagne.Voies[0].Valeurs[campagne.Voies[0].Valeurs.Length - 1].DateHeure > _dateFin)
+                                _dateFin = campagne.Voies[0].Valeurs[campagne.Voies[0].Valeurs.Length - 1].DateHeure;
                         }
                     }
                 }
@@ -173,9 +174,9 @@ namespace Melredor
                             }
                             else if (col < jourIndexFin)
                             {
-                                // Every column before the end day is filled from indexDebut to
-                                // midnight.
-                                for (int row = indexDebut; row < nbIndexParJour; row++)
+                                // Every column before the end day is filled to midnight, from
+                                // indexDebut on the start day and from 00:00 on later days.
+                                for (int row = (col == jourIndexDebut) ? indexDebut : 0; row < nbIndexParJour; row++)
                                 {
                                     PLN_indice.TabRegionActive[col, row] = true;
                                 }
