@@ -15,8 +15,8 @@ namespace Melredor
         ElvaLia.UserChartControl chart = new ElvaLia.UserChartControl();
         private Campagnes.FichierCampagnes _fichier = new FichierCampagnes();
         /// <summary>
-        /// True while the constructor runs. TXB_commentaires_TextChanged ignores changes until it
-        /// is cleared.
+        /// True while the constructor runs or while MajInfoCampagne sets the comment.
+        /// TXB_commentaires_TextChanged ignores changes while it is set.
         /// </summary>
         private bool _chargement = true;
         /// <summary>
@@ -446,7 +446,7 @@ namespace Melredor
             {
                 PNL_actions.BringToFront();
             }
-            else
+            else if (index < _fichier.Campagnes.Length)
             {
                 int ratio = 1;
                 // The product is widened to long so it cannot overflow int. Example: 20,000 points
@@ -503,6 +503,8 @@ namespace Melredor
                 }
                 // An edited comment overrides the stored one. An edited comment that is empty
                 // falls back to the original Commentaire.
+                bool chargement = _chargement;
+                _chargement = true;
                 if (_fichier.Campagnes[index].CommentaireModifier != "")
                 {
                     TXB_commentaires.Text = _fichier.Campagnes[index].CommentaireModifier;
@@ -511,6 +513,7 @@ namespace Melredor
                 {
                     TXB_commentaires.Text = _fichier.Campagnes[index].Commentaire;
                 }
+                _chargement = chargement;
                 //S'il y a un appareil sélectionné pour cette campagne
                 if (_fichier.Campagnes[index].CodeAppareil > 0)
                 {
