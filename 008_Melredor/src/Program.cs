@@ -18,9 +18,9 @@ namespace Melredor
             if (Environment.Version.Major >= 4 && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 string text = "";
-                // The folder is chosen by the operating system's bitness, not the process's
+                // The folder is chosen by the process's bitness, not the operating system's
                 // bitness.
-                if (Environment.Is64BitOperatingSystem)
+                if (Environment.Is64BitProcess)
                 {
                     text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "..\\Microsoft.NET\\Framework64\\v2.0.50727");
                 }
