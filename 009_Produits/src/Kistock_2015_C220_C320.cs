@@ -361,7 +361,8 @@ namespace Produits
                 // measurement interval is set to 1.
                 if (_campagne.MethodeEnregistrement == ModeEnregistrement.Alarme)
                 {
-                    _campagne.IntervalleAlarme = _campagne.IntervalleMesure;
+                    if (_campagne.IntervalleMesure != 1)
+                        _campagne.IntervalleAlarme = _campagne.IntervalleMesure;
                     _campagne.IntervalleMesure = 1;
                 }
 
@@ -1227,6 +1228,11 @@ namespace Produits
             {
                 Utilisateurs.Evenement.AjouterEvenement("Exception", ex);
                 retour = Resultat.ErreurInconnue;
+            }
+            finally
+            {
+                if (_communication != null)
+                    _communication.Fermer();
             }
 
             // On any failure every channel, recorded or not, gets a NaN point, so the gap shows at
