@@ -496,7 +496,7 @@ namespace Produits
                                         if (_campagne.Voies[voiesCollage[j].index].Unite.Code == Protocoles.Norneren.Module.Unites.Fahrenheit)
                                         {
                                             // Convertir la température en Fahrenheit.
-                                            _campagne.Voies[voiesCollage[j].index].Valeurs[i].Valeur = (_campagne.Voies[j].Valeurs[i].Valeur * 1.8f) + 32;
+                                            _campagne.Voies[voiesCollage[j].index].Valeurs[i].Valeur = (_campagne.Voies[voiesCollage[j].index].Valeurs[i].Valeur * 1.8f) + 32;
                                         }
                                     }
                                 }
@@ -1441,6 +1441,11 @@ namespace Produits
                         // Retourner une ErreurProtocole.
                         resultat = Resultat.ErreurProtocole;
                     }
+                }
+                else
+                {
+                    // Retourner une ErreurCommunication.
+                    resultat = Resultat.ErreurCommunication;
                 }
 
                 // Fermer le port COM.
