@@ -176,6 +176,10 @@ namespace Produits
                         // The first byte is the layout version of the identity file; it decides
                         // below whether extra trailing fields exist.
                         Byte lTypeLecture = eLecteur.ReadByte();
+                        if (lTypeLecture >= 3)
+                        {
+                            this._versionConfig = eLecteur.ReadByte();
+                        }
 
                         this.Code = eLecteur.ReadInt32();
                         // The class is taken from bits 20 to 23 of the code; for example
@@ -259,6 +263,7 @@ namespace Produits
             // Extraction goes to an UNZIP subfolder; the configured folder path must end with a
             // separator.
             Directory.CreateDirectory(Global.OptionsGenerales.CheminDossierMaj + "UNZIP");
+            File.Delete(Global.OptionsGenerales.CheminDossierMaj + "UNZIP\\upgrade.bin");
             lFastZip.ExtractZip(fFichierZip, Global.OptionsGenerales.CheminDossierMaj + "UNZIP", "");
             // Short pause after extraction before the extracted file is looked for.
             Thread.Sleep(1000);
