@@ -252,11 +252,11 @@ namespace Protocoles.Modbus
                     {
                         // Each number is cut to the bytes it is given here: the first keeps its
                         // low byte only, and the last is split across dt[4], dt[6] and dt[7].
-                        // Example: "AB 12.05.12345" gives 42 41 0C 00 39 05 00 30.
+                        // Example: "AB 12.05.12345" gives 42 41 00 0C 39 05 00 30.
                         dt[0] = (byte)str1[1];
                         dt[1] = (byte)str1[0];
-                        dt[2] = (byte)val1;
-                        dt[3] = 0x00;
+                        dt[2] = 0x00;
+                        dt[3] = (byte)val1;
                         dt[4] = (byte)(val3 % 65536 %  256);
                         dt[5] = (byte)val2;
                         dt[6] = (byte)(val3 / 65536);
