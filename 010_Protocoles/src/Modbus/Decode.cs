@@ -27,11 +27,19 @@ namespace Protocoles.Modbus
             {
                 if (TCPModbus) // Cas du modbus TCP, on se base sur la trame MBAP
                 {
+                    if (trame.Length < 9 || trame.Length - 9 < trame[8])
+                    {
+                        return Module.ResultatsComm.Erreur_Longueur;
+                    }
                     valeurs = new byte[trame[8]];
                     Array.Copy(trame, 9, valeurs, 0, valeurs.Length);
                 }
                 else // Cas du modbus RTU, on se base sur la PDU
                 {
+                    if (trame.Length - 5 < trame[2]) // adresse, fonction, nombre, données, CRC (2)
+                    {
+                        return Module.ResultatsComm.Erreur_Longueur;
+                    }
                     valeurs = new byte[trame[2]];
                     Array.Copy(trame, 3, valeurs, 0, valeurs.Length);
                 }
