@@ -110,7 +110,7 @@ namespace Protocoles.Norneren
 					index += 2;
 				}
 				// Fixed 16-byte slot for the channel name.
-				Convertion.InsertStringInTrame(infos.nomVoie, false, ref retour, index);
+				Convertion.InsertStringInTrame(infos.nomVoie ?? "", false, ref retour, index);
 				index += 16;
 			}
 
@@ -216,8 +216,8 @@ namespace Protocoles.Norneren
 				index += 2;
 				Convertion.InsertInt16InTrame((ushort) infos.tempoSeuilHaut, ref retour, index);
 				index += 2;
-				Convertion.InsertStringInTrame(infos.nomVoie, false, ref retour, index);
-				index += infos.nomVoie.Length + 1;
+				Convertion.InsertStringInTrame(infos.nomVoie ?? "", false, ref retour, index);
+				index += (infos.nomVoie != null ? infos.nomVoie.Length : 0) + 1;
 				if (infos.convertir)
 				{
 					// The conversion block adds 18 bytes plus the length of uniteLibrePC: 1 unit
