@@ -400,9 +400,9 @@ namespace Protocoles.Norneren
                 tempo = Convertion.CalculInt16InTrame(trame, trame.Length - 4);
                 parametres = new Module.InfosParam[trame[12]];
                 int pos = 0;
-                for (int i = 12; i < trame[12] * 2 + 12; i += 2)
+                for (int i = 13; i < trame[12] * 5 + 13; i += 5)
                 {
-                    parametres[pos] = new Module.InfosParam(Convertion.CalculInt32InTrame(trame, i), (Module.Unites)trame[i + 1]);
+                    parametres[pos] = new Module.InfosParam(Convertion.CalculInt32InTrame(trame, i), (Module.Unites)trame[i + 4]);
                     pos++;
                 }
             }
