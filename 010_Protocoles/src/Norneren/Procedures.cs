@@ -260,7 +260,8 @@ namespace Protocoles.Norneren
                                                 if (protocol._result == Module.ResultatsComm.Ok)
                                                 {
                                                     // Exécution de la méthode de mise a jour de l'avancement à travers le delegate
-                                                    methodeGestionProgression((int)fichier.Length - tailleRestante, (int)fichier.Length);
+                                                    if (methodeGestionProgression != null)
+                                                        methodeGestionProgression((int)fichier.Length - tailleRestante, (int)fichier.Length);
 
                                                     // On retire la taille de ce qu'il reste à envoyer dans notre buffer initial pour provoquer la terminaison de la mise à jour
                                                     tailleRestante -= tailleActuelle;
@@ -486,7 +487,9 @@ namespace Protocoles.Norneren
                 }
 
                 // Etape  6: On ferme le fichier
-                protocol._result = protocol.OuvertureFermetureFichier(adresseAppareil, destinataire, "", Module.TypeOuvertureFichier.Fermeture, out retourTailleMD5, out retourMD5);
+                Module.ResultatsComm resultatFermeture = protocol.OuvertureFermetureFichier(adresseAppareil, destinataire, "", Module.TypeOuvertureFichier.Fermeture, out retourTailleMD5, out retourMD5);
+                if (protocol._result == Module.ResultatsComm.Ok)
+                    protocol._result = resultatFermeture;
 
             }
             else
@@ -604,7 +607,9 @@ namespace Protocoles.Norneren
                 }
 
                 // Etape  6: On ferme le fichier
-                protocol._result = protocol.OuvertureFermetureFichier(adresseAppareil, destinataire, "", Module.TypeOuvertureFichier.Fermeture, out retourTailleMD5, out retourMD5);
+                Module.ResultatsComm resultatFermeture = protocol.OuvertureFermetureFichier(adresseAppareil, destinataire, "", Module.TypeOuvertureFichier.Fermeture, out retourTailleMD5, out retourMD5);
+                if (protocol._result == Module.ResultatsComm.Ok)
+                    protocol._result = resultatFermeture;
 
             }
             else
