@@ -126,10 +126,10 @@ namespace Protocoles.Norneren
                                                 {
                                                     nbTentative--;
                                                     System.Threading.Thread.Sleep(100);
-                                                    // With nbEssai of 0 the counter goes negative and
-                                                    // never equals 0, so a failing packet is retried
-                                                    // indefinitely.
-                                                    if (nbTentative == 0)
+                                                    // With nbEssai of 0 the counter goes negative, so
+                                                    // any value at or below 0 ends the retries for
+                                                    // the packet.
+                                                    if (nbTentative <= 0)
                                                     {
                                                         abandonFlash = true;
                                                         break;
