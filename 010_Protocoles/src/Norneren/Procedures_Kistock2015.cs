@@ -174,7 +174,7 @@ namespace Protocoles.Norneren
                     protocol.Communication.PurgeBuffers();
                     // The file is opened only once the link is known to be open, and it is closed
                     // at the end on every path that returns normally.
-                    fichier = new System.IO.FileStream(fichierDeMiseAJour, System.IO.FileMode.Open);
+                    fichier = new System.IO.FileStream(fichierDeMiseAJour, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     LecteurFichier = new System.IO.BinaryReader(fichier);
 
                     // Recupérer les infos de l'appareil
@@ -285,7 +285,7 @@ namespace Protocoles.Norneren
                                                     if (nbEssaiEcriture <= 0) { break; }
                                                 }
 
-                                                if (nbEssaiEcriture <= 0) { break; }
+                                                if (protocol._result != ResultatsComm.Ok) { break; }
                                             }
                                         }
                                     }
