@@ -802,6 +802,8 @@ namespace Protocoles.Norneren
                     break;
             }
 
+            if (this._result == ResultatsComm.Erreur_Type_Format) return this._result;
+
             byte[] trame = Commande.TrameEcritureIdentification(adresseAppareil, destinataire, parametre, buffer);
 
             if (this.ExecuterCommande(trame, tempoCommande, out reponse))
@@ -1917,6 +1919,7 @@ namespace Protocoles.Norneren
         {
             bool result = false;
             bool recommencer = true;
+            bool echec = false;
             // The link's timeout is saved so that it can be restored at the end. Without this,
             // every call would leave the link set to its own tempo.
             int timeoutTempo = Communication.TimeoutLecture;
@@ -1958,18 +1961,20 @@ namespace Protocoles.Norneren
                         {
                             this._result = ResultatsComm.Erreur_Inconnue;
                             recommencer = false;
+                            echec = true;
                         }
 
                     }
                     else
                     {
                         recommencer = false;
+                        echec = true;
                     }
                 }
-                // The return value is false only when the device is still busy or the link is
-                // closed. A reply that VerifTrame rejected still returns true, and the caller's
-                // decoder then works from it.
-                result = this._result != ResultatsComm.En_Cours_D_Execution;
+                // The return value is false for a failed send, an expired window or a busy device.
+                // A reply that VerifTrame rejected still returns true (a reset frame gets none),
+                // and the caller's decoder then works from it.
+                result = !echec && this._result != ResultatsComm.En_Cours_D_Execution;
             }
             else
             {
