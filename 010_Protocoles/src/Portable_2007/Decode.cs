@@ -91,14 +91,14 @@ namespace Protocoles.Portable_2007
             listeMesures = new TypeMesure[0];
             try
             {
-                // The measure count is read from byte 1, the low byte of the frame length, and the
-                // codes start at byte 2.
-                int nbMesures = trame[1];
+                // The measure count is read from byte 3, after the command code, and the codes
+                // start at byte 4.
+                int nbMesures = trame[3];
                 if (nbMesures != 0)
                 {
                     listeMesures = new TypeMesure[nbMesures];
                     for (int i = 0; i <= nbMesures - 1; i++)
-                        listeMesures[i] = (TypeMesure)trame[2 + i];
+                        listeMesures[i] = (TypeMesure)trame[4 + i];
                 }
             }
             catch (Exception)
@@ -191,14 +191,14 @@ namespace Protocoles.Portable_2007
 
         public static ResultatsComm DecodeEcritureEnteteCampagnePonctuelle(byte[] trame)
         {
-            // This decoder checks against the Lecture_adresse command code.
-            ResultatsComm resultat = VerifTrame(trame, Module.Commandes.Lecture_adresse);
+            // This decoder checks against the command code of the header write.
+            ResultatsComm resultat = VerifTrame(trame, Module.Commandes.Ecriture_entete_campagne_ponctuelle);
             return resultat;
         }
 
         public static ResultatsComm DecodeEcritureLieuCampagnePonctuelle(byte[] trame)
         {
-            ResultatsComm resultat = VerifTrame(trame, Module.Commandes.Lecture_adresse);
+            ResultatsComm resultat = VerifTrame(trame, Module.Commandes.Ecriture_lieux_campagne_ponctuelle);
             return resultat;
         }
 
@@ -209,9 +209,9 @@ namespace Protocoles.Portable_2007
             enteteCampagne = new EnteteCampagne();
             try
             {
-                entete = new byte[trame[1]];
+                entete = new byte[trame[1] - 4];
                 for (int i = 0; i <= entete.Length - 1; i++)
-                    entete[i] = trame[2 + i];
+                    entete[i] = trame[4 + i];
 
                 enteteCampagne = DecodeEnteteCampagne(entete, TypeCampagne.Ponctuelle);
             }
@@ -266,12 +266,14 @@ namespace Protocoles.Portable_2007
                         index = index + 4;
                         break;
                     case TypeCalculDebit.Facteur_K:
-                        index = index + 4 + 4;
+                        index = index + 4;
                         lieu.facteurK = Convertion.CalculSingleInTrame(lieuOctets, index);
+                        index = index + 4;
                         break;
                     case TypeCalculDebit.Coefficient_Debit:
-                        index = index + 4 + 4;
+                        index = index + 4;
                         lieu.coeffDebit = Convertion.CalculSingleInTrame(lieuOctets, index);
+                        index = index + 4;
                         break;
                 }
             }
@@ -335,8 +337,8 @@ namespace Protocoles.Portable_2007
                 //valeur theorique ponctuelle
                 enteteCampagne.uniteValeurTheorique = (Unites)(entete[index] & 63);
                 // The decimal count and the unit are both taken from the same byte: the unit from
-                // the low 6 bits and the decimals from the low 2 bits.
-                enteteCampagne.nbDecimalValeurTheorique = Convert.ToByte(entete[index] & 3);
+                // the low 6 bits and the decimals from the top 2 bits.
+                enteteCampagne.nbDecimalValeurTheorique = Convert.ToByte((entete[index] & 192) / 64);
                 index += 1;
             }
 
