@@ -105,9 +105,8 @@ namespace Utilisateurs
                     provisoire = _base.ExecuterRequetteEcriture(requette, null);
                 }
 
-                if (this._droits.Count > 0)
                 {
-                    if (provisoire)
+                    if (provisoire && this._droits.Count > 0)
                     {
                         //Insertion en masse dans la table autorisations
                         requette = "INSERT INTO Autorisations (Autorisation_Groupe_Code, Autorisation_Action_Code) ";
@@ -193,12 +192,11 @@ namespace Utilisateurs
 
                 resultat = _base.ExecuterRequetteEcriture(requette, parametres);
 
-                if (dDroits.Count > 0)
                 {
                     if (resultat)
                     {
                         nouveauGroupe = RecupListeGroupes().Cast<Groupe>().Where(g => g._nom == nNom).FirstOrDefault();
-                        if (nouveauGroupe != null)
+                        if (nouveauGroupe != null && dDroits.Count > 0)
                         {
                             nouveauGroupe.Droits.AddRange(dDroits);
                             // Saving rewrites name and description as well as the rights.
