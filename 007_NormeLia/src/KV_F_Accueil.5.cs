@@ -159,11 +159,11 @@ namespace NormeLia
             NUD_Angle.Increment = (decimal)22.5;
             CMB_StyleContours.Enabled = true;
 
-            // A negative start angle is stored as its absolute value and pushed back into
-            // NUD_Angle. For example, -45 becomes 45.
+            // A negative start angle is stored as its positive equivalent and pushed back into
+            // NUD_Angle. For example, -45 becomes 315.
             if (ObjGauge._angleDepart < 0)
             {
-                ObjGauge._angleDepart = Math.Abs(ObjGauge._angleDepart);
+                ObjGauge._angleDepart = 360 + ObjGauge._angleDepart;
                 NUD_Angle.Value = (decimal)ObjGauge._angleDepart;
             }
 
