@@ -952,6 +952,7 @@ namespace NormeLia.Gauges
             // added. An empty title, or one that is not shown, gets a zero-height rectangle so the
             // gauge starts at the top.
             hauteurTitre = g.MeasureString(TexteTitre,PoliceTitre,Width-1).Height;
+            g.Dispose();
             if (AfficherTitre && !string.IsNullOrEmpty(TexteTitre)) 
                 rectTitre = new System.Drawing.RectangleF(0,0,Width-1,hauteurTitre+4);
             else
