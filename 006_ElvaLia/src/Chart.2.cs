@@ -376,8 +376,8 @@ namespace ElvaLia
 							pend.Dispose();
 							// Both dates use the visible-date formula shifted by the frame's left
 							// and right edges relative to the plot region.
-							DateTime theDate1 = this.debutPeriode.AddSeconds((this.pChartXAxis.originX + this.pChartXAxis.decalageX + (rectCadreZoomGraph.Left - this.GraphRegion.GetBounds(g).Left)) * this.periodeSec / (this.GraphRegion.GetBounds(g).Width * this.pChartXAxis.zoomX));
-							DateTime theDate2 = this.debutPeriode.AddSeconds((this.pChartXAxis.originX + this.pChartXAxis.decalageX + (rectCadreZoomGraph.Left - this.GraphRegion.GetBounds(g).Left + rectCadreZoomGraph.Width)) * this.periodeSec / (this.GraphRegion.GetBounds(g).Width * this.pChartXAxis.zoomX));
+							DateTime theDate1 = this.debutPeriode.AddSeconds((this.pChartXAxis.originX + this.pChartXAxis.decalageX + (rectCadreZoomGraph.Left - pictBoxBounds.Left - this.GraphRegion.GetBounds(g).Left)) * this.periodeSec / (this.GraphRegion.GetBounds(g).Width * this.pChartXAxis.zoomX));
+							DateTime theDate2 = this.debutPeriode.AddSeconds((this.pChartXAxis.originX + this.pChartXAxis.decalageX + (rectCadreZoomGraph.Left - pictBoxBounds.Left - this.GraphRegion.GetBounds(g).Left + rectCadreZoomGraph.Width)) * this.periodeSec / (this.GraphRegion.GetBounds(g).Width * this.pChartXAxis.zoomX));
 							Font fnt = new Font("Arial", 8, FontStyle.Bold);
 							string dtps = "";
 							RectangleF rct = new RectangleF();
