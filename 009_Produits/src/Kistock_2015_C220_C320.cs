@@ -1009,6 +1009,7 @@ namespace Produits
 
             FastZip zip = new FastZip();
             Directory.CreateDirectory(Global.OptionsGenerales.CheminDossierMaj + "UNZIP");
+            File.Delete(Global.OptionsGenerales.CheminDossierMaj + "UNZIP\\" + _designation + ".bin");
             zip.ExtractZip(fFichierZip, Global.OptionsGenerales.CheminDossierMaj + "UNZIP", "");
 
             // Waits one second after extracting before checking for the file.
@@ -1035,6 +1036,8 @@ namespace Produits
                     if (_procedures.SimplifierMiseAJourAppareil(0, Destinations.Appareil_ET_Module, Global.OptionsGenerales.CheminDossierMaj + "UNZIP\\" + _designation + ".bin", aAvancement, 3, 1024, 10000, 20000, tempoRedem) != ResultatsComm.CommOk)
                         retour = Resultat.ErreurProtocole;
                 }
+                else
+                    retour = Resultat.ErreurCommunication;
 
                 _communication.Fermer();
             }
