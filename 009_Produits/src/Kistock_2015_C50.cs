@@ -1391,6 +1391,7 @@ namespace Produits
 
             // Créer un dossier pour dézipper les fichier.
             System.IO.Directory.CreateDirectory(Global.OptionsGenerales.CheminDossierMaj + "UNZIP");
+            System.IO.File.Delete(Global.OptionsGenerales.CheminDossierMaj + "UNZIP\\" + _designation + ".bin");
 
             // Décompresser le fichier zip.
             oUnZip.ExtractZip(fFichierZip, Global.OptionsGenerales.CheminDossierMaj + "UNZIP", "");
