@@ -36,7 +36,8 @@ namespace Produits
 
             using (BinaryReader eLecteur = new BinaryReader(new FileStream(_lettreLecteur + "_ID", FileMode.Open, FileAccess.Read)))
             {
-                eLecteur.ReadByte();
+                if (eLecteur.ReadByte() >= 3)
+                    eLecteur.ReadByte();
                 _code = eLecteur.ReadInt32();
                 _codeClasse = (Classe)((_code >> 20) & 0x0F);
                 _numSerie = Protocoles.Norneren.Convertion.CalculNewNumSerieInTrame(eLecteur.ReadBytes(8), 0);
