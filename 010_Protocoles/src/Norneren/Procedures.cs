@@ -277,12 +277,12 @@ namespace Protocoles.Norneren
 
                                                 Thread.Sleep(100);
 
-                                                if (essai == 0)
+                                                if (essai <= 0)
                                                     break;
                                             }
 
                                             //Si le nombre d'essais a atteint 0 on sort de la boucle pour que l'init soit envoyé
-                                            if (essai == 0)
+                                            if (protocol._result != Module.ResultatsComm.Ok)
                                                 break;
                                         }
                                     }
