@@ -154,7 +154,8 @@ namespace Protocoles.Norneren
                                                 if (protocol._result == Module.ResultatsComm.Ok)
                                                 {
                                                     // Exécution de la méthode de mise a jour de l'avancement à travers le delegate
-                                                    methodeGestionProgression((int)fichier.Length - tailleRestante, (int)fichier.Length);
+                                                    if (methodeGestionProgression != null)
+                                                        methodeGestionProgression((int)fichier.Length - tailleRestante, (int)fichier.Length);
 
                                                     // On retire la taille de ce qu'il reste à envoyer dans notre buffer initial pour provoquer la terminaison de la mise à jour
                                                     tailleRestante -= tailleActuelle;

@@ -115,7 +115,8 @@ namespace Protocoles.Norneren
                                                     // decreased, so the first call reports 0 and the
                                                     // last one reports the file length minus the last
                                                     // packet.
-                                                    methodeGestionProgression((int)(fichierMAJ.Length - tailleRestantes), (int)fichierMAJ.Length);
+                                                    if (methodeGestionProgression != null)
+                                                        methodeGestionProgression((int)(fichierMAJ.Length - tailleRestantes), (int)fichierMAJ.Length);
                                                     tailleRestantes -= tailleMaxTestPaquetComm;
                                                     // The retry budget is per packet and is restored
                                                     // after each success.
