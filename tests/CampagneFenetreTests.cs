@@ -365,4 +365,19 @@ public class CampagneFenetreTests : IDisposable
             Assert.False(Champ<Control>(frm, "PNL_outils").Visible);
         }
     }
+
+    // Fermer avec des modifications un fichier jamais enregistré : il l'est sous le nom choisi, sans redemander
+    [Fact]
+    public void Fermer_FichierJamaisEnregistre_EnregistreSousLeNomChoisi()
+    {
+        Licence_(Licence.TypesLicence.Standard);
+        string neuf = _chemin + "_neuf.kfk";
+        using (FRM_campagne frm = Ouvrir(_chemin))
+        {
+            frm.FichierCampagnes.CheminFichier = _chemin + "_absent.kfk";
+            typeof(FRM_campagne).GetField("_demandeEnregistrement", NP).SetValue(frm, true);
+            Assert.DoesNotContain("!SaveFileDialog", Repondre(() => frm.Close(), neuf));
+            Assert.True(File.Exists(neuf));
+        }
+    }
 }

@@ -258,4 +258,28 @@ public class CampagnesTests
         Assert.Equal(new[] { 0, 60, 120, 130, 140 + 3600, 150 + 3600 },
             c.Voies[0].Valeurs.Select(p => (int)(p.DateHeure - Depart).TotalSeconds));
     }
+
+    // Une configuration enregistrée avec plus de voies que la campagne qui la charge : les voies en trop sont ignorées
+    [Fact]
+    public void Configuration_PlusDeVoiesQueLaCampagne_Chargee()
+    {
+        Campagne c = NouvelleCampagne("Trois voies", ConditionDepart.Date, new float[0], new float[0], new float[0]);
+        c.Voies[1].SeuilHaut.Valeur = 12.5f;
+        string chemin = Path.Combine(_dossier, "config3voies.xml");
+        Assert.True(c.EnregistrerConfiguration(chemin));
+        Campagne lu = NouvelleCampagne("", ConditionDepart.PC, new float[0], new float[0]);
+        Assert.True(lu.ChargerConfiguration(chemin));
+        Assert.Equal(12.5f, lu.Voies[1].SeuilHaut.Valeur);
+    }
+
+    // La désignation de la sonde enregistrée est relue
+    [Fact]
+    public void Fichier_DesignationSondeRelue()
+    {
+        FichierCampagnes f = DeuxCampagnes();
+        f.Campagnes[0].Voies[0].DesignationSonde = "Pt100";
+        string chemin = Path.Combine(_dossier, "sonde.kfk");
+        Assert.True(f.EnregistrerCampagnes(chemin));
+        Assert.Equal("Pt100", new FichierCampagnes(chemin).Campagnes[0].Voies[0].DesignationSonde);
+    }
 }

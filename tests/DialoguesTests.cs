@@ -210,6 +210,7 @@ public class DialoguesTests
             Repondre(() => Clic(fiche, "BTN_supprimer"));
             Assert.True(fiche.IsDisposed);
             Assert.DoesNotContain(Contact.RecupListeContacts(), c => c.ID == fiche.Contact.ID);
+            Assert.Null(frm.ContactSelectionner);
         }
     }
 

@@ -170,4 +170,13 @@ public class ElvaLiaTests : IDisposable
         MenuContextuel(5);
         Assert.Equal(Color.Blue.ToArgb(), G.BackGroundColor1.ToArgb()); Assert.Equal(GraphicModule.sensDegrade.Diagonal, G.OrientationDegrade); Assert.True(G.ShowPlageTemps);
     }
+
+    // Δ°F vers Δ°C : multiplié par 5/9 ; l'unité de comptage a un libellé
+    [Fact]
+    public void Unites_DeltaFVersDeltaC_EtLibelleComptage()
+    {
+        PointF k = Units.tabConversion[(int)Units.UnitesGenerales.Delta_T_F, (int)Units.UnitesGenerales.Delta_T_C];
+        Assert.Equal(10.0, 18f * k.X + k.Y, 3);
+        Assert.Equal("Comptage", Units.DesignUnite(Units.UnitesGenerales.Comptage, "", true));
+    }
 }

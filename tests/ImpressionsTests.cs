@@ -176,4 +176,35 @@ public class ImpressionsTests : IDisposable
             Assert.Contains(((Serie)frm.FichierCampagnes.Campagnes[0].Voies[0].Tag).ICONE.ToString("0.00"), pages[0]);
         }
     }
+
+    // Deux campagnes, la dernière voie de la première non enregistrée : la seconde est aussi imprimée
+    [Theory]
+    [InlineData("CHB_rapportCampagne")]
+    [InlineData("CHB_alarmes")]
+    public void ExportPDF_CampagneSuivanteApresDerniereVoieNonEnregistree(string page)
+    {
+        CampagneFenetreTests.Licence_(Licence.TypesLicence.Standard);
+        Campagne[] liste = new Campagne[2];
+        for (int k = 0; k < 2; k++)
+        {
+            liste[k] = new Campagne { Nom = "Deux " + (k + 1), CodeAppareil = 12345, IntervalleEnregistrement = 60, DateDepart = Depart.AddDays(k) };
+            for (int n = 1; n <= 2 - k; n++)
+            {
+                Voie v = new Voie { Enregistrer = true, Nom = "V" + n, NomModifier = "Sonde " + (char)('A' + k) + n, NumeroVoie = n, IndexVoie = n - 1 };
+                v.Unite.Code = v.UniteModifier.Code = Unites.C;
+                liste[k].Voies.Add(v);
+                for (int i = 0; i < 40; i++)
+                    liste[k].AjouterPoint(v, new Campagnes.Point { DateHeure = liste[k].DateDepart.AddMinutes(i), Valeur = 20 + i % 7 });
+            }
+        }
+        string chemin = Path.Combine(_dossier, "deux-" + page + ".kfk");
+        Assert.True(new FichierCampagnes(liste).EnregistrerCampagnes(chemin));
+        using (FRM_campagne frm = CampagneFenetreTests.Ouvrir(chemin))
+        {
+            frm.FichierCampagnes.Campagnes[0].Voies[1].Enregistrer = false; // relue du fichier, chaque voie est enregistrée
+            string texte = string.Concat(ExporterPdf(frm, Path.Combine(_dossier, "deux-" + page + ".pdf"), page));
+            Assert.Contains("Sonde A1", texte);
+            Assert.Contains("Sonde B1", texte);
+        }
+    }
 }

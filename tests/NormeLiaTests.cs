@@ -124,4 +124,28 @@ public class NormeLiaTests
         Assert.Equal(FontStyle.Bold, dlg.maFont.Style);
         Assert.Equal(14f, dlg.maFont.Size);
     }
+
+    // Une police grasse et soulignée s'ouvre sur le style gras
+    [Fact]
+    public void SelectionPolice_StyleAvecSoulignement_SeCharge()
+    {
+        var dlg = new KV_F_SelectionPolice { maFont = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold | FontStyle.Underline) };
+        typeof(KV_F_SelectionPolice).GetMethod("F_SelectionPolice_Load", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(dlg, new object[] { null, EventArgs.Empty });
+        Assert.Equal(1, Champ<ComboBox>(dlg, "CMB_Style").SelectedIndex);
+    }
+
+    // Un angle de départ négatif garde sa direction : -30 devient 330, -90 devient 270
+    [Theory]
+    [InlineData(-30, 330)]
+    [InlineData(-90, 270)]
+    public void Parametres_AngleDepartNegatif_MemeDirectionPositive(int angle, int attendu)
+    {
+        var g = new Circular_KiGauge { Size = new Size(150, 150), AngleDepart = angle };
+        using (var f = new KV_F_Accueil(g))
+        {
+            f.Show();
+            Assert.Equal(attendu, Champ<NumericUpDown>(f, "NUD_Angle").Value);
+        }
+    }
 }

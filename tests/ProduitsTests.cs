@@ -62,4 +62,20 @@ public class ProduitsTests
         }
         Assert.Equal(Resultat.AppareilNonCompatible, new Navette(d).Identifier());
     }
+
+    // Fichier _ID de disposition 3 : l'octet de configuration précède le code
+    [Fact]
+    public void Identifier_FichierIDVersion3_OctetDeConfigurationSaute()
+    {
+        string d = Path.Combine(Environnement.Racine, "nav3") + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(d);
+        using (BinaryWriter w = new BinaryWriter(File.Create(d + "_ID")))
+        {
+            w.Write((byte)3); w.Write((byte)7); w.Write((int)ModeleAppareil.Kistock2015_C70_KT); w.Write(NumSerie); w.Write(1.15f); w.Write((ushort)42);
+            w.Write((byte)0); w.Write((byte)5); w.Write(Encoding.ASCII.GetBytes("KT 70")); w.Write(3.6f); w.Write((ushort)0);
+        }
+        Kistock_2015_C70_C120 k = new Kistock_2015_C70_C120(d);
+        Assert.Equal(Resultat.Ok, k.Identifier());
+        Assert.Equal("KT 70", k.Designation);
+    }
 }

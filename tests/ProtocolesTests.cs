@@ -135,4 +135,65 @@ public class ProtocolesTests
         Assert.Equal(2.5f, id.versionSoft);
         Assert.Equal("V1.0", id.infosSoft);
     }
+
+    // Un nombre d'octets annoncé au-delà de la trame reçue est une erreur de longueur, pas une exception
+    [Fact]
+    public void Modbus_NombreDOctetsAnnonceTropGrand_ErreurDeLongueur()
+    {
+        Assert.Equal(Protocoles.Modbus.Module.ResultatsComm.Erreur_Longueur,
+            Protocoles.Modbus.Decode.DecodeLectureRegistres(new byte[] { 0, 1, 0, 0, 0, 5, 1, 3, 10, 0, 0x2A }, true, out byte[] v));
+    }
+
+    // Mise à jour sans nouvel essai permis : tout le fichier est écrit, pas seulement le premier paquet
+    [Fact]
+    public void MiseAJourKistock_ZeroNouvelEssai_EcritToutLeFichier()
+    {
+        string f = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllBytes(f, new byte[20]);
+        byte[] id = Be(0).Concat(new byte[] { (byte)'S', (byte)'M', 26, 0, 12, 50, 0, 0 }).Concat(Be(1.5f)).Concat(new byte[] { 0, 100, 0 }).ToArray();
+        byte[] infos = Be(1.1f).Concat(Texte("UC", 20)).Concat(Be(256)).Concat(Be(1024)).Concat(Be(0x2000)).Concat(Be(0x2000 + 256 * 1024 - 1)).Concat(new byte[] { 4, 32 }).ToArray();
+        var (lien, p) = Norneren(Reponse(0xC0, id), Reponse(0xF2, 0), Reponse(0xF6, infos), Reponse(0xF3, 0), Reponse(0xF5, 0), Reponse(0xF5, 0));
+        Assert.Equal(N.ResultatsComm.Ok, new Procedures_Kistock2015(p).SimplifierMiseAJourAppareil(0, N.Destinations.Kistock, f, null, 0, 10, 0, 0, 0));
+        Assert.Equal(2, lien.Envoyees.Count(t => t[3] == 0xF5));
+    }
+
+    // Une voie sans nom dans l'en-tête de campagne classe 200/300 : la trame est construite
+    [Fact]
+    public void EnteteClasse200300_VoieSansNom()
+    {
+        var e = new Module_Kistock2015.EnteteCampagneKistock { dateDepart = new DateTime(2024, 1, 1), dateFin = new DateTime(2024, 1, 2),
+            nomCampagne = "C", infosCampagne = "", decalagesHoraires = new Module_Kistock2015.DecalageHoraire[0],
+            voies = new[] { new Module_Kistock2015.InfosVoieKistock { enregistrer = true } } };
+        byte[] t = Commande_Kistock2015.TrameEcritureEnteteCampagneKistockClasse200300(0, N.Destinations.Kistock, e);
+        Assert.Equal(t.Length, t[0] * 256 + t[1]);
+    }
+
+    // Fermer un lien jamais connecté le remplace : il s'ouvre ensuite
+    [Fact]
+    public void TCP_FermerSansConnexion_PuisOuvrir()
+    {
+        var ecoute = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        ecoute.Start();
+        try
+        {
+            TCP tcp = new TCP("127.0.0.1", ((System.Net.IPEndPoint)ecoute.LocalEndpoint).Port, 1000, 1000);
+            Assert.True(tcp.Fermer());
+            Assert.True(tcp.Ouvrir());
+        }
+        finally { ecoute.Stop(); }
+    }
+
+    // Propriétés de sonde (nombre puis codes après la commande) et écriture de l'en-tête ponctuel (code de sa commande)
+    [Fact]
+    public void Portable2007_ProprietesSondeEtEcritureEntetePonctuelle()
+    {
+        Lien lien = new Lien();
+        ICommunication com = lien;
+        var p = new Protocoles.Portable_2007.Protocole(ref com);
+        lien.Reponses.Enqueue(Cadre(new byte[] { 0, 0, 0xC1, 2, 0, 1 }));
+        lien.Reponses.Enqueue(Cadre(new byte[] { 0, 0, 0xE0 }));
+        Assert.Equal(Protocoles.Portable_2007.Module.ResultatsComm.Ok, p.LectureProprietesSonde(Protocoles.Portable_2007.Module.Destinations.Appareil, out var m));
+        Assert.Equal(new[] { Protocoles.Portable_2007.Module.TypeMesure.Temperature, Protocoles.Portable_2007.Module.TypeMesure.Temperature_PT100 }, m);
+        Assert.Equal(Protocoles.Portable_2007.Module.ResultatsComm.Ok, p.EcritureEnteteCampagnePonctuelle(0, new byte[] { 1, 2 }));
+    }
 }

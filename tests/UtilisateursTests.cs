@@ -49,4 +49,14 @@ public class UtilisateursTests
         Assert.True(Evenement.SupprimerEvenement(e));
         Assert.DoesNotContain(Evenement.RecupListeEvenements(), x => x.Code == e.Code);
     }
+
+    // Un groupe sans droit est créé et enregistré
+    [Fact]
+    public void Groupe_SansDroit_CreeEtEnregistre()
+    {
+        Groupe g = Groupe.CreerGroupe("SansDroit", "", new List<Droit>());
+        Assert.NotNull(g);
+        Assert.True(g.Enregistrer());
+        Assert.True(g.Supprimer());
+    }
 }
