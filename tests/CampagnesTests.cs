@@ -7,7 +7,7 @@ using Xunit;
 using static Protocoles.Norneren.Module;
 using static Protocoles.Norneren.Module_Kistock2015;
 
-// Fichiers de campagnes (.kfk), configuration d'appareil, voies calculées, conversions (002_Campagnes).
+// Fichiers de campagnes (.kfk), configuration d'appareil, voies calculées, conversions (Campagnes).
 public class CampagnesTests
 {
     static readonly DateTime Depart = new DateTime(2026, 1, 5, 8, 0, 0);

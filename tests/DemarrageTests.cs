@@ -11,7 +11,7 @@ using Microsoft.Win32;
 using Utilisateurs;
 using Xunit;
 
-// Démarrage du programme (FRM_main, comme Program.Main l'appelle) et commandes de la fenêtre principale (008_Melredor).
+// Démarrage du programme (FRM_main, comme Program.Main l'appelle) et commandes de la fenêtre principale (Melredor).
 public class DemarrageTests
 {
     public DemarrageTests() { Environnement.Preparer(); }

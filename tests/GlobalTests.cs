@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Global;
 using Xunit;
 
-// Base des utilisateurs au démarrage, licence et traductions (005_Global).
+// Base des utilisateurs au démarrage, licence et traductions (Global).
 public class GlobalTests
 {
     public GlobalTests() { Environnement.Preparer(); }

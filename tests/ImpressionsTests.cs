@@ -17,7 +17,7 @@ using Utilisateurs;
 using Xunit;
 using static Protocoles.Norneren.Module;
 
-// Rapport de campagne en PDF et à l'impression, journal des événements (004_Impressions).
+// Rapport de campagne en PDF et à l'impression, journal des événements (Impressions).
 public class ImpressionsTests : IDisposable
 {
     static readonly DateTime Depart = new DateTime(2026, 1, 5, 8, 0, 0);

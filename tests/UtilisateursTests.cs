@@ -6,7 +6,7 @@ using Melredor;
 using Utilisateurs;
 using Xunit;
 
-// Suppression de groupes et d'utilisateurs, déconnexion automatique et journal des événements (011_Utilisateurs).
+// Suppression de groupes et d'utilisateurs, déconnexion automatique et journal des événements (Utilisateurs).
 public class UtilisateursTests
 {
     public UtilisateursTests() { Environnement.Preparer(); }
