@@ -253,7 +253,7 @@ namespace ElvaLia
 			}
 		}
 		
-#if false // doublon de ZoneAction (Chart.9.cs)
+#if false // doublon de ZoneAction (Chart.Souris.cs)
 		/// <summary>
 		/// Values are -2, -1 and 0; the negatives stay apart from zero and positive numbers.
 		/// </summary>
