@@ -94,7 +94,7 @@ namespace Communications
         const int FT_PURGE_RX = 1;
         const int FT_PURGE_TX = 2;
 
-        // Bitbag modes
+        // Bit modes
         const int FT_RESET_BITMODE = 0x00;
         const int FT_ASYNCHRONOUS_BIT_BANG = 0x01;
         const int FT_MPSSE = 0x02;
@@ -393,8 +393,8 @@ namespace Communications
                 FT_Status |= FT_SetLatencyTimer(FT_Handle, 16);
                 // Mode 0x00 resets the bit mode first, then 0x02 enables MPSSE. Both calls use
                 // mask 0, leaving pin directions to the 0x80/0x82 commands sent later.
-                FT_Status |= FT_SetBitMode(FT_Handle, 0x0, 0x00);
-                FT_Status |= FT_SetBitMode(FT_Handle, 0x0, 0x02);
+                FT_Status |= FT_SetBitMode(FT_Handle, 0x0, FT_RESET_BITMODE);
+                FT_Status |= FT_SetBitMode(FT_Handle, 0x0, FT_MPSSE);
 
                 if (FT_Status != FT_OK)
                     booStatus = false;
@@ -723,7 +723,7 @@ namespace Communications
             FT_Status = 2;
 
             // Configure Mode Write I2C
-            OutputBuffer[dwNumBytesToSend++] = 0x11; // Write to be triggered on el. low of the clock.
+            OutputBuffer[dwNumBytesToSend++] = MSB_FALLING_EDGE_CLOCK_BYTE_OUT; // Write to be triggered on el. low of the clock.
             OutputBuffer[dwNumBytesToSend++] = 0x00;
             OutputBuffer[dwNumBytesToSend++] = 0x00;
             OutputBuffer[dwNumBytesToSend++] = dwDataSend; // écriture de l'octet de donnée de l'esclave
@@ -734,7 +734,7 @@ namespace Communications
             // SDA is made an input (direction 0x11) so the slave can pull it low for the ACK bit
             // clocked in by the 0x22 command below.
             OutputBuffer[dwNumBytesToSend++] = 0x11; // direction des pin
-            OutputBuffer[dwNumBytesToSend++] = 0x22; // Clock Data Bits In on +ve Clock Edge (MSB First). 
+            OutputBuffer[dwNumBytesToSend++] = MSB_RISING_EDGE_CLOCK_BIT_IN; // Clock Data Bits In on +ve Clock Edge (MSB First). 
             OutputBuffer[dwNumBytesToSend++] = 0x00;
             OutputBuffer[dwNumBytesToSend++] = 0x87;
 

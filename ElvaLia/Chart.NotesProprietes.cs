@@ -50,7 +50,7 @@ namespace ElvaLia
                     {
                         // Alarm scales are skipped in zoom and in the cursor test below, so their
                         // zoom never changes.
-                        if ((bool)(!pChartYAxis[selectedEchelles[i]].EchelleAlarmes))
+                        if (!pChartYAxis[selectedEchelles[i]].EchelleAlarmes)
                         {
                             p = pChartYAxis[selectedEchelles[i]].zoomY;
                             // The vertical drag is measured upward (clicY - e.Y), so dragging up
@@ -152,7 +152,7 @@ namespace ElvaLia
                     for (int i = 0; i <= selectedEchelles.Count - 1; i++)
                     {
                         // Alarm scales stay fixed while the graph area is panned vertically.
-                        if ((bool)(!pChartYAxis[selectedEchelles[i]].EchelleAlarmes))
+                        if (!pChartYAxis[selectedEchelles[i]].EchelleAlarmes)
                         {
                             pChartYAxis[selectedEchelles[i]].decalageY = pChartYAxis[selectedEchelles[i]].ancienY - e.Y;
                            
@@ -642,7 +642,7 @@ namespace ElvaLia
             // Otherwise the form is created but never disposed here.
             if (DoubleClickArrierePlan != null)
             {
-                if ((bool)(fr.ShowDialog() == DialogResult.OK))
+                if (fr.ShowDialog() == DialogResult.OK)
                 {
                     this.BackGroundColor1 = fr.Button_BackColor1.BackColor;
                     this.BackGroundColor2 = fr.Button_BackColor2.BackColor;
@@ -669,7 +669,7 @@ namespace ElvaLia
             double LimitVhaut = tmpChannel.LimitH;
             string NomDeLaVoie = tmpChannel.NomVoie;
             if (DoubleClickSerie != null)
-                if ((bool)(fr.ShowDialog() == DialogResult.OK))
+                if (fr.ShowDialog() == DialogResult.OK)
                 {
                     // Scales are recomputed after the series properties change, before listeners
                     // are notified.
@@ -728,20 +728,20 @@ namespace ElvaLia
                 fr.AfficherSousDivision = !this.NouveauVisuel;
                 if (DoubleClickEchelle != null)
                 {
-                    if ((bool)(fr.ShowDialog() == DialogResult.OK))
+                    if (fr.ShowDialog() == DialogResult.OK)
                     {
                         objGr = this.pictureBox_Chart.CreateGraphics();
                         // A zoom of full range over chosen range shows only the chosen range.
                         // Range 0–100 with the dialog at 20–70 gives zoomY = 2.
-                        echToEdit.zoomY = (float)((echToEdit.Max - echToEdit.Min) / (double)(double)(fr.NumericUpDown_Max.Value - fr.NumericUpDown_Min.Value));
+                        echToEdit.zoomY = (float)((echToEdit.Max - echToEdit.Min) / (double)(fr.NumericUpDown_Max.Value - fr.NumericUpDown_Min.Value));
                         // Shifts the view so that the chosen maximum sits at the top: (Max -
                         // chosen max) in scale units times pixels per unit at this zoom. With Max
                         // 100, chosen max 70, height 400 px and zoomY 2, originY = 30 * 8 = 240.
-                        echToEdit.originY = (echToEdit.Max - (double)(double)fr.NumericUpDown_Max.Value) * (this.GraphRegion.GetBounds(objGr).Height * echToEdit.zoomY / (echToEdit.Max - echToEdit.Min));
+                        echToEdit.originY = (echToEdit.Max - (double)fr.NumericUpDown_Max.Value) * (this.GraphRegion.GetBounds(objGr).Height * echToEdit.zoomY / (echToEdit.Max - echToEdit.Min));
                         echToEdit.IntervalleAuto = fr.RadioButton_MarkAuto.Checked;
                         if (fr.RadioButton_MarkCustom.Checked)
                         {
-                            echToEdit.Intervalle = (float)(float)fr.NumericUpDown_Intervalle.Value;
+                            echToEdit.Intervalle = (float)fr.NumericUpDown_Intervalle.Value;
                             double tmpNombreDivisions = echToEdit.Max - echToEdit.Min;
                             // The number of divisions may be fractional when the range is not a
                             // multiple of the interval.
@@ -776,7 +776,7 @@ namespace ElvaLia
             TimeProperties_Frm fr = new TimeProperties_Frm(this.ChartXAxis, this.DebutDePeriode, this.FinDePeriode);
             if (DoubleClickAbscisse != null)
             {
-                if ((bool)(fr.ShowDialog() == DialogResult.OK))
+                if (fr.ShowDialog() == DialogResult.OK)
                 {
                     Graphics objGr = this.pictureBox_Chart.CreateGraphics();
                     float tmpLargeurX;

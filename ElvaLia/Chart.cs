@@ -1170,11 +1170,11 @@ namespace ElvaLia
                     + this.pChartXAxis.decalageX + this.graphPictW)
                     * periodeSec) / (graphPictW * pChartXAxis.zoomX);
                 if (!double.IsNaN(originX))
-                    this.firstVisibleDate = debutPeriode.AddSeconds((double)originX); else
+                    this.firstVisibleDate = debutPeriode.AddSeconds(originX); else
                     this.firstVisibleDate = debutPeriode;
 
                 if (!double.IsNaN(finX))
-                    this.lastVisibleDate = debutPeriode.AddSeconds((double)finX); else
+                    this.lastVisibleDate = debutPeriode.AddSeconds(finX); else
                     lastVisibleDate = finPeriode;
             }
             catch (Exception)

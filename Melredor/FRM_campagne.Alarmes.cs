@@ -201,17 +201,17 @@ namespace Melredor
                         // zero.
                         if (NbTotalValideGlobal > 0)
                         {
-                            FormatePourcentage((serie.NbValNorm / (float)NbTotalValideGlobal) * 100);
+                            FormatePourcentage((serie.NbValNorm / NbTotalValideGlobal) * 100);
                             // Example: 1 point above out of 2000 gives 0.05 %, which
                             // FormatePourcentage turns into 0.1 %.
-                            TmpPourcHG = FormatePourcentage((serie.NbValLimiteHaute / (float)NbTotalValideGlobal) * 100);
-                            TmpPourcBG = FormatePourcentage((serie.NbValLimiteBasse / (float)NbTotalValideGlobal) * 100);
+                            TmpPourcHG = FormatePourcentage((serie.NbValLimiteHaute / NbTotalValideGlobal) * 100);
+                            TmpPourcBG = FormatePourcentage((serie.NbValLimiteBasse / NbTotalValideGlobal) * 100);
                         }
                         if (NbTotalValideApercu > 0)
                         {
-                            FormatePourcentage((serie.NbValNorm_t / (float)NbTotalValideApercu) * 100);
-                            TmpPourcHA = FormatePourcentage((serie.NbValLimiteHaute_t / (float)NbTotalValideApercu) * 100);
-                            TmpPourcBA = FormatePourcentage((serie.NbValLimiteBasse_t / (float)NbTotalValideApercu) * 100);
+                            FormatePourcentage((serie.NbValNorm_t / NbTotalValideApercu) * 100);
+                            TmpPourcHA = FormatePourcentage((serie.NbValLimiteHaute_t / NbTotalValideApercu) * 100);
+                            TmpPourcBA = FormatePourcentage((serie.NbValLimiteBasse_t / NbTotalValideApercu) * 100);
                         }
 
                         // affichage des stat

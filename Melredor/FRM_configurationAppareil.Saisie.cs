@@ -68,7 +68,7 @@ namespace Melredor
                 CMB_typeArret.Items.Clear();
                 foreach (ConditionArret condition in _appareilConnecte.ConditionsArretCompatibles(_appareilConnecte.Campagne.MethodeEnregistrement, (ConditionDepart)(byte)itemDepart.Valeur))
                 {
-                    CMB_typeArret.Items.Add(new ListItem(OptionsRegionales.RecupTraduction("Trad_conditionArret" + (byte)condition, ""), (int)(byte)condition));
+                    CMB_typeArret.Items.Add(new ListItem(OptionsRegionales.RecupTraduction("Trad_conditionArret" + (byte)condition, ""), (int)condition));
                     if (indexPrec == -1 && condition == _appareilConnecte.Campagne.ConditionArret)
                         CMB_typeArret.SelectedIndex = CMB_typeArret.Items.Count - 1;
                 }

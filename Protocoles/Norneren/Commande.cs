@@ -744,7 +744,7 @@ namespace Protocoles.Norneren
             trame[4] = adresseAppareil;
             Convertion.InsertDateTimeInTrame(dateEtalonnage, true, false, ref trame, 5);
             trame[9] = (byte)typeEtalonnage;
-            trame[10] = (byte)nbPoints;
+            trame[10] = nbPoints;
             trame[11] = (byte)unite;
             Module.CalculCKSUM(ref trame);
             return trame;
