@@ -21,7 +21,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x70;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Lecture_Nombre_Sequences;
             trame[4] = adresseAppareil;
 
             // This call must stay after every payload byte is written, because it works on the
@@ -40,7 +40,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x71;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Lecture_Sequence;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
 
@@ -54,7 +54,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x75;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Lecture_Table_Etalonnage;
             trame[4] = adresseAppareil;
 
             Module.CalculCKSUM(ref trame);
@@ -71,7 +71,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x76;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Lecture_Point_Etalonnage;
             trame[4] = adresseAppareil;
             trame[5] = indexPoint;
 
@@ -96,7 +96,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x72;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Sequence;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = 0x00;
@@ -115,7 +115,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x72;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Sequence;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = 0x01;
@@ -132,7 +132,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x72;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Sequence;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = 0x02;
@@ -151,7 +151,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x73;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Palier;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = 0x3;
@@ -170,7 +170,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x73;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Palier;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = 0x00;
@@ -188,7 +188,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x73;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Palier;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = indexPalier;
@@ -204,7 +204,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x73;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Palier;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = indexPalier;
@@ -223,7 +223,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x73;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Gestion_Palier;
             trame[4] = adresseAppareil;
             trame[5] = indexSequence;
             trame[6] = indexPalier;
@@ -242,7 +242,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x77;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Ecriture_Table_Etalonnage;
             trame[4] = adresseAppareil;
             // Only the date part is requested, which gives exactly 4 bytes. Asking for the time as
             // well would need 9 bytes and overrun the fields that follow.
@@ -265,7 +265,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x78;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Ecriture_Point_Etalonnage;
             trame[4] = adresseAppareil;
             trame[5] = indexPoint;
             Convertion.InsertSingleInTrame(mesure, ref trame, 6);
@@ -281,7 +281,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x79;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Ecriture_Mode_Et_Fuite;
             trame[4] = adresseAppareil;
             trame[5] = (byte)mode;
             trame[6] = (byte)fuite;
@@ -295,7 +295,7 @@ namespace Protocoles.Norneren
             trame[0] = (byte)(trame.Length / 256);
             trame[1] = (byte)(trame.Length % 256);
             trame[2] = (byte)destinataire;
-            trame[3] = 0x7a;
+            trame[3] = (byte)Module_GP500.Commandes_GP500.Lecture_Valeur_Consigne;
             trame[4] = adresseAppareil;
 
             Module.CalculCKSUM(ref trame);

@@ -18,7 +18,7 @@ namespace Protocoles.Norneren
             // offset 2
             trame[2] = (byte)destinataire;
             // offset 3
-            trame[3] = 118;
+            trame[3] = (byte)Module_Portable2014.Commandes_Portable2014.Ouverture_Fermeture_Campagne;
             // offset 4
             trame[4] = adresseAppareil;
             // offset 5-8
@@ -46,7 +46,7 @@ namespace Protocoles.Norneren
             // offset 2
             trame[2] = (byte)destinataire;
             // offset 3
-            trame[3] = 112;
+            trame[3] = (byte)Module_Portable2014.Commandes_Portable2014.Lecture_Nombre_Campagnes;
             // offset 4
             trame[4] = adresseAppareil;
             // offset 5-6 : CKSUM
@@ -66,7 +66,7 @@ namespace Protocoles.Norneren
             // offset 2
             trame[2] = (byte)destinataire;
             // offset 3
-            trame[3] = 113;
+            trame[3] = (byte)Module_Portable2014.Commandes_Portable2014.Lecture_Liste_Campagnes;
             // offset 4
             trame[4] = adresseAppareil;
             // offset 5-6
@@ -89,7 +89,7 @@ namespace Protocoles.Norneren
             // offset 2
             trame[2] = (byte)destinataire;
             // offset 3
-            trame[3] = 114;
+            trame[3] = (byte)Module_Portable2014.Commandes_Portable2014.Lecture_Entete_Campagne;
             // offset 4
             trame[4] = adresseAppareil;
             // offset 5-8
@@ -113,7 +113,7 @@ namespace Protocoles.Norneren
             // offset 2
             trame[2] = (byte)destinataire;
             // offset 3
-            trame[3] = 116;
+            trame[3] = (byte)Module_Portable2014.Commandes_Portable2014.Lecture_Point_Campagne;
             // offset 4
             trame[4] = adresseAppareil;
             // offset 5-8
@@ -139,7 +139,7 @@ namespace Protocoles.Norneren
             // offset 2
             trame[2] = (byte)destinataire;
             // offset 3
-            trame[3] = 117;
+            trame[3] = (byte)Module_Portable2014.Commandes_Portable2014.Lecture_Plage_Points_Campagne;
             // offset 4
             trame[4] = adresseAppareil;
             // offset 5-8
@@ -168,7 +168,7 @@ namespace Protocoles.Norneren
             // offset 2
             trame[2] = (byte)destinataire;
             // offset 3
-            trame[3] = 115;
+            trame[3] = (byte)Module_Portable2014.Commandes_Portable2014.Suppression_Campagne;
             // offset 4
             trame[4] = adresseAppareil;
             // offset 5

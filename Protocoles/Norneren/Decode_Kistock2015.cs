@@ -13,7 +13,7 @@ namespace Protocoles.Norneren
         {
             // The out header is always created, even on a bad frame, so callers get an empty
             // header rather than null.
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x73);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Lecture_Entete);
             entete = new Module_Kistock2015.EnteteCampagneKistock();
             if(res == Module.ResultatsComm.Ok)
             {
@@ -90,7 +90,7 @@ namespace Protocoles.Norneren
         /// </summary>
         public static Module.ResultatsComm DecodeLectureEnteteCampagneKistockClasse200300(byte[] trame, out Module_Kistock2015.EnteteCampagneKistock entete)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x73);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Lecture_Entete);
             entete = new Module_Kistock2015.EnteteCampagneKistock();
             if(res == Module.ResultatsComm.Ok)
             {
@@ -184,7 +184,7 @@ namespace Protocoles.Norneren
         /// </summary>
         public static Module.ResultatsComm DecodeDemarrerArreterCampagneKistock(byte[] trame)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x70);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Demarrer_Arreter_Campagne);
             if(res == Module.ResultatsComm.Ok)
             {
                 byte etat = trame[5];
@@ -196,7 +196,7 @@ namespace Protocoles.Norneren
 
         public static Module.ResultatsComm DecodeEcritureEnteteCampagneKistock(byte[] trame)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x74);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Ecriture_Entete);
             return res;
         }
 
@@ -206,7 +206,7 @@ namespace Protocoles.Norneren
         /// </summary>
         public static Module.ResultatsComm DecodeLecturePaquetsPointsKistockClasse50(byte[] trame, Module_Kistock2015.EnteteCampagneKistock entete, int indexPremierPoint, out Module_Kistock2015.InfosPointCampagne[] paquets)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x72);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Lecture_Paquet);
             paquets = new Module_Kistock2015.InfosPointCampagne[0];
             if(res == Module.ResultatsComm.Ok)
             {
@@ -254,7 +254,7 @@ namespace Protocoles.Norneren
         /// </summary>
         public static Module.ResultatsComm DecodeLecturePaquetPointsKistockClasse200300(byte[] trame, out int nbPaquet, out byte[] paquet)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x72);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Lecture_Paquet);
             nbPaquet = 0;
             paquet = new byte[0];
             if(res == Module.ResultatsComm.Ok)
@@ -274,7 +274,7 @@ namespace Protocoles.Norneren
         /// </summary>
         public static Module.ResultatsComm DecodeLectureDatesAlarmesKistockClasse200300(byte[] trame, out int nbPaquets, out DateTime[] dates)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x75);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Lecture_Dates);
             nbPaquets = 0;
             dates = new DateTime[0];
             if(res == Module.ResultatsComm.Ok)
@@ -292,7 +292,7 @@ namespace Protocoles.Norneren
 
         public static Module.ResultatsComm DecodeLectureOptionsBluetoothClasse300(byte[] trame, out bool activer, out bool proteger, out Int16 mdp)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x80);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Lecture_Options_Bluetooth);
             activer = false;
             proteger = false;
             mdp = 0;
@@ -319,7 +319,7 @@ namespace Protocoles.Norneren
 
         public static Module.ResultatsComm DecodeEcritureOptionsBluetoothClasse300(byte[] trame)
         {
-            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)0x81);
+            Module.ResultatsComm res = Decode.VerifTrame(trame, (byte)Module_Kistock2015.Commandes_Kistock2015.Ecriture_Options_Bluetooth);
             return res;
         }
     }
