@@ -253,17 +253,17 @@ namespace Melredor
     {
       if (Utilisateur.ActionAutorisee(Droit.AjouterFichier, true, true))
       {
-        FichierCampagnes FChampagneTemp = null;
+        FichierCampagnes fichierCampagnesTemp = null;
         using (OpenFileDialog OFD_fichier = new OpenFileDialog())
         {
           OFD_fichier.Filter = Global.OptionsRegionales.RecupTraduction("Trad_FichierCampagne", "") + "|*." + Global.OptionsGenerales.ExtensionFichier;
           OFD_fichier.FilterIndex = 0;
-          // If the dialog is cancelled, FChampagneTemp stays null and nothing is added.
-          if (OFD_fichier.ShowDialog() == DialogResult.OK) { FChampagneTemp = new FichierCampagnes(OFD_fichier.FileName); }
+          // If the dialog is cancelled, fichierCampagnesTemp stays null and nothing is added.
+          if (OFD_fichier.ShowDialog() == DialogResult.OK) { fichierCampagnesTemp = new FichierCampagnes(OFD_fichier.FileName); }
         }
-        if (FChampagneTemp != null)
+        if (fichierCampagnesTemp != null)
         {
-          using (FRM_choixVoies F_voies = new FRM_choixVoies(FChampagneTemp))
+          using (FRM_choixVoies F_voies = new FRM_choixVoies(fichierCampagnesTemp))
           {
             if (F_voies.ShowDialog() == DialogResult.OK)
             {
@@ -272,7 +272,7 @@ namespace Melredor
               foreach (Campagne campagne in F_voies.Campagnes)
               {
                 _fichierCampagnes.AjouterCampagne(campagne);
-                FichierCampagnes.Actions.Add(new Campagnes.Action(Campagnes.Action.TypeAction.Fichier_AjouterFichier, FChampagneTemp.CheminFichier));
+                FichierCampagnes.Actions.Add(new Campagnes.Action(Campagnes.Action.TypeAction.Fichier_AjouterFichier, fichierCampagnesTemp.CheminFichier));
               }
               _demandeEnregistrement = true;
 

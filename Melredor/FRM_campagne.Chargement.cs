@@ -436,7 +436,7 @@ namespace Melredor
             {
                 Campagne campagne = _fichierCampagnes.Campagnes[i];
                 DateTime dateTimePrec = default(DateTime);
-                bool HurPasDansLOrdre = false;
+                bool heurePasDansLOrdre = false;
                 // j and k only move forward within one campaign. Its points are expected in
                 // ascending order within each table, so each new point is searched for from where
                 // the previous one landed, as in a merge. Both restart at 0 for every campaign.
@@ -462,11 +462,11 @@ namespace Melredor
                     // Alors on sépare en deux tables les points des campagnes.
                     if (dateTimeCourrante <= dateTimePrec)
                     {
-                        HurPasDansLOrdre = true;
+                        heurePasDansLOrdre = true;
                     }
                     else
                     {
-                        HurPasDansLOrdre = false;
+                        heurePasDansLOrdre = false;
                     }
 
                     // Si c'est la première campagne on insère simplement dans l'ordre
@@ -475,7 +475,7 @@ namespace Melredor
                         DataRow dr = dt.NewRow();
                         PointMesure point = new PointMesure();
                         int colonneCourante = nbIndHorodHorsOrdre + 2;
-                        if (HurPasDansLOrdre)
+                        if (heurePasDansLOrdre)
                         {
                             // The row is created from the table it will be added to, because a
                             // DataRow can only be added to the table that created it.
@@ -502,7 +502,7 @@ namespace Melredor
                             }
                         }
                         
-                        if (HurPasDansLOrdre)
+                        if (heurePasDansLOrdre)
                         {
                             dtDesordre.Rows.Add(dr);
                         }
@@ -521,7 +521,7 @@ namespace Melredor
                         while (!pointInsert)
                         {
                             bool finParcours = false;
-                            if (HurPasDansLOrdre)
+                            if (heurePasDansLOrdre)
                             {
                                 finParcours = (k >= dtDesordre.Rows.Count);
                             }
@@ -533,7 +533,7 @@ namespace Melredor
                             {
                                 // Date pointée actuellement
                                 DateTime dateTimePointees;
-                                if (HurPasDansLOrdre)
+                                if (heurePasDansLOrdre)
                                 {
                                     // Date cells were added to a string column and are read back
                                     // by parsing with the current culture. Changing the column
@@ -554,7 +554,7 @@ namespace Melredor
                                     DataRow dr = dt.NewRow();
                                     PointMesure point = new PointMesure();
                                     int colonneCourante = nbIndHorodHorsOrdre + 2;
-                                    if (HurPasDansLOrdre)
+                                    if (heurePasDansLOrdre)
                                     {
                                         dr = dtDesordre.NewRow();
                                     }
@@ -572,7 +572,7 @@ namespace Melredor
                                         
                                         serieCourante.pointsEnregistres.Add(point);
                                     }
-                                    if (HurPasDansLOrdre)
+                                    if (heurePasDansLOrdre)
                                     {
                                         dtDesordre.Rows.InsertAt(dr, k);
                                         k++;
@@ -586,10 +586,10 @@ namespace Melredor
                                 }
                                 else if (dateTimeCourrante == dateTimePointees) // On complète la ligne déjà présente pour cette date
                                 {
-									DataRow dr = HurPasDansLOrdre ? dtDesordre.Rows[k] : dt.Rows[j];
+									DataRow dr = heurePasDansLOrdre ? dtDesordre.Rows[k] : dt.Rows[j];
 									PointMesure point = new PointMesure();
 									int colonneCourante = nbIndHorodHorsOrdre + 2;
-									if (HurPasDansLOrdre)
+									if (heurePasDansLOrdre)
 									{
 										dr = dtDesordre.Rows[k];
 									}
@@ -608,7 +608,7 @@ namespace Melredor
 										serieCourante.pointsEnregistres.Add(point);
 									}
 
-									if (HurPasDansLOrdre)
+									if (heurePasDansLOrdre)
 									{
 										k++;
 									}
@@ -623,7 +623,7 @@ namespace Melredor
 							    {
                                     // The existing row is earlier, so the cursor moves on and the
                                     // loop tests the next row.
-                                    if (HurPasDansLOrdre)
+                                    if (heurePasDansLOrdre)
                                     {
                                         k++;
                                     }
@@ -638,7 +638,7 @@ namespace Melredor
 								DataRow dr = dt.NewRow();
 								PointMesure point = new PointMesure();
 								int colonneCourante = nbIndHorodHorsOrdre + 2;
-								if (HurPasDansLOrdre)
+								if (heurePasDansLOrdre)
 								{
 									dr = dtDesordre.NewRow();
 								}
@@ -656,7 +656,7 @@ namespace Melredor
 
 									serieCourante.pointsEnregistres.Add(point);
 								}
-								if (HurPasDansLOrdre)
+								if (heurePasDansLOrdre)
 								{
 									dtDesordre.Rows.Add(dr);
 								}
@@ -673,7 +673,7 @@ namespace Melredor
                     // dateTimePrec only advances on in-order points. This keeps every point behind
                     // the pre-jump maximum in the out-of-order table, not just the first one after
                     // the jump.
-                    if (!HurPasDansLOrdre)
+                    if (!heurePasDansLOrdre)
                     {
                         dateTimePrec = dateTimeCourrante;
                     }
