@@ -279,7 +279,7 @@ namespace ElvaLia
                 double intervalleTemps = 0;
                 double intervalleGrille = 0;
                 DateTime temp1900 = new DateTime(1900, 1, 1, 0, 0, 0);
-                // CalculTimeIntervalle gives the grid origin. From the use in lines 303 to 325, it
+                // CalculTimeIntervalle gives the grid origin. As its use below shows, it
                 // also sets TimeIntervalle and TimeIntervalleIndex.
                 temp1900 = CalculTimeIntervalle(date, dateFin);
                 Font rubikCr2 = new Font("Arial", (float)8, FontStyle.Regular);
@@ -297,7 +297,7 @@ namespace ElvaLia
                 int multiplienMois = 0;
 
                 // Month step per tick for the month-based mode. Indexes 3, 2, 1 and 0 give 1, 3, 6
-                // and 12 months. Any other index leaves it at 0, and the tick estimate at line 311
+                // and 12 months. Any other index leaves it at 0, and the month tick estimate below
                 // then divides by zero.
                 switch (pChartXAxis.TimeIntervalleIndex)
                 {

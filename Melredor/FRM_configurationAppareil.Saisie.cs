@@ -94,7 +94,7 @@ namespace Melredor
                     CMB_typeArret.Enabled = true;
 
                 // The start condition is stored before the switch below. The interval handlers
-                // that the value changes at 104 and 108 can raise check Campagne.ConditionDepart,
+                // that the interval changes in the Impulsion case below can raise check Campagne.ConditionDepart,
                 // so they must already see Impulsion to apply its minimum.
                 _appareilConnecte.Campagne.ConditionDepart = (ConditionDepart)(byte)itemDepart.Valeur;
                 switch ((ConditionDepart)(byte)itemDepart.Valeur)

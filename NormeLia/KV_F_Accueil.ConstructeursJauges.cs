@@ -63,7 +63,7 @@ namespace NormeLia {
 
 			// If the gauge matches none of the four types, no type-specific field is set and
 			// _jaugeType keeps GaugePeldaria's default, but the common copy below still runs. A
-			// null gauge fails every test here and then throws NullReferenceException at 83.
+			// null gauge fails every test here and then throws NullReferenceException in the common copy below.
 			if (UneGauge is Gauges.Digital_DalsaTia) {
 				jaugeSimpleEnCours = (Gauges.Digital_DalsaTia)UneGauge;
 				// Every gauge kind sets typeGauge to 0. The kind is told apart only by _jaugeType:
@@ -89,7 +89,7 @@ namespace NormeLia {
 				ObjGauge._decoupeCirculaire = (int)jaugeCirculaireEnCours.StyleDecoupage;
 				tailleOrigine = jaugeCirculaireEnCours.Size;
 				// A negative start angle is moved to its positive equivalent by adding 360, so -30 becomes 330.
-				// This happens after the copy at 68, so ObjGauge._angleDepart keeps the angle as
+				// This happens after the copy into ObjGauge._angleDepart above, so ObjGauge._angleDepart keeps the angle as
 				// received, while the gauge itself and NUD_Angle get the adjusted one.
 				if (jaugeCirculaireEnCours.AngleDepart < 0)
 					jaugeCirculaireEnCours.AngleDepart = 360 + jaugeCirculaireEnCours.AngleDepart;
@@ -247,7 +247,7 @@ namespace NormeLia {
 			ObjGauge._isVisible = UneGauge.IsVisible;
 
 			// The collection holds descriptors, not values. GetValue on them reads the gauge's
-			// current state at that moment, including the angle changed at 72.
+			// current state at that moment, including the start angle adjusted above.
 			propOrigine = TypeDescriptor.GetProperties(UneGauge);
 			// This is the same object that was passed in, kept by reference.
 			laGaugeRecue = UneGauge;
