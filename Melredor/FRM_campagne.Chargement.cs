@@ -589,10 +589,6 @@ namespace Melredor
 									DataRow dr = heurePasDansLOrdre ? dtDesordre.Rows[k] : dt.Rows[j];
 									PointMesure point = new PointMesure();
 									int colonneCourante = nbIndHorodHorsOrdre + 2;
-									if (heurePasDansLOrdre)
-									{
-										dr = dtDesordre.Rows[k];
-									}
 									point.d = dateTimeCourrante;
 
 									// Faire la meme chose pour les voies virtuelles

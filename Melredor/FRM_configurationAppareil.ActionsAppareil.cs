@@ -472,11 +472,12 @@ namespace Melredor
             // The result holds one point per recorded channel, in channel order. index only moves
             // forward for channels with Enregistrer set. With channels 0 and 2 recorded and 1 not,
             // row 0 uses rep[0], row 1 shows "---" and row 2 uses rep[1].
-            Campagnes.Point[] rep = (e.Cancelled || e.Error != null) ? null : e.Result as Campagnes.Point[];
+            Campagnes.Point[] rep = null;
             int index = 0;
             // A cancelled or failed read leaves the previous values in the grid.
             if (!e.Cancelled && e.Error == null)
             {
+                rep = e.Result as Campagnes.Point[];
                 for (int i = 0; i < KTC_recapVoieEtat.Rows.Count; i++)
                 {
                     try

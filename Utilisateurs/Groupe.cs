@@ -105,28 +105,26 @@ namespace Utilisateurs
                     provisoire = _base.ExecuterRequetteEcriture(requette, null);
                 }
 
+                if (provisoire && this._droits.Count > 0)
                 {
-                    if (provisoire && this._droits.Count > 0)
+                    //Insertion en masse dans la table autorisations
+                    requette = "INSERT INTO Autorisations (Autorisation_Groupe_Code, Autorisation_Action_Code) ";
+                    foreach (Droit action in this._droits)
                     {
-                        //Insertion en masse dans la table autorisations
-                        requette = "INSERT INTO Autorisations (Autorisation_Groupe_Code, Autorisation_Action_Code) ";
-                        foreach (Droit action in this._droits)
-                        {
-                            // Builds one INSERT over a UNION of SELECTs. For group 3 with rights 5
-                            // and 7 this gives "... SELECT 3, 5 UNION SELECT 3, 7 UNION". UNION
-                            // drops duplicates, so a right listed twice yields one row.
-                            requette += " SELECT " + this._code + ", " + (int)action + " UNION";
-                        }
-                        // Removes the trailing " UNION", which is 6 characters.
-                        requette = requette.Substring(0, requette.Length - 6);
-
-                        provisoire = _base.ExecuterRequetteEcriture(requette, null);
+                        // Builds one INSERT over a UNION of SELECTs. For group 3 with rights 5
+                        // and 7 this gives "... SELECT 3, 5 UNION SELECT 3, 7 UNION". UNION
+                        // drops duplicates, so a right listed twice yields one row.
+                        requette += " SELECT " + this._code + ", " + (int)action + " UNION";
                     }
+                    // Removes the trailing " UNION", which is 6 characters.
+                    requette = requette.Substring(0, requette.Length - 6);
 
-                    Evenement.AjouterEvenement("", Evenement.TypesSources.Application,
-                        Evenement.TypesEvenements.GroupeModifie, this.Nom);
-                    resultat = provisoire;
+                    provisoire = _base.ExecuterRequetteEcriture(requette, null);
                 }
+
+                Evenement.AjouterEvenement("", Evenement.TypesSources.Application,
+                    Evenement.TypesEvenements.GroupeModifie, this.Nom);
+                resultat = provisoire;
             }
 
             return resultat;
@@ -192,20 +190,18 @@ namespace Utilisateurs
 
                 resultat = _base.ExecuterRequetteEcriture(requette, parametres);
 
+                if (resultat)
                 {
-                    if (resultat)
+                    nouveauGroupe = RecupListeGroupes().Cast<Groupe>().Where(g => g._nom == nNom).FirstOrDefault();
+                    if (nouveauGroupe != null && dDroits.Count > 0)
                     {
-                        nouveauGroupe = RecupListeGroupes().Cast<Groupe>().Where(g => g._nom == nNom).FirstOrDefault();
-                        if (nouveauGroupe != null && dDroits.Count > 0)
-                        {
-                            nouveauGroupe.Droits.AddRange(dDroits);
-                            // Saving rewrites name and description as well as the rights.
-                            nouveauGroupe.Enregistrer();
-                        }
+                        nouveauGroupe.Droits.AddRange(dDroits);
+                        // Saving rewrites name and description as well as the rights.
+                        nouveauGroupe.Enregistrer();
                     }
-
-                    Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.GroupeAjoute, nNom);
                 }
+
+                Evenement.AjouterEvenement("", Evenement.TypesSources.Application, Evenement.TypesEvenements.GroupeAjoute, nNom);
             }
 
             return nouveauGroupe;
