@@ -631,14 +631,21 @@ namespace Communications
             ConfigurationStart();
             // 0xA2 is the 7-bit slave address shifted left with R/W = 0. It is used to write the
             // register pointer before reading.
-            EcrireValLectureACK(0xA2); // Adresse FT232H + RW = 0;
-            EcrireValLectureACK(adresse); // Adresse du registre dans lequel on veut écrire
+            bool acquitte = EcrireValLectureACK(0xA2); // Adresse FT232H + RW = 0;
+            acquitte &= EcrireValLectureACK(adresse); // Adresse du registre dans lequel on veut écrire
 
             // The repeated start switches the bus to reading without releasing it between the
             // pointer write and the read.
             ConfigurationStart();
             // 0xA3 is the same slave address with R/W = 1.
-            EcrireValLectureACK(0xA3); // Adresse FT232H + RW = 1;
+            acquitte &= EcrireValLectureACK(0xA3); // Adresse FT232H + RW = 1;
+            // Without the slave's acknowledge nothing is read: the bus is stopped and an empty
+            // array is returned.
+            if (!acquitte)
+            {
+                ConfigurationStop();
+                return new byte[0];
+            }
 
             // Every byte except the last gets an ACK so the slave keeps sending. The last gets a
             // NACK so the slave stops driving SDA.

@@ -309,7 +309,7 @@ namespace Communications
             bool reussie = true;
             try
             {
-                ((FTDI)_ftd2).Purge(0);
+                ((FTDI)_ftd2).Purge(1 | 2); // FT_PURGE_RX | FT_PURGE_TX
             }
             catch (Exception err)
             {
@@ -371,7 +371,7 @@ namespace Communications
             UInt32 ecrit = 0;
             try
             {
-                ((FTDI)_ftd2).Write(Trame, Trame.Length, ref ecrit);
+                reussie = ((FTDI)_ftd2).Write(Trame, Trame.Length, ref ecrit) == FTDI.FT_STATUS.FT_OK && ecrit == Trame.Length;
             }
             catch (Exception err)
             {
@@ -392,7 +392,7 @@ namespace Communications
             UInt32 ecrit = 0;
             try
             {
-                ((FTDI)_ftd2).Write(TrameTexte, TrameTexte.Length, ref ecrit);
+                reussie = ((FTDI)_ftd2).Write(TrameTexte, TrameTexte.Length, ref ecrit) == FTDI.FT_STATUS.FT_OK;
             }
             catch (Exception err)
             {

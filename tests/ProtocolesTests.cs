@@ -183,17 +183,64 @@ public class ProtocolesTests
         finally { ecoute.Stop(); }
     }
 
-    // Propriétés de sonde (nombre puis codes après la commande) et écriture de l'en-tête ponctuel (code de sa commande)
+    // Propriétés de sonde (nombre puis codes après la commande), écriture de l'en-tête et d'un lieu ponctuels (code de leur commande)
     [Fact]
-    public void Portable2007_ProprietesSondeEtEcritureEntetePonctuelle()
+    public void Portable2007_ProprietesSondeEtEcritureEnteteEtLieuPonctuels()
     {
         Lien lien = new Lien();
         ICommunication com = lien;
         var p = new Protocoles.Portable_2007.Protocole(ref com);
         lien.Reponses.Enqueue(Cadre(new byte[] { 0, 0, 0xC1, 2, 0, 1 }));
         lien.Reponses.Enqueue(Cadre(new byte[] { 0, 0, 0xE0 }));
+        lien.Reponses.Enqueue(Cadre(new byte[] { 0, 0, 0xE1 }));
         Assert.Equal(Protocoles.Portable_2007.Module.ResultatsComm.Ok, p.LectureProprietesSonde(Protocoles.Portable_2007.Module.Destinations.Appareil, out var m));
         Assert.Equal(new[] { Protocoles.Portable_2007.Module.TypeMesure.Temperature, Protocoles.Portable_2007.Module.TypeMesure.Temperature_PT100 }, m);
         Assert.Equal(Protocoles.Portable_2007.Module.ResultatsComm.Ok, p.EcritureEnteteCampagnePonctuelle(0, new byte[] { 1, 2 }));
+        Assert.Equal(Protocoles.Portable_2007.Module.ResultatsComm.Ok, p.EcritureLieuCampagnePonctuelle(0, 1, new byte[] { 3 }));
+    }
+
+    // Liste des mesures écrite : plage basse puis plage haute de chaque mesure
+    [Fact]
+    public void ListeMesures_PlagesBasseEtHauteEcrites()
+    {
+        var (lien, p) = Norneren(Reponse(0xD1, 0));
+        N.InfosMesure[] mesures = { new N.InfosMesure(1, 0x10, (N.Unites)0x10, -20, 70) };
+        Assert.Equal(N.ResultatsComm.Ok, p.EcritureListeMesure(0, N.Destinations.Kistock, N.TypesValeur.Valeur_mesure, mesures));
+        Assert.Equal(Be(-20f).Concat(Be(70f)), lien.Envoyees[0].Skip(10).Take(8));
+    }
+
+    // Modbus TCP : la réponse reçue se lit après l'en-tête MBAP (adresse, commande, résultat)
+    [Fact]
+    public void ModbusTcp_ReponseRecueLueApresLEnTete()
+    {
+        Lien lien = new Lien();
+        ICommunication com = lien;
+        var p = new Protocoles.Modbus.Protocole(ref com);
+        Protocoles.Modbus.Module.ReponseRecuEventArgs recue = null;
+        p.ReponseRecu += (s, e) => recue = e;
+        lien.Reponses.Enqueue(new byte[] { 0, 1, 0, 0, 0, 5, 1, 3, 2, 0, 0x2A });
+        Assert.Equal(Protocoles.Modbus.Module.ResultatsComm.Ok, p.LectureRegistres(1, 0, 1, true, out byte[] valeurs));
+        Assert.Equal(1, recue.Adresse);
+        Assert.Equal(Protocoles.Modbus.Module.Commandes.Lecture_Registres, recue.Commande);
+        Assert.Equal(Protocoles.Modbus.Module.ResultatsComm.Ok, recue.ResultatComm);
+    }
+
+    // Lien FTDI : un envoi sans appareil ouvert échoue ; ouvert sur l'enregistreur simulé, la purge
+    // jette sa réponse restée en réception
+    [Fact]
+    public void FTDI_EnvoiSansAppareilEchoue_PurgeVideLaReception()
+    {
+        FTDI_USB ftdi = new FTDI_USB(300, 300, 19200, true);
+        Assert.False(ftdi.EnvoyerTrame(new byte[] { 1 }));
+        Assert.False(ftdi.EnvoyerTrame("A"));
+        Assert.True(ftdi.Ouvrir());
+        try
+        {
+            Assert.True(ftdi.EnvoyerTrame(Commande.TrameLectureIdentification(0, N.Destinations.Kistock)));
+            System.Threading.Thread.Sleep(500);
+            Assert.True(ftdi.PurgeBuffers());
+            Assert.Empty(ftdi.LireReponse());
+        }
+        finally { ftdi.Fermer(); }
     }
 }

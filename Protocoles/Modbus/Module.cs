@@ -43,7 +43,7 @@ namespace Protocoles.Modbus
 		{
 			private bool _tcpModbus = false;
 			/// <summary>
-			/// The TCP flag decides how the frame is read: only the non-TCP layout is decoded here.
+			/// The TCP flag decides how the frame is read: after the MBAP header for TCP, from byte 0 otherwise.
 			/// </summary>
 			public CommandeEnvoyerEventArgs(byte[] trame, bool TCPModbus) : base(trame)
 			{
@@ -63,9 +63,14 @@ namespace Protocoles.Modbus
 				get
 				{
 					Commandes retour = Commandes.Inconnue;
-					// For TCP frames nothing is decoded, so Commande always stays Inconnue.
+					// A TCP frame starts with the 7-byte MBAP header: byte 6 is the unit address
+					// and byte 7 the function code.
 					if (_tcpModbus)
 					{
+						if (_trame.Length > 7)
+						{
+							retour = (Commandes) _trame[7];
+						}
 					} else {
 						// Byte 0 is the slave address and byte 1 the function code; at least 2
 						// bytes are needed.
@@ -88,10 +93,14 @@ namespace Protocoles.Modbus
 			{
 				get
 				{
-					// -1 means the address could not be read (TCP frame or frame too short).
+					// -1 means the address could not be read (frame too short).
 					int retour = -1;
 					if (_tcpModbus)
 					{
+						if (_trame.Length > 7)
+						{
+							retour = _trame[6];
+						}
 					} else {
 						if (_trame.Length > 1)
 						{
@@ -126,6 +135,10 @@ namespace Protocoles.Modbus
 					Commandes retour = Commandes.Inconnue;
 					if (_tcpModbus)
 					{
+						if (_trame.Length > 7)
+						{
+							retour = (Commandes) _trame[7];
+						}
 					} else {
 						if (_trame.Length > 1)
 						{
@@ -149,6 +162,10 @@ namespace Protocoles.Modbus
 					int retour = -1;
 					if (_tcpModbus)
 					{
+						if (_trame.Length > 7)
+						{
+							retour = _trame[6];
+						}
 					} else {
 						if (_trame.Length > 1)
 						{

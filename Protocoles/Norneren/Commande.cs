@@ -404,7 +404,7 @@ namespace Protocoles.Norneren
                 trame[8 + (i * 11)] = (byte)mesures[i].type;
                 trame[9 + (i * 11)] = (byte)mesures[i].unite;
                 Convertion.InsertSingleInTrame(mesures[i].plageMin, ref trame, 10 + (i * 11));
-                Convertion.InsertSingleInTrame(mesures[i].plageMin, ref trame, 14 + (i * 11));
+                Convertion.InsertSingleInTrame(mesures[i].plageMax, ref trame, 14 + (i * 11));
             }
             Module.CalculCKSUM(ref trame);
             return trame;

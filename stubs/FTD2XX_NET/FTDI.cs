@@ -104,10 +104,10 @@ namespace FTD2XX_NET
         public FT_STATUS SetRTS(bool etat) { return Faire(p => p.RtsEnable = etat); }
         public FT_STATUS SetDTR(bool etat) { return Faire(p => p.DtrEnable = etat); }
 
-        /// <summary>Vide les tampons de réception et d'émission, quel que soit le masque.</summary>
+        /// <summary>Vide le tampon de réception (bit 1 du masque) et celui d'émission (bit 2).</summary>
         public FT_STATUS Purge(uint masque)
         {
-            return Faire(p => { p.DiscardInBuffer(); p.DiscardOutBuffer(); });
+            return Faire(p => { if ((masque & 1) != 0) p.DiscardInBuffer(); if ((masque & 2) != 0) p.DiscardOutBuffer(); });
         }
 
         public FT_STATUS GetRxBytesAvailable(ref uint nb)
