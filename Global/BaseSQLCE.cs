@@ -155,6 +155,7 @@ namespace Global
         public bool ExecuterScript(Stream sStream)
         {
             bool bResultat = false;
+            bool bEchec = false;
             string cContenuScript = "";
 
             using (StreamReader srReader = new StreamReader(sStream))
@@ -169,14 +170,14 @@ namespace Global
             {
                 if (!string.IsNullOrEmpty(cRequette.Trim()))
                 {
-                    // Only the result of the last non-empty statement is kept; an earlier failure
-                    // is overwritten by a later success.
+                    // Every statement runs; one failure makes the whole script fail.
                     bResultat = ExecuterRequetteEcriture(cRequette);
+                    bEchec |= !bResultat;
                 }
             }
 
 
-            return bResultat;
+            return bResultat && !bEchec;
         }
 
         /// <summary>

@@ -240,8 +240,14 @@ namespace Global
                 if (!string.IsNullOrEmpty(cCodeLangue))
                 {
                     ChangerLangueApplication(cCodeLangue);
-                    cResultat = _ressourceManagerTraduction.GetString(cCodeTraduction);
-                    ChangerLangueApplication(Parametres.LireParametre<string>("Langue"));
+                    try
+                    {
+                        cResultat = _ressourceManagerTraduction.GetString(cCodeTraduction);
+                    }
+                    finally
+                    {
+                        ChangerLangueApplication(Parametres.LireParametre<string>("Langue"));
+                    }
                 }
                 else
                 {

@@ -72,6 +72,9 @@ public class GlobalTests
         Assert.Equal("Valider", OptionsRegionales.RecupTraduction("Trad_Valider"));
         Assert.Equal("OK", OptionsRegionales.RecupTraduction("Trad_Valider", "en"));
         Assert.Equal("Valider", OptionsRegionales.RecupTraduction("Trad_Valider"));
+        // langue demandée sans fichier : le code, puis la langue courante reste celle des traductions
+        Assert.Equal("Trad_Valider", OptionsRegionales.RecupTraduction("Trad_Valider", "de"));
+        Assert.Equal("Valider", OptionsRegionales.RecupTraduction("Trad_Valider"));
         // clé absente en fr et dans la langue par défaut (en-GB) : vide
         Assert.Equal("", OptionsRegionales.RecupTraduction("Trad_Inexistante"));
         // langue sans fichier : repli sur l'anglais, enregistré
@@ -79,5 +82,26 @@ public class GlobalTests
         Assert.True(OptionsRegionales.InitialiserOptionsRegionales());
         Assert.Equal("en", Parametres.LireParametre<string>("Langue"));
         Assert.Equal("OK", OptionsRegionales.RecupTraduction("Trad_Valider"));
+    }
+
+    // Script dont l'instruction du milieu échoue (table inconnue) : les autres passent, le script
+    // est en échec, dans les deux copies de la classe (Global et Bases)
+    [Fact]
+    public void Script_InstructionEnEchecAuMilieu_ScriptEnEchec()
+    {
+        string chemin = Path.Combine(Path.GetTempPath(), "script_" + Guid.NewGuid().ToString("N") + ".sdf");
+        string script = "CREATE TABLE T (a int); INSERT INTO Inconnue VALUES (1); INSERT INTO T VALUES (2);";
+        MemoryStream Flux() => new MemoryStream(System.Text.Encoding.UTF8.GetBytes(script));
+        using (BaseSQLCE b = BaseSQLCE.CreerBaseVide(chemin, ""))
+            Assert.False(b.ExecuterScript(Flux()));
+        script = script.Replace("CREATE TABLE T (a int);", "");
+        using (Bases.BaseSQLCE b = new Bases.BaseSQLCE(chemin, ""))
+        {
+            Bases.ResultatRequette r = b.ExecuterScript(Flux());
+            Assert.False(r.ExecutionOK);
+            Assert.NotNull(r.Erreur);
+            Assert.Equal(2, Convert.ToInt32(b.ExecuterRequetteLecture("SELECT a FROM T")[0][0]));
+        }
+        File.Delete(chemin);
     }
 }

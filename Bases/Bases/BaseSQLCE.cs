@@ -216,9 +216,9 @@ public class BaseSQLCE : IDisposable
   }
 
   /// <summary>
-  /// Splits on every semicolon, including one inside a string literal. Only the last statement's
-  /// result is returned, so an earlier failure is hidden when a later statement succeeds. An empty
-  /// script returns a fresh result with ExecutionOK false.
+  /// Splits on every semicolon, including one inside a string literal. Every statement runs; the
+  /// first failed statement's result is returned, else the last one's. An empty script returns a
+  /// fresh result with ExecutionOK false.
   /// </summary>
   public ResultatRequette ExecuterScript(System.IO.Stream sStream)
   {
@@ -235,7 +235,9 @@ public class BaseSQLCE : IDisposable
       string t = SubRequete.Trim();
       if (!String.IsNullOrEmpty(t))
       {
-        r = ExecuterRequetteEcriture(SubRequete);
+        ResultatRequette resultatRequette = ExecuterRequetteEcriture(SubRequete);
+        if (r.Erreur == null)
+          r = resultatRequette;
       }
     }
 
