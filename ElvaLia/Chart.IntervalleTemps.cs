@@ -542,8 +542,8 @@ namespace ElvaLia
             //le numéro de l'échelle d'alarmes dans la liste           
             int echelleAlarme = -1;
             // The first selected Y scale that is marked as an alarm scale gives the vertical
-            // offset for all alarm bands. If none is marked, echelleAlarme stays at -1 and is
-            // still used as an index below.
+            // offset for all alarm bands. If none is marked, echelleAlarme stays at -1 and the
+            // bands are drawn without an offset.
             for (int i = 0; i <= selectedEchelles.Count - 1; i++)
             {
                 if (pChartYAxis[selectedEchelles[i]].EchelleAlarmes)
@@ -564,7 +564,7 @@ namespace ElvaLia
                 //couleur de fond pour les alarmes rétablies;
                 bgAlarmATTENTE = new SolidBrush(Color.FromArgb(opaciteAlarmes, AL.CouleurOFF));
                 //on calcul le coordonnées Y du rectangle par rapport a l'origine de l'échelle d'alarmes
-                y1 = (float)(GraphRegion.GetBounds(gr).Top + (i * gr.MeasureString(AL.NomAlarme, f).Height * 2) - pChartYAxis[echelleAlarme].decalageY - pChartYAxis[echelleAlarme].originY);
+                y1 = (float)(GraphRegion.GetBounds(gr).Top + (i * gr.MeasureString(AL.NomAlarme, f).Height * 2) - (echelleAlarme < 0 ? 0 : pChartYAxis[echelleAlarme].decalageY + pChartYAxis[echelleAlarme].originY));
                 // Each recorded point starts a band running to the next point, coloured by its own
                 // on/off state. Points before debutPeriode are clamped to the period start, and
                 // the next point is clamped to finPeriode.
@@ -650,15 +650,15 @@ namespace ElvaLia
                     // as the curves.
                     p1.X = (float)(GraphRegion.GetBounds(gr).X + (pCampagnesInterrompues[i].DateOFF.Subtract(debutPeriode).TotalSeconds * pChartXAxis.pasW - pChartXAxis.decalageX - pChartXAxis.originX));
                     // A campaign with no DateON yet is still interrupted, so it is drawn up to
-                    // now. This writes the current time into the stored campaign, so the next test
-                    // no longer finds it empty.
-                    if (pCampagnesInterrompues[i].DateON.ToString() == GraphicModule.DATE_NULLE)
+                    // now, without writing that time into the stored campaign.
+                    DateTime dateON = pCampagnesInterrompues[i].DateON;
+                    if (dateON.ToString() == GraphicModule.DATE_NULLE)
                     {
-                        pCampagnesInterrompues[i].DateON = DateTime.Now;
+                        dateON = DateTime.Now;
                     }
                     // The width is the OFF to ON span in seconds times pixels per second, capped
                     // at the width of the region.
-                    float l = (float)((pCampagnesInterrompues[i].DateON.Subtract(debutPeriode).TotalSeconds - pCampagnesInterrompues[i].DateOFF.Subtract(debutPeriode).TotalSeconds) * pChartXAxis.pasW);
+                    float l = (float)((dateON.Subtract(debutPeriode).TotalSeconds - pCampagnesInterrompues[i].DateOFF.Subtract(debutPeriode).TotalSeconds) * pChartXAxis.pasW);
                     l = Math.Min(l, GraphRegion.GetBounds(gr).Width);
                     gr.FillRectangle(hb, new RectangleF(p1.X,GraphRegion.GetBounds(gr).Top,l,GraphRegion.GetBounds(gr).Height));
                 }

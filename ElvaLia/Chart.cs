@@ -699,7 +699,8 @@ namespace ElvaLia
         #region delegate méthodes
         protected void OnValidDoubleClickSerie(EventArgs e)
         {
-            ValidDoubleClickSerie(this, e);
+            if (ValidDoubleClickSerie != null)
+                ValidDoubleClickSerie(this, e);
         }
         protected void OnRightClickMenu(EventArgs me)
         {
@@ -716,7 +717,8 @@ namespace ElvaLia
             if (!this.pUseParametresPersos)
                 AfficherProprietesArrierePlan();
             pictureBox_Chart.Refresh();
-            this.DoubleClickArrierePlan(this, e);
+            if (this.DoubleClickArrierePlan != null)
+                this.DoubleClickArrierePlan(this, e);
         }
 
         /// <summary>
@@ -728,7 +730,8 @@ namespace ElvaLia
             if (!this.pUseParametresPersos)
                 AfficheProprietesSerie();
             pictureBox_Chart.Refresh();
-            this.DoubleClickSerie(this, e);
+            if (this.DoubleClickSerie != null)
+                this.DoubleClickSerie(this, e);
         }
 
 
@@ -742,7 +745,8 @@ namespace ElvaLia
                 AfficherProprietesAbcisse();
 
             pictureBox_Chart.Refresh();
-            this.DoubleClickAbscisse(this, e);
+            if (this.DoubleClickAbscisse != null)
+                this.DoubleClickAbscisse(this, e);
         }
 
         /// <summary>
@@ -755,7 +759,8 @@ namespace ElvaLia
                 AfficherProprietesEchelle(e);
 
             pictureBox_Chart.Refresh();
-            this.DoubleClickEchelle(this, e);
+            if (this.DoubleClickEchelle != null)
+                this.DoubleClickEchelle(this, e);
         }
 
         protected void OnChartPaint(PaintEventArgs e)
@@ -1066,6 +1071,10 @@ namespace ElvaLia
                     double OldMin = pChartYAxis[i].Min;
                     double OldMax = pChartYAxis[i].Max;
 
+                    // Recomputes the bounds of every scale, so the zoom block below compares the
+                    // new bounds with the old ones.
+                    this.MajMinMaxEchelle(i);
+
                     // Protection lorsque les événements choc, arrivent à la suite sans que l'array des minmax soit défini
                     try
                     {
@@ -1086,10 +1095,6 @@ namespace ElvaLia
                     {
 
                     }
-
-                    // Recomputes the bounds of every scale, whether the zoom block above ran or
-                    // not.
-                    this.MajMinMaxEchelle(i);
 
                     // An unzoomed scale shows its new bounds, as GestionEchelles sets them: the
                     // first paint reads ValHauteAxe and ValBasseAxe as the window to keep.

@@ -171,6 +171,41 @@ public class ElvaLiaTests : IDisposable
         Assert.Equal(Color.Blue.ToArgb(), G.BackGroundColor1.ToArgb()); Assert.Equal(GraphicModule.sensDegrade.Diagonal, G.OrientationDegrade); Assert.True(G.ShowPlageTemps);
     }
 
+    // Échelle zoomée (fenêtre 22 à 26) puis point reçu hors des bornes, comme en direct : la fenêtre
+    // visible de l'échelle reste la même
+    [Fact]
+    public void EchelleZoomee_PointHorsBornes_FenetreVisibleGardee()
+    {
+        Serie s = G.ChartSeries[0];
+        Repondre<EchelleProperties_Frm>(f => { Ctl<NumericUpDown>(f, "NumericUpDown_Min").Value = 22; Ctl<NumericUpDown>(f, "NumericUpDown_Max").Value = 26; });
+        MenuContextuel(3, 0);
+        G.pictureBox_Chart.Refresh();
+        YAxis ech = G.ChartYAxis[s.Ech];
+        Assert.Equal(26, ech.ValHauteAxe, 1); Assert.Equal(22, ech.ValBasseAxe, 1);
+        s.pointsEnregistres.Add(new GraphicModule.PointMesure { d = T0.AddMinutes(1010), p = 40 });
+        G.CalculPointsAAffiche();
+        G.MiseAJourStatistiquesAndGraphique(true);
+        Assert.Equal(40, ech.Max);
+        Assert.Equal(26, ech.ValHauteAxe, 1); Assert.Equal(22, ech.ValBasseAxe, 1);
+    }
+
+    // Après le chargement d'une campagne (échelles vidées, donc sans échelle d'alarmes) : une alarme
+    // affichée n'empêche pas le tracé de la courbe ; une interruption en cours (sans reprise) est
+    // tracée jusqu'à maintenant sans que sa reprise soit écrite
+    [Fact]
+    public void Trace_AlarmeSansEchelleDAlarmesEtInterruptionEnCours()
+    {
+        int Rouges() { Bitmap b = G.CreateChartBitmap(true); int n = 0; for (int x = 0; x < b.Width; x++) for (int y = 0; y < b.Height; y++) { Color c = b.GetPixel(x, y); if (c.R > 200 && c.G < 80 && c.B < 80) n++; } return n; }
+        int sansAlarme = Rouges();
+        G.ChartAlarmes.Add(new Alarme(1) { NomAlarme = "A1" });
+        CampagneInterrompue interruption = new CampagneInterrompue { DateOFF = T0.AddHours(10) };
+        G.CampagnesInterrompues.Add(interruption);
+        G.ChartYAxis.Clear();
+        ucc.InitialisationGraphique();
+        Assert.True(Rouges() > sansAlarme / 2);
+        Assert.Equal(default(DateTime), interruption.DateON);
+    }
+
     // Δ°F vers Δ°C : multiplié par 5/9 ; l'unité de comptage a un libellé
     [Fact]
     public void Unites_DeltaFVersDeltaC_EtLibelleComptage()
