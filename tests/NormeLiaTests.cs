@@ -63,6 +63,20 @@ public class NormeLiaTests
         Assert.NotEqual(surSeuil2, Rendu(g));
     }
 
+    // Jauge linéaire avec voyant et valeur : le premier tracé, et celui qui suit l'ajout du voyant,
+    // placent le cadran comme les tracés suivants
+    [Fact]
+    public void JaugeLineaire_PremierTraceCommeLesSuivants()
+    {
+        var g = new Linear_DalsaTia { Size = new Size(300, 80) };
+        g.AfficherValeur = true;
+        byte[] premier = Rendu(g);
+        Assert.Equal(premier, Rendu(g));
+        g.AfficherVoyantAlarme = !g.AfficherVoyantAlarme;
+        premier = Rendu(g);
+        Assert.Equal(premier, Rendu(g));
+    }
+
     [Fact]
     public void OuvrirParametres_RetourneLaJaugeModifiee()
     {

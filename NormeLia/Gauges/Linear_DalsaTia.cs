@@ -46,13 +46,13 @@ namespace NormeLia.Gauges
                 System.Drawing.RectangleF rectCadran;
 
                 DrawBordure(jGr);
+                // DrawFond sets largeurLexanHaut and largeurLexanBas, which the dial rectangle,
+                // DrawVoyant and DrawValeurEtUnite read below, so it must stay ahead of them.
+                DrawFond(jGr);
                 if (Orientation == Module_KiGauges.Orientations.horizontale)
                     rectCadran = new System.Drawing.RectangleF(rectJauge.X+largeurBordure+marge+largeurLexanHaut,rectJauge.Y+largeurBordure+marge,rectJauge.Width-largeurBordure*2-marge*2-largeurLexanHaut-largeurLexanBas,rectJauge.Height-largeurBordure*2-marge*2);
                 else
                     rectCadran = new System.Drawing.RectangleF(rectJauge.X+largeurBordure+marge,rectJauge.Y+largeurBordure+marge+largeurLexanHaut,rectJauge.Width-largeurBordure*2-marge*2,rectJauge.Height-largeurBordure*2-marge*2-largeurLexanHaut-largeurLexanBas);
-                // DrawFond sets largeurLexanHaut and largeurLexanBas, which DrawVoyant and
-                // DrawValeurEtUnite read below, so it must stay ahead of them.
-                DrawFond(jGr);
                 if (AfficherVoyantAlarme)
                     DrawVoyant(jGr, rectCadran);
                 if (AfficherValeur||AfficherUnite) 
